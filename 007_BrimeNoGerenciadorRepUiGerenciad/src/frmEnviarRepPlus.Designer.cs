@@ -1,0 +1,293 @@
+namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
+{
+    partial class frmEnviarRepPlus
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEnviarRepPlus));
+            this.btnEnviar = new System.Windows.Forms.Button();
+            this.btnCancelar = new System.Windows.Forms.Button();
+            this.grbConfig = new System.Windows.Forms.GroupBox();
+            this.lblFormatosCartoesVal = new System.Windows.Forms.Label();
+            this.lblFormatoCartao = new System.Windows.Forms.Label();
+            this.lblEmpregadosVal = new System.Windows.Forms.Label();
+            this.lblEmpregadorVal = new System.Windows.Forms.Label();
+            this.lblConfigGeraisval = new System.Windows.Forms.Label();
+            this.lblEmpregador = new System.Windows.Forms.Label();
+            this.lblConfigGerais = new System.Windows.Forms.Label();
+            this.lblEmpregados = new System.Windows.Forms.Label();
+            this.lblDescricao = new System.Windows.Forms.Label();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.lblCodErro = new System.Windows.Forms.Label();
+            this.gbrComunic = new System.Windows.Forms.GroupBox();
+            this.prbConfiguracoes = new System.Windows.Forms.ProgressBar();
+            this.bckConfiguracoes = new System.ComponentModel.BackgroundWorker();
+            this.bckProcessamento = new System.ComponentModel.BackgroundWorker();
+            this.grbConfig.SuspendLayout();
+            this.gbrComunic.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnEnviar
+            // 
+            this.btnEnviar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnEnviar.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnEnviar.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnEnviar.FlatAppearance.BorderSize = 0;
+            this.btnEnviar.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnEnviar.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnEnviar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnEnviar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnEnviar.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnEnviar.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.btnEnviar.Image = ((System.Drawing.Image)(resources.GetObject("btnEnviar.Image")));
+            this.btnEnviar.Location = new System.Drawing.Point(283, 210);
+            this.btnEnviar.Name = "btnEnviar";
+            this.btnEnviar.Size = new System.Drawing.Size(104, 30);
+            this.btnEnviar.TabIndex = 29;
+            this.btnEnviar.Text = "&Enviar";
+            this.btnEnviar.UseVisualStyleBackColor = false;
+            this.btnEnviar.Click += new System.EventHandler(this.btnEnviar_Click);
+            // 
+            // btnCancelar
+            // 
+            this.btnCancelar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnCancelar.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCancelar.Enabled = false;
+            this.btnCancelar.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnCancelar.FlatAppearance.BorderSize = 0;
+            this.btnCancelar.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnCancelar.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnCancelar.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.btnCancelar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnCancelar.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCancelar.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.btnCancelar.Image = ((System.Drawing.Image)(resources.GetObject("btnCancelar.Image")));
+            this.btnCancelar.Location = new System.Drawing.Point(393, 218);
+            this.btnCancelar.Name = "btnCancelar";
+            this.btnCancelar.Size = new System.Drawing.Size(97, 30);
+            this.btnCancelar.TabIndex = 44;
+            this.btnCancelar.Text = "&Sair";
+            this.btnCancelar.UseVisualStyleBackColor = false;
+            this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
+            // 
+            // grbConfig
+            // 
+            this.grbConfig.Controls.Add(this.lblFormatosCartoesVal);
+            this.grbConfig.Controls.Add(this.lblFormatoCartao);
+            this.grbConfig.Controls.Add(this.lblEmpregadosVal);
+            this.grbConfig.Controls.Add(this.lblEmpregadorVal);
+            this.grbConfig.Controls.Add(this.lblConfigGeraisval);
+            this.grbConfig.Controls.Add(this.lblEmpregador);
+            this.grbConfig.Controls.Add(this.lblConfigGerais);
+            this.grbConfig.Controls.Add(this.lblEmpregados);
+            this.grbConfig.Controls.Add(this.lblDescricao);
+            this.grbConfig.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.grbConfig.Location = new System.Drawing.Point(9, 12);
+            this.grbConfig.Name = "grbConfig";
+            this.grbConfig.Size = new System.Drawing.Size(481, 122);
+            this.grbConfig.TabIndex = 79;
+            this.grbConfig.TabStop = false;
+            this.grbConfig.Text = "Configurações";
+            // 
+            // lblFormatosCartoesVal
+            // 
+            this.lblFormatosCartoesVal.AutoSize = true;
+            this.lblFormatosCartoesVal.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblFormatosCartoesVal.Location = new System.Drawing.Point(187, 20);
+            this.lblFormatosCartoesVal.Name = "lblFormatosCartoesVal";
+            this.lblFormatosCartoesVal.Size = new System.Drawing.Size(16, 13);
+            this.lblFormatosCartoesVal.TabIndex = 88;
+            this.lblFormatosCartoesVal.Text = "   ";
+            // 
+            // lblFormatoCartao
+            // 
+            this.lblFormatoCartao.AutoSize = true;
+            this.lblFormatoCartao.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblFormatoCartao.Location = new System.Drawing.Point(10, 20);
+            this.lblFormatoCartao.Name = "lblFormatoCartao";
+            this.lblFormatoCartao.Size = new System.Drawing.Size(127, 13);
+            this.lblFormatoCartao.TabIndex = 87;
+            this.lblFormatoCartao.Text = "Configurações de Cartão:";
+            // 
+            // lblEmpregadosVal
+            // 
+            this.lblEmpregadosVal.AutoSize = true;
+            this.lblEmpregadosVal.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblEmpregadosVal.Location = new System.Drawing.Point(187, 78);
+            this.lblEmpregadosVal.Name = "lblEmpregadosVal";
+            this.lblEmpregadosVal.Size = new System.Drawing.Size(16, 13);
+            this.lblEmpregadosVal.TabIndex = 86;
+            this.lblEmpregadosVal.Text = "   ";
+            // 
+            // lblEmpregadorVal
+            // 
+            this.lblEmpregadorVal.AutoSize = true;
+            this.lblEmpregadorVal.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblEmpregadorVal.Location = new System.Drawing.Point(187, 54);
+            this.lblEmpregadorVal.Name = "lblEmpregadorVal";
+            this.lblEmpregadorVal.Size = new System.Drawing.Size(16, 13);
+            this.lblEmpregadorVal.TabIndex = 85;
+            this.lblEmpregadorVal.Text = "   ";
+            // 
+            // lblConfigGeraisval
+            // 
+            this.lblConfigGeraisval.AutoSize = true;
+            this.lblConfigGeraisval.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblConfigGeraisval.Location = new System.Drawing.Point(187, 100);
+            this.lblConfigGeraisval.Name = "lblConfigGeraisval";
+            this.lblConfigGeraisval.Size = new System.Drawing.Size(16, 13);
+            this.lblConfigGeraisval.TabIndex = 84;
+            this.lblConfigGeraisval.Text = "   ";
+            // 
+            // lblEmpregador
+            // 
+            this.lblEmpregador.AutoSize = true;
+            this.lblEmpregador.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblEmpregador.Location = new System.Drawing.Point(10, 56);
+            this.lblEmpregador.Name = "lblEmpregador";
+            this.lblEmpregador.Size = new System.Drawing.Size(67, 13);
+            this.lblEmpregador.TabIndex = 82;
+            this.lblEmpregador.Text = "Empregador:";
+            // 
+            // lblConfigGerais
+            // 
+            this.lblConfigGerais.AutoSize = true;
+            this.lblConfigGerais.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblConfigGerais.Location = new System.Drawing.Point(10, 101);
+            this.lblConfigGerais.Name = "lblConfigGerais";
+            this.lblConfigGerais.Size = new System.Drawing.Size(111, 13);
+            this.lblConfigGerais.TabIndex = 80;
+            this.lblConfigGerais.Text = "Configurações Gerais:";
+            // 
+            // lblEmpregados
+            // 
+            this.lblEmpregados.AutoSize = true;
+            this.lblEmpregados.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblEmpregados.Location = new System.Drawing.Point(10, 78);
+            this.lblEmpregados.Name = "lblEmpregados";
+            this.lblEmpregados.Size = new System.Drawing.Size(69, 13);
+            this.lblEmpregados.TabIndex = 83;
+            this.lblEmpregados.Text = "Empregados:";
+            // 
+            // lblDescricao
+            // 
+            this.lblDescricao.AutoSize = true;
+            this.lblDescricao.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDescricao.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblDescricao.Location = new System.Drawing.Point(16, -17);
+            this.lblDescricao.Name = "lblDescricao";
+            this.lblDescricao.Size = new System.Drawing.Size(0, 17);
+            this.lblDescricao.TabIndex = 78;
+            // 
+            // lblStatus
+            // 
+            this.lblStatus.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblStatus.Location = new System.Drawing.Point(10, 10);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(465, 69);
+            this.lblStatus.TabIndex = 87;
+            this.lblStatus.Text = "    ";
+            // 
+            // lblCodErro
+            // 
+            this.lblCodErro.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(183)))), ((int)(((byte)(183)))));
+            this.lblCodErro.Location = new System.Drawing.Point(10, 29);
+            this.lblCodErro.Name = "lblCodErro";
+            this.lblCodErro.Size = new System.Drawing.Size(465, 50);
+            this.lblCodErro.TabIndex = 88;
+            this.lblCodErro.Text = " Cod. erro: ";
+            this.lblCodErro.Visible = false;
+            // 
+            // gbrComunic
+            // 
+            this.gbrComunic.Controls.Add(this.lblCodErro);
+            this.gbrComunic.Controls.Add(this.lblStatus);
+            this.gbrComunic.Location = new System.Drawing.Point(9, 134);
+            this.gbrComunic.Name = "gbrComunic";
+            this.gbrComunic.Size = new System.Drawing.Size(481, 82);
+            this.gbrComunic.TabIndex = 89;
+            this.gbrComunic.TabStop = false;
+            // 
+            // prbConfiguracoes
+            // 
+            this.prbConfiguracoes.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.prbConfiguracoes.Location = new System.Drawing.Point(9, 219);
+            this.prbConfiguracoes.Name = "prbConfiguracoes";
+            this.prbConfiguracoes.Size = new System.Drawing.Size(378, 23);
+            this.prbConfiguracoes.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
+            this.prbConfiguracoes.TabIndex = 90;
+            // 
+            // bckConfiguracoes
+            // 
+            this.bckConfiguracoes.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bckConfiguracoes_DoWork);
+            this.bckConfiguracoes.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bckConfiguracoes_RunWorkerCompleted);
+            // 
+            // bckProcessamento
+            // 
+            this.bckProcessamento.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bckProcessamento_DoWork);
+            this.bckProcessamento.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bckProcessamento_RunWorkerCompleted);
+            // 
+            // frmEnviarRepPlus
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(22)))), ((int)(((byte)(22)))), ((int)(((byte)(22)))));
+            this.ClientSize = new System.Drawing.Size(505, 247);
+            this.Controls.Add(this.prbConfiguracoes);
+            this.Controls.Add(this.gbrComunic);
+            this.Controls.Add(this.grbConfig);
+            this.Controls.Add(this.btnCancelar);
+            this.Controls.Add(this.btnEnviar);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.Name = "frmEnviarRepPlus";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Enviar Configurações";
+            this.Load += new System.EventHandler(this.frmEnviar_Load);
+            this.Activated += new System.EventHandler(this.frmEnviar_Activated);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmEnviar_KeyUp);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmEnviar_FormClosing);
+            this.grbConfig.ResumeLayout(false);
+            this.grbConfig.PerformLayout();
+            this.gbrComunic.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        public System.Windows.Forms.Button btnCancelar;
+        private System.Windows.Forms.GroupBox grbConfig;
+        private System.Windows.Forms.Label lblEmpregados;
+        private System.Windows.Forms.Label lblEmpregador;
+        private System.Windows.Forms.Label lblConfigGerais;
+        private System.Windows.Forms.Label lblDescricao;
+        private System.Windows.Forms.Label lblEmpregadosVal;
+        private System.Windows.Forms.Label lblEmpregadorVal;
+        private System.Windows.Forms.Label lblConfigGeraisval;
+        private System.Windows.Forms.Label lblCodErro;
+        private System.Windows.Forms.GroupBox gbrComunic;
+        private System.Windows.Forms.ProgressBar prbConfiguracoes;
+        private System.ComponentModel.BackgroundWorker bckConfiguracoes;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.Button btnEnviar;
+        private System.Windows.Forms.Label lblFormatosCartoesVal;
+        private System.Windows.Forms.Label lblFormatoCartao;
+        private System.ComponentModel.BackgroundWorker bckProcessamento;
+    }
+}

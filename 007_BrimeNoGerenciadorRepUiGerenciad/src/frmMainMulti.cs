@@ -1,0 +1,622 @@
+#pragma warning disable 1591
+
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Timers;
+using System.Threading;
+using System.Net.Mail;
+
+using BrimeNo.Framework.Seguranca.Ui;
+using BrimeNo.Framework.Seguranca.Ui.Telas;
+using BrimeNo.Framework.Seguranca.Ui.Validacoes;
+using BrimeNo.Framework.Seguranca.Dominio;
+using BrimeNo.Framework.Core;
+using BrimeNo.Framework.Core.Validacao;
+using BrimeNo.Framework.Core.Exceptions.Business;
+using BrimeNo.GerenciadorRep.Bi.Entidade;
+using BrimeNo.GerenciadorRep.Ferramentas;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Util;
+using BrimeNo.GerenciadorRep.Bi.Dominio;
+using BrimeNo.GerenciadorRep.Bi.Controller;
+using System.ComponentModel;
+using BrimeNo.Framework.Controles.FlatTabControl;
+
+namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
+{
+    public partial class frmMainMulti : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Static, so every form instance reads and replaces the same clock dictionary.
+        /// </summary>
+        public static Dictionary<int, Bi.Dominio.RepBase> DicRepsDominio { get { return dicRepsDominio; } set { dicRepsDominio = value; } }
+
+        private bool _servicoDisponivel = true;
+        Mensagem _mensagem = new Mensagem();
+
+        private List<Bi.Entidade.RepBase> _listaRepGeral = new List<Bi.Entidade.RepBase>();
+        private List<Bi.Entidade.RepBase> _listaRepImpre = new List<Bi.Entidade.RepBase>();
+
+        private Bi.Entidade.ColetaAutomatica _coletaAutomatica = new Bi.Entidade.ColetaAutomatica();
+
+        private bool _timersHabilitados = true;
+        
+        private DateTime dtUltimaVerifStatusPapel = DateTime.MinValue;
+        /// <summary>
+        /// MinValue lets the first tick pass the 60 s gate at once.
+        /// </summary>
+        private DateTime _dtUltimaColeta = DateTime.MinValue;
+        /// <summary>
+        /// These start at form creation, so their first wait is counted from startup instead of
+        /// passing immediately.
+        /// </summary>
+        private DateTime _dtUltimoEnvioSN = DateTime.Now;
+        private System.DateTime _dtUltimaVerifiAtualizaRep = DateTime.Now;
+        private DateTime NuvemEsperaServTimer = DateTime.Now;
+
+        private bool nuvemHabilitada = false;
+        public static bool _iniciarServico = false;
+
+        private bool _verificarStatusPapelAutomatico;
+        private bool SolicitouBotaoPapel;
+        private int _empregadorId;
+        private System.Drawing.Icon _icoExcluir;
+        private System.Drawing.Icon _icoAlterar;
+        private System.Drawing.Image _imgImpressoraNivel1;
+        private System.Drawing.Image _imgImpressoraNivel2;
+        private System.Drawing.Image _imgImpressoraNivel3;
+        private System.Drawing.Image _imgImpressoraNivel4;
+        private System.Drawing.Image _imgImpressoraSemPapel;
+        private System.Drawing.Image _imgImpressoraPapelEnroscado;
+        private System.Drawing.Image _imgImpressoraAberta;
+        private System.Drawing.Image _imgImpressoraOcupado;
+        private System.Drawing.Image _imgImpressoraSemComunicacao;
+        private System.Drawing.Image _imgImpressoraNaoInstalada;
+        public bool _temOperador;
+        private string _cpfOperador;
+        private SortableBindingList<Bi.Entidade.StatusAtualizacao> _listaStatusAtualizacao;
+        private System.Windows.Forms.PictureBox[] _pic;
+        private int _indexDicas;
+        private List<Bi.Entidade.Dica> _lstDicas;
+        private Bi.Entidade.Empregado _empregadoEnt;
+        private SortableBindingList<Bi.Entidade.Empregado> _listaEmpregado;
+        private Bi.Entidade.RepBase _repEnt;
+        private SortableBindingList<Bi.Entidade.RepBase> _listaRep;
+        private Bi.Entidade.ArquivoBilhete _arquivoEnt;
+        private SortableBindingList<Bi.Entidade.ArquivoBilhete> _listaArquivo;
+        private bool mostrarNotificacaoRep;
+        private bool mostrarNotificacaoRepPlus;
+        private int _qtdEmpregadosGrid;
+        private bool _EnviandoNuvem;
+        private bool NuvemEsperaServ;
+        private Bi.Entidade.HorarioGerarArquivoAFD _horarioGerarArquivo;
+        private bool _GeraAfdHoraProgramada;
+        private SortableBindingList<Bi.Entidade.GrupoRep> _listaGrupos;
+        private int _GrupoPapel;
+
+        private Dictionary<int, int> dicIndexGrupo = new Dictionary<int, int>();
+        private DateTime tratarMinutoAminuto = default(DateTime);
+        private DateTime dataAtualColeta = DateTime.Now;
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.MenuStrip mnuPrincipal;
+        private System.Windows.Forms.ToolStripMenuItem mnCadastro;
+        private System.Windows.Forms.ToolStripMenuItem subMnEmpregador;
+        private System.Windows.Forms.ToolStripMenuItem subMnOperadores;
+        private System.Windows.Forms.ToolStripMenuItem subMnAlterarSenha;
+        private System.Windows.Forms.ToolStripMenuItem mnFerramentas;
+        private System.Windows.Forms.ToolStripMenuItem subMnExportar;
+        private System.Windows.Forms.ToolStripMenuItem mnConfiguracoes;
+        private System.Windows.Forms.ToolStripMenuItem subMnHorarioDeVerao;
+        private System.Windows.Forms.ToolStripMenuItem subMnLayout;
+        private System.Windows.Forms.ToolStripMenuItem subMnBranco;
+        private System.Windows.Forms.ToolStripMenuItem subMnPreto;
+        private System.Windows.Forms.ToolStripMenuItem subMnAzul;
+        private System.Windows.Forms.ToolStripMenuItem mnAjuda;
+        private System.Windows.Forms.ToolStripMenuItem subMnSobre;
+        private System.Windows.Forms.ToolStripMenuItem mnSair;
+        private System.Windows.Forms.Panel panelMain;
+        private BrimeNo.Framework.Controles.FlatTabControl.FlatTabControl tabConfiguracao;
+        private System.Windows.Forms.TabPage tabGeral;
+        private System.Windows.Forms.GroupBox grbInformacoes;
+        private System.Windows.Forms.Label txtInformativo02;
+        private System.Windows.Forms.Label txtInformativo01;
+        private System.Windows.Forms.LinkLabel linkBrimeNo;
+        private System.Windows.Forms.Label lblTitulo02;
+        private System.Windows.Forms.TextBox linha02;
+        private System.Windows.Forms.PictureBox picLogo;
+        private System.Windows.Forms.Label lblTitulo03;
+        private System.Windows.Forms.TextBox linha03;
+        private System.Windows.Forms.GroupBox grpIdentificacao;
+        private System.Windows.Forms.Label lblUtilizeAtalhos;
+        private System.Windows.Forms.Label lblTitulo01;
+        private System.Windows.Forms.TextBox linha01;
+        private System.Windows.Forms.PictureBox picEnviarConfiguracoes;
+        private System.Windows.Forms.PictureBox picColetarDados;
+        private System.Windows.Forms.PictureBox picRelogio;
+        private System.Windows.Forms.Label lblColetar;
+        private System.Windows.Forms.Label lblEnviarConfiguracoes;
+        private System.Windows.Forms.Label lblRelogio;
+        private System.Windows.Forms.Label lblInfUltColeta;
+        private System.Windows.Forms.Label lblInfIp;
+        private System.Windows.Forms.Label lblInfTerminal;
+        private System.Windows.Forms.Label lblInfLocal;
+        private System.Windows.Forms.TabPage tabControleAcesso;
+        private System.Windows.Forms.Label lblAviso;
+        private System.Windows.Forms.Label lblEnviarConfiguracoesBis;
+        private System.Windows.Forms.PictureBox picAviso;
+        private System.Windows.Forms.TextBox linhaControleAcesso;
+        private System.Windows.Forms.Label lblTituloControleAcesso;
+        private System.Windows.Forms.TabPage tabBiometria;
+        private System.Windows.Forms.TextBox linhaBio;
+        private System.Windows.Forms.Label lblTituloBio;
+        private System.Windows.Forms.Label lblMainEmpregador;
+        private System.Windows.Forms.ComboBox cboMainEmpregador;
+        private System.Windows.Forms.GroupBox grbEmpregador;
+        private System.Windows.Forms.Label lblTxtRazaoSocial;
+        private System.Windows.Forms.Label lblTxtCnpj;
+        private System.Windows.Forms.Label lblTxtCei;
+        private System.Windows.Forms.Label lblCei;
+        private System.Windows.Forms.Label lblCnpj;
+        private System.Windows.Forms.Label lblRazaoSocial;
+        private System.Windows.Forms.GroupBox grbBackupDigitais;
+        private System.Windows.Forms.Button btnBackupDigitais;
+        private System.Windows.Forms.TabPage tabRep;
+        private System.Windows.Forms.TextBox linhaRep;
+        private System.Windows.Forms.Label lblTituloRep;
+        private System.Windows.Forms.GroupBox grbRep;
+        private System.Windows.Forms.DataGridView dgvRep;
+        private System.Windows.Forms.ImageList imgGeral;
+        private System.Windows.Forms.Button btnIncluirRep;
+        private System.Windows.Forms.TabPage tabArquivo;
+        private System.Windows.Forms.Label lblTituloArquivo;
+        private System.Windows.Forms.GroupBox grbArquivo;
+        private System.Windows.Forms.DataGridView dgvArquivo;
+        private System.Windows.Forms.TextBox linhaArquivo;
+        private System.Windows.Forms.Button btnIncluirArquivo;
+        private System.Windows.Forms.ToolStripMenuItem subMnNivelSeguranca;
+        private System.Windows.Forms.ToolStripMenuItem importarArquivoDeEmpregadosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem subMnColetaAuto;
+        private System.Windows.Forms.TabPage tbpPapel;
+        private System.Windows.Forms.TabPage tbpColetaAuto;
+        private System.Windows.Forms.GroupBox gbColetaAuto;
+        private System.Windows.Forms.DataGridView dgvColetaAuto;
+        private System.Windows.Forms.NotifyIcon notificacaoPapel;
+        private System.Windows.Forms.NotifyIcon notificacaoGerenciadorREP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn InicioColeta;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FimColeta;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ComArquivo;
+        private System.Windows.Forms.PictureBox picColetaAuto;
+        private System.Windows.Forms.Label lblColetaAutoHabilitada;
+        private System.Windows.Forms.Button btnConfigColeta;
+        private System.Windows.Forms.ToolStripMenuItem configurarBackupDeBaseDeDadosToolStripMenuItem;
+        private System.Windows.Forms.Label lblEmpregador;
+        private System.Windows.Forms.Label lblEmpregadorDesc;
+        private System.Windows.Forms.ToolStripMenuItem importarDigitaisDeProdutosBrimenoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ajudaToolStripMenuItem;
+        private System.Windows.Forms.Label lblAtualizandoUsuarios;
+        private System.Windows.Forms.ToolStripMenuItem configurarSqlServerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem migrarBaseAccessParaSqlServerToolStripMenuItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCaminho;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colFormato;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Conteúdo;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn3;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn4;
+        private System.Windows.Forms.ToolStripMenuItem configuraçõesDeRedeAvançadasRepToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gruposToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem empregadoXGrupoToolStripMenuItem;
+        private System.Windows.Forms.GroupBox grbFiltroPapel;
+        private System.Windows.Forms.ComboBox cboGrupo;
+        private System.Windows.Forms.Label lblFiltroGrupo;
+        private System.Windows.Forms.ToolStripMenuItem geraisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem enviarHorárioDeVerãoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem horárioParaGerarArquivoAFDToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem repPlusToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gerarBaseDeDadosRB1RepPlusToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem importarDadosArquivoRB1RepPlusToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem solicitarChavePublicaRepPlusToolStripMenuItem1;
+        private BrimeNo.Framework.Controles.FlatTabControl.FlatTabControl tabListaAcesso;
+        private System.Windows.Forms.TabPage tblListagem;
+        private System.Windows.Forms.GroupBox grbListaAcesso;
+        private System.Windows.Forms.Label lblTotUsuarios;
+        private System.Windows.Forms.Button btnPesquisarEmpregado;
+        private System.Windows.Forms.DataGridView dgvListaAcesso;
+        private System.Windows.Forms.Button btnIncluirListaAcesso;
+        private System.Windows.Forms.TabPage tblAtualizacaoes;
+        private System.Windows.Forms.GroupBox grbAtualizacoesRepPlus;
+        private System.Windows.Forms.Button btnEnviarAlteracoes;
+        private System.Windows.Forms.DataGridView dgvAtualizacoes;
+        private System.Windows.Forms.Label lblQuantidadePendencias;
+        private System.Windows.Forms.ToolStripMenuItem receberCadastrosDoREPToolStripMenuItem;
+        private System.Windows.Forms.ImageList imgStatusPapel;
+        private System.Windows.Forms.GroupBox gbImpressorasRep;
+        private System.Windows.Forms.Label lblDemonstracao;
+        private System.Windows.Forms.ToolStripMenuItem relatórioDeEmpregadosToolStripMenuItem;
+        private System.ComponentModel.BackgroundWorker bckSolicitaPapelServico;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colIdRep;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDescricao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colEnderecoIp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colModelo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn serial;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRepConfigLeitorCPF;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn1;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTipoConexao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colHost;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNomeRep;
+        private System.Windows.Forms.ToolStripMenuItem termosDeUsoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ArquivosFiscaisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importarArquivoCompletoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem manutençãoCadastroCPFToolStripMenuItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNomeAtualizacoes;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PIS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CPF;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Status;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRep;
+        private BrimeNo.Framework.Controles.FlatTabControl.FlatTabControl tabStatusPapel;
+        private System.Windows.Forms.TabPage tbpStatusPapelRepPlus;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.DataGridView dgvImpressorasRepPlus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewTextBoxColumn9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn14;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colStatusImpressoraOcupado;
+        private System.Windows.Forms.TabPage tbpStatusPapelRep;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.DataGridView dgvImpressorasRep;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StatusImpressora1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StatusImpressora2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DataVerificacao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StatusImp1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StatusImp2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GrupoRepId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StatusImp1RepPlus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StatusImp2RepPlus;
+        private System.Windows.Forms.Button btnAtualizarStatusPapel;
+        private System.Windows.Forms.ToolStripMenuItem gerarAFDRepAToolStripMenuItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colIdListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNomeListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCartaoListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCartaoBarrasListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCartaoProxListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNomeExibicaoListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPisListaAcesso;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCpfListaAcesso;
+        private System.Windows.Forms.DataGridViewImageColumn colAlterarListaAcesso;
+        private System.Windows.Forms.DataGridViewImageColumn colExcluirListaAcesso;
+
+        #region Timers Multi
+
+        /// <summary>
+        /// Intervals are in milliseconds. This one starts at 10 s and is reset on each tick by
+        /// timerColeta_Elapsed.
+        /// </summary>
+        private System.Timers.Timer timerColeta = new System.Timers.Timer(10000);
+        System.Timers.Timer timerAguardandoRetornoStatusPapelServico = new System.Timers.Timer(2000);
+        private System.Timers.Timer timerStatusImpressoras = new System.Timers.Timer(5000);
+        private System.Timers.Timer timerGerarAFDHorario = new System.Timers.Timer(60000);
+        private BackgroundWorker BWorkerArquivosAFD = new BackgroundWorker();
+        private System.Timers.Timer timerMultiGerenciador = new System.Timers.Timer(5000);
+        private System.Timers.Timer timerIniciaProcessoTarefas = new System.Timers.Timer(2000);
+        #endregion
+
+        public int QtdEmpregadosGrid { get { return this._qtdEmpregadosGrid; } set { this._qtdEmpregadosGrid = value; } }
+
+        public frmMainMulti()
+        {
+            InitializeComponent();
+            validarBrimeno();
+            // Only this constructor clears the window icon; the other two keep it.
+            if (!Bi.Entidade.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO)
+            {
+                this.Icon = null;
+            }
+        }
+
+        public frmMainMulti(bool temOperador, string cpfOperador)
+        {
+            InitializeComponent();
+            this._temOperador = temOperador;
+            this._cpfOperador = cpfOperador;
+            validarBrimeno();
+        }
+
+        public frmMainMulti(bool temOperador)
+        {
+            InitializeComponent();
+            validarBrimeno();
+            this._temOperador = temOperador;
+        }
+
+        /// <summary>
+        /// Must run after InitializeComponent because it writes to the designer-created notify
+        /// icons. It changes nothing when EQUIPAMENTO_BRIMENO is true.
+        /// </summary>
+        private void validarBrimeno()
+        {
+            if (!Bi.Entidade.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO)
+            {
+                notificacaoGerenciadorREP.Icon = Properties.Resources.app;
+                notificacaoPapel.Icon = Properties.Resources.app;
+                notificacaoGerenciadorREP.BalloonTipTitle = "Gerenciador Inner Rep";
+                notificacaoGerenciadorREP.Text = "Gerenciador Inner Rep";
+                this.Text = "Gerenciador Inner Rep";
+            }
+        }
+
+        /// <summary>
+        /// The target list is cleared first, so a null source leaves it empty rather than
+        /// unchanged.
+        /// </summary>
+        private void PreencheListaDominio(List<Bi.Entidade.RepBase> lstRepsEntidade, List<Bi.Dominio.RepBase> lstRepsDominio)
+        {
+            lstRepsDominio.Clear();
+            if (lstRepsEntidade != null)
+            {
+                BrimeNo.GerenciadorRep.Bi.Dominio.RepBase repDominio;
+                foreach (BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repEntidade in lstRepsEntidade)
+                {
+                    repDominio = new BrimeNo.GerenciadorRep.Bi.Dominio.RepBase(
+                        repEntidade.Ip,
+                        repEntidade.Porta,
+                        repEntidade.Numero,
+                        (ushort)repEntidade.TerminalId,
+                        repEntidade.ChaveComunicacao,
+                        null,
+                        repEntidade.Local,
+                        repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip),
+                        repEntidade.SenhaRelogio,
+                        repEntidade.SenhaComunic,
+                        repEntidade.SenhaBio,
+                        repEntidade.Host,
+                        repEntidade.TipoConexao,
+                        repEntidade.nomeServidor,
+                        repEntidade.DNS,
+                        repEntidade.TipoConexaoDNS,
+                        repEntidade.NomeRep
+                    );
+                    repDominio.RepId = repEntidade.RepId;
+                    repDominio.Sincronizado = repEntidade.Sincronizado;
+                    repDominio.PesquisarRepPorID(repEntidade.RepId);
+                    // Set again after PesquisarRepPorID so the list holds the combined label even
+                    // if the lookup replaces Desc.
+                    repDominio.Desc = repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip);
+                    lstRepsDominio.Add(repDominio);
+                }
+            }
+        }
+        #region Coletar Registros AFD
+
+        private void ColetarRegistrosAFD()
+        {
+            try
+            {
+                // Locks on the ResultadoColetaAuto type, so collection passes from any timer or
+                // form instance run one at a time. Anything else locking that type also waits
+                // here.
+                lock (typeof(BrimeNo.GerenciadorRep.Bi.Entidade.ResultadoColetaAuto))
+                {
+                    List<Bi.Dominio.RepBase> lstRepDominio = new List<Bi.Dominio.RepBase>();
+                    PreencheListaDominio(_listaRepGeral, lstRepDominio);
+                    try
+                    {
+                        foreach (Bi.Dominio.RepBase rep in lstRepDominio)
+                        {
+                            // Either collection task type counts, so a clock with one already
+                            // queued gets no new task this pass. At the 2 s cadence of index 25,
+                            // this keeps tasks from piling up.
+                            if (!ExisteTarefa(rep.RepId, Bi.Entidade.Constantes.TIPO_TAREFA.COLETAR_AFD)
+                                && !ExisteTarefa(rep.RepId, Bi.Entidade.Constantes.TIPO_TAREFA.COLETAR_AFD_PERIODO))
+                            {
+                                if (UIValidacoes.isRepPlus(rep.TipoTerminalId) || UIValidacoes.isTaskInova(rep.TipoTerminalId)
+                                    || UIValidacoes.isInner373(rep.TipoTerminalId) || UIValidacoes.isInova373(rep.TipoTerminalId)
+                                    || UIValidacoes.isInnerPonto4(rep.TipoTerminalId))
+                                {
+                                    PrepararColetarAFDRepPlus(rep);
+                                }
+                                else
+                                {
+                                    PrepararColetarAFDRep(rep);
+                                }
+
+                                // Writes to the last task in this clock's TarefaAbstrata list,
+                                // relying on the Prepare call above having just appended one. An
+                                // empty list gives index -1 and an absent RepId throws. Either
+                                // lands in the catch below, which ends the loop, so the remaining
+                                // clocks wait for the next pass.
+                                dicRepsDominio[rep.RepId].TarefaAbstrata[dicRepsDominio[rep.RepId].TarefaAbstrata.Count - 1].StatusProcesso = Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.Novo;
+                                dicRepsDominio[rep.RepId].TarefaAbstrata[dicRepsDominio[rep.RepId].TarefaAbstrata.Count - 1].TipoTarefa = Bi.Entidade.Constantes.TIPO_TAREFA.COLETAR_AFD;
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Utils.GerarLogTemp("ColetarRegistroAfd -> " + ex.Message);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.GerarLogTemp(ex.Message);
+            }
+        }
+        #endregion
+
+        #region Verificar se existe task
+
+        /// <summary>
+        /// Matches on task type only, whatever its StatusProcesso. An unknown RepId or an empty
+        /// task list returns false.
+        /// </summary>
+        private bool ExisteTarefa(int RepId, Bi.Entidade.Constantes.TIPO_TAREFA tipoTarefa)
+        {
+            if (dicRepsDominio.ContainsKey(RepId) && dicRepsDominio[RepId].TarefaAbstrata.Count > 0)
+            {
+                foreach (BrimeNo.GerenciadorRep.Bi.Dominio.TarefaAbstrata tarefa in dicRepsDominio[RepId].TarefaAbstrata)
+                {
+                    if (tarefa.TipoTarefa == tipoTarefa)
+                        return true;
+                }
+            }
+            return false;
+        }
+        #endregion
+        #region Rotinas para o timer de Coleta ---------------------------------
+
+        public void timerColeta_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            try 
+            { 
+                // Stopped for the whole handler because System.Timers.Timer fires on the thread
+                // pool. This way a tick cannot start a second pass while one is running.
+                this.timerColeta.Stop();
+                // Settings are reloaded every tick, so changes apply without a restart. If the
+                // load throws, the previous value stays and still decides the next interval.
+                this._coletaAutomatica = BrimeNo.GerenciadorRep.Bi.Dominio.ColetaAutomatica.PesquisarColetaAutomatica();
+
+                // Grouped as (mode enabled && gate) || index 25, so an interval index of 25 starts
+                // a pass even with both modes disabled and inside the 60 s gate. Otherwise a pass
+                // needs one mode enabled and either more than 60 s since the last pass or a system
+                // clock set back past it. Example: last pass 10:00:00, tick 10:00:50 is skipped,
+                // tick 10:01:10 runs.
+                if ((_coletaAutomatica.ColetaAutoHabilitada || _coletaAutomatica.ColetaProgHabilitada)
+                  && (System.DateTime.Now.Subtract(this._dtUltimaColeta).TotalSeconds > 60
+                    || System.DateTime.Now < this._dtUltimaColeta) || _coletaAutomatica.ColetaAutoIntervaloIndex == 25)
+                {
+                        this._dtUltimaColeta = DateTime.Now;
+                        Utils.GerarLogTemp("*******Inicio da coleta automática***************");
+                        this.VerificarTipoColeta(_coletaAutomatica);
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.GerarLogTemp("Método: timerColeta_Elapsed -> " + ex.Message);
+            }
+
+            // Index 25 polls every 2 s and all other indexes every 10 s. The new interval applies
+            // from the restart below.
+            if (_coletaAutomatica.ColetaAutoIntervaloIndex == 25)
+            {
+                this.timerColeta.Interval = 2000;
+            }
+            else
+            {
+                this.timerColeta.Interval = 10000;
+            }
+            // The restart sits outside the try, so the timer keeps ticking after a failed pass.
+            this.timerColeta.Start();
+        }
+
+        public bool VerificarTipoColeta(Bi.Entidade.ColetaAutomatica _coletaAutomatica)
+        {
+            bool coletouAutomatica = false;
+            try
+            {
+                if (_coletaAutomatica.ColetaAutoHabilitada) { coletouAutomatica = this.GerenciarColetaAutomatica(_coletaAutomatica); }
+                // When both modes are enabled, both run in the same tick and the result returned
+                // is that of the programmed one.
+                if (_coletaAutomatica.ColetaProgHabilitada) { coletouAutomatica = this.GerenciarColetaProgramada(_coletaAutomatica); }
+            }
+            catch (Exception ex)
+            {
+                Utils.GerarLogTemp("VerificarTipoColeta -> " + ex.Message);   
+            }
+            return coletouAutomatica;
+        }
+
+        /// <summary>
+        /// Returns true whenever the timing condition held, including when PermissaoColeta refuses.
+        /// It returns false only when a collection is not yet due.
+        /// </summary>
+        private bool GerenciarColetaAutomatica(Bi.Entidade.ColetaAutomatica _coletaAutomatica)
+        {
+            DateTime dtAtual = DateTime.Now;
+            DateTime ultimaColeta = _coletaAutomatica.ColetaAutoUltimaColeta;
+            bool nchoucoleta = true;
+            try
+            {
+                // ColetaAutoIntervaloS is in seconds. A last-collection time in the future, from a
+                // clock set back, also triggers. Example: interval 300, last 10:00:00; 10:04:59
+                // skips and 10:05:01 collects.
+                if (dtAtual.Subtract(ultimaColeta).TotalSeconds > _coletaAutomatica.ColetaAutoIntervaloS || ultimaColeta > dtAtual || _coletaAutomatica.ColetaAutoIntervaloIndex == 25)
+                {
+
+                        if (Bi.Dominio.ColetaAutomatica.PermissaoColeta())
+                        {
+                            // The timestamp is saved before collecting, so the next interval is
+                            // measured from now even if the collection fails.
+                            _coletaAutomatica.ColetaAutoUltimaColeta = dtAtual;
+                            BrimeNo.GerenciadorRep.Bi.Dominio.ColetaAutomatica.AlterarColetaAutomatica(_coletaAutomatica);
+
+                            this.ColetarRegistrosAFD();
+                        }
+                }
+                else
+                {
+                    nchoucoleta = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.GerarLogTemp("GerenciarColetaAutomatica -> " + ex.Message);
+            }
+            return nchoucoleta;
+        }
+
+
+        /// <summary>
+        /// Collects when the current minute equals one of the four programmed times. Returns false
+        /// when no time matches or the one-minute guard blocks.
+        /// </summary>
+        private bool GerenciarColetaProgramada(Bi.Entidade.ColetaAutomatica _coletaAutomatica)
+        {
+            bool achougeren = true;
+            string horarioAgora;
+            DateTime dtAtual = DateTime.Now;
+
+            // Builds "HH:mm"; for example, 7:05 becomes "07:05".
+            horarioAgora = dtAtual.Hour.ToString().PadLeft(2, '0') + ":" + DateTime.Now.Minute.ToString().PadLeft(2, '0');
+
+            // Exact string comparison, so stored times must be zero-padded 24-hour "HH:mm" to ever
+            // match. A slot in any other format never triggers.
+            if (horarioAgora.Equals(_coletaAutomatica.ColetaProgHorario1) || horarioAgora.Equals(_coletaAutomatica.ColetaProgHorario2)
+                || horarioAgora.Equals(_coletaAutomatica.ColetaProgHorario3) || horarioAgora.Equals(_coletaAutomatica.ColetaProgHorario4))
+            {
+                // With ticks every 10 s, a matching minute is seen several times, and this
+                // one-minute guard lets only the first one collect. ColetaAutoUltimaColeta is
+                // shared with interval mode, so an interval pass earlier in the same tick also
+                // blocks this one. Example: pass at 08:00:05; a tick at 08:00:55 sees 08:01:05 >
+                // now and skips.
+                if (_coletaAutomatica.ColetaAutoUltimaColeta.AddMinutes(1) < System.DateTime.Now)
+                {
+                    _coletaAutomatica.ColetaAutoUltimaColeta = DateTime.Now;
+                    BrimeNo.GerenciadorRep.Bi.Dominio.ColetaAutomatica.AlterarColetaAutomatica(_coletaAutomatica);
+                    this.ColetarRegistrosAFD();
+                }
+                else
+                {
+                    achougeren = false;
+                }
+            }
+            else
+            {
+                achougeren = false;
+            }
+
+            return achougeren;
+        }
+
+        #endregion
+    }
+}
