@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Security;
 using BrimeNo.GerenciadorRep.Bi.Controller.DTO;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
+using BrimeNo.Framework.Core;
 
 namespace BrimeNo.GerenciadorRep.Bi.Controller
 {
@@ -26,6 +27,14 @@ namespace BrimeNo.GerenciadorRep.Bi.Controller
 
         public AssinaturaAFDRepA()
         {
+            // UrlAssinador (base address, e.g. http://127.0.0.1:8089/) replaces the fixed host when set.
+            string urlBase = ConfigBD_BI.getInstance().UrlAssinador.Trim().TrimEnd('/');
+            if (urlBase != "")
+            {
+                urlPKey = urlBase + "/rest/assinador-afd";
+                urlTeste = urlPKey + "/teste-conexao";
+                urlAss = urlPKey + "/assinar";
+            }
         }
 
         public AssinaturaAFDRepA( string urlPKey, string urlPteste, string urlASS)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
+using BrimeNo.GerenciadorRep.Bi.Controller.DTO;
 
 using Da = BrimeNo.GerenciadorRep.Da;
 
