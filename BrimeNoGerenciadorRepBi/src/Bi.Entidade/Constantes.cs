@@ -56,6 +56,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Entidade
         /// Tipo de arquivo exportado. AFD, AFDINMETRO, CUSTOM e NUVEM são os tipos de
         /// ArquivoBilhete (AFD e AFDINMETRO valem 0 e 1, as posições da lista de tipos da
         /// exportação); TODOS_REG, INMETRO e CUSTOMIZADO são os de ParametrosExportacaoAFD.
+        /// MANUAL e AUTOMATICO dizem como a exportação de um REP é disparada.
         /// </summary>
         public enum TIPO_ARQUIVO
         {
@@ -65,7 +66,9 @@ namespace BrimeNo.GerenciadorRep.Bi.Entidade
             NUVEM = 3,
             TODOS_REG = 4,
             INMETRO = 5,
-            CUSTOMIZADO = 6
+            CUSTOMIZADO = 6,
+            MANUAL = 7,
+            AUTOMATICO = 8
         }
 
         /// <summary>
