@@ -799,7 +799,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         public const int BAIXO = 4;
     }
     
-    public struct Privilegio
+    public partial struct Privilegio
     {
         public const byte PRIVILEGIO_ADMINISTRADOR = 12;
         public const byte PRIVILEGIO_OPERADOR = 6;

@@ -11,7 +11,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
     /// Theme helpers. Each theme flag is tested on its own, with no else, so if more than one flag
     /// is set the theme tested last decides the image.
     /// </summary>
-    public abstract class Interface {
+    public abstract partial class Interface {
 
         /// <summary>
         /// Azul is tested last, so it wins over Preto and Branco. If no flag is set, or the type

@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using BrimeNo.Framework.Seguranca.Controller;
 using BrimeNo.GerenciadorRep.Ferramentas;
-using BrimeNo.Framework.Comunicacao.Controller;
 using BrimeNo.Framework.Controles.FlatTabControl;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin

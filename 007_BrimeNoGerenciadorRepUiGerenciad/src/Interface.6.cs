@@ -4,13 +4,9 @@ using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using System.Resources;
 using System.Drawing;
 using BrimeNo.Framework.Controles.FlatTabControl;
-using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Controles;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.GerenciadorRep.Bi.Enumerador;
 using BrimeNo.Framework.Seguranca;
 using BrimeNo.GerenciadorRep.Ferramentas;
-using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Controles.Administracao;
-using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Controles.ParametrosGlobais;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -8,7 +8,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
     /// <summary>
     /// Only static helpers live here; because the class is abstract, it cannot be instantiated.
     /// </summary>
-    public abstract class Interface
+    public abstract partial class Interface
     {
         /// <summary>
         /// Restyles the given form in place and then saves the white theme as the current one.

@@ -7,6 +7,8 @@ using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
+using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -417,7 +419,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void frmArquivoCFGCadastro_Load(object sender, EventArgs e)
         {
-            this.RecuperarLayout();
+            Interface.RecuperarLayout(this);
             // Replaces the whole entity with the stored record for this rep. An ID of 0 means
             // nothing is stored yet, and btnEvento_Click uses that to choose between insert and
             // update.

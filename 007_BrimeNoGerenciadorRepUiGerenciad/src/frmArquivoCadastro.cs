@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.GerenciadorRep.Ferramentas.Validacoes;
 using Constantes = BrimeNo.GerenciadorRep.Bi.Entidade.Constantes;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 #endregion

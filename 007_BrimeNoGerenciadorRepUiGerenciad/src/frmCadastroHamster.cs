@@ -10,6 +10,7 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using NITGEN.SDK.NBioBSP;
 using System.IO;
+using Empregado = BrimeNo.GerenciadorRep.Bi.Entidade.Empregado;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -511,7 +512,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // For any other event value the success message stays empty.
             if (_evento == TipoBotao.Alterar)
                 statusMSG = Resources.msgDIGITAIS_ASSOCIADAS_COM_SUCESSO_GRAVAR;
-            else if (_evento == TipoBotao.Incluir)
+            else if (_evento == TipoBotao.Inserir)
                 statusMSG = Resources.msgDIGITAIS_ASSOCIADAS_COM_SUCESSO_INCLUIR;
 
             SetarMensagem(Text, statusMSG, TipoMensagem.Concluido, null);

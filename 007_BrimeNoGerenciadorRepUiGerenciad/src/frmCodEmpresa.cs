@@ -7,8 +7,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
     using System.Windows.Forms;
     using BrimeNo.GerenciadorRep.Bi.Dominio;
     using BrimeNo.GerenciadorRep.Bi.Entidade;
-    using BrimeNo.GerenciadorRep.Ui.Infra;
-    using BrimeNo.GerenciadorRep.Ui.Infra.Componentes;
     using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
     using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
     using BrimeNo.Framework.Core;
@@ -283,7 +281,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // This works while a child control has focus because the form sets KeyPreview.
             if (e.KeyCode == Keys.F1)
-                BrimeNo.GerenciadorRep.Ui.Infra.HelpClass.MostrarHelp(this);
+                HelpClass.MostrarHelp(this);
         }
 
         #endregion

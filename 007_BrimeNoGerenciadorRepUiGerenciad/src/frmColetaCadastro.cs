@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using Framework.CoreUI;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 

@@ -7,13 +7,13 @@ using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Controller;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Util;
 
 using System.Security;
 using System.Security.Cryptography;
 
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using BrimeNo.GerenciadorRep.Bi.Dominio.Enumerador;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -226,7 +226,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 case TipoBotao.Inserir:
                     // In insert mode the fresh entity from InicializarClass is used and the
                     // empregadorEnt argument is ignored.
-                    btnEvento.ImageIndex = (int)IImagemBotao.Novo;
+                    btnEvento.ImageIndex = ImagemBotao.INSERIR;
                     btnEvento.Text = Properties.Resources.btnINCLUIR;
                     break;
 
@@ -238,7 +238,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     // The caller's instance replaces the one InicializarClass made, so SetarCampos
                     // writes the edited values straight into the caller's object.
                     _empregadorEnt = empregadorEnt;
-                    btnEvento.ImageIndex = (int)IImagemBotao.Alterar;
+                    btnEvento.ImageIndex = ImagemBotao.ALTERAR;
                     btnEvento.Text = Properties.Resources.btnALTERAR;
                     txbDescricao.Text = empregadorEnt.EmpregadorDesc;
                     txtRazaoSocial.Text = empregadorEnt.RazaoSocial;

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -6,9 +6,7 @@ using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Controller;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
-using BrimeNo.GerenciadorRep.Bi.Dominio.Repositorio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.GerenciadorRep.Bi.Interface;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 

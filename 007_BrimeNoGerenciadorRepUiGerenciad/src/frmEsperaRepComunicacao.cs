@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -11,13 +11,13 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.Framework.Core;
-using BrimeNo.Framework.Seguranca.Interface;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
 using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 using RepAFD = BrimeNo.GerenciadorRep.Bi.Entidade.RepAFD;
 using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Entidade.RegistroAFD;
 using ConfiguracoesGerais = BrimeNo.GerenciadorRep.Bi.Entidade.ConfiguracoesGerais;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

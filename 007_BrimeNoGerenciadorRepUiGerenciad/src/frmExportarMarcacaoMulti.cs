@@ -9,6 +9,7 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
+using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

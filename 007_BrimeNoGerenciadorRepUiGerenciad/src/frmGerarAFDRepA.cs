@@ -6,16 +6,13 @@ using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
-using BrimeNo.GerenciadorRep.Bi.Dominio.Base.Validacao.Validacao;
 using BrimeNo.GerenciadorRep.Bi.Entidade.AFD;
 using System.Text;
 using System.IO;
 using System.Diagnostics;
-using BrimeNo.Framework.Exceptions;
-using BrimeNo.Framework.Lib;
-using BrimeNo.Framework.Comunicacao.REPAFD;
 using BrimeNo.GerenciadorRep.Bi.Controller;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Entidade.RegistroAFD;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

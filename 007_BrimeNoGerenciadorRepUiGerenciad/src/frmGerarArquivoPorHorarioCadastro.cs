@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BrimeNo.GerenciadorRep.Bi.Controller.Comunicacao;
-using BrimeNo.GerenciadorRep.Bi.Controller.Telas;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
@@ -23,7 +21,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             _mensagem = new Mensagem();
         }
 
-        private void SetarMensagem(string titulo, string mensagemStatus, Bi.Controller.Comunicacao.TipoMensagem tipoMensagem, string detalheErro)
+        private void SetarMensagem(string titulo, string mensagemStatus, TipoMensagem tipoMensagem, string detalheErro)
         {
             _mensagem.Titulo = titulo;
             _mensagem.MensagemStatus = mensagemStatus;

@@ -8,6 +8,8 @@ using System.Drawing;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using System.Globalization;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
+using Relogio = BrimeNo.GerenciadorRep.Bi.Entidade.Relogio;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -8,8 +8,6 @@ using System.Media;
 using System.Windows.Forms;
 using System.Security.Principal;
 //Referencias de business, entity
-using SNEntity;
-using SNBI;
 using BrimeNo.Framework.Controles.FlatTabControl;
 //Referencias BrimeNo Reader
 using BrimeNo.GerenciadorRep.Bi.Dominio;
@@ -17,9 +15,6 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using BrimeNo.Framework.Core;
-using BrimeNo.GerenciadorRep.Ferramentas.Enum;
-using BrimeNo.GerenciadorRep.Ferramentas.MessageBox;
-using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Cadastros.Configuracao;
 using BrimeNo.Framework.Seguranca.Bi;
 using Principal = BrimeNo.Framework.Seguranca.Bi.Principal;
 

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Framework.Core.Security;
 using System.Threading;
-using Framework.Core.Controles.Pager;
-using Framework.Core.Controles;
-using Framework.Core.ExceptionHandling;
 using System.ServiceProcess;
 using System.Drawing.Printing;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
@@ -15,7 +11,6 @@ using BrimeNo.GerenciadorRep.Bi.Controller;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using System.Data.SqlClient;
-using BrimeNo.GerenciadorRep.Ui.GerenciadorRepPonto4;
 using Microsoft.Reporting.WinForms;
 using NITGEN.SDK.NBioBSP;
 using System.Diagnostics.Eventing.Reader;
@@ -598,8 +593,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 RepComunicacaoBI.ExcluirMaquinaComunicacao(Environment.MachineName.ToUpper().Trim());
             }
         }
-
-        private delegate void AtualizaBotaoPapel(Button btn, string valor);
 
         private void timerAguardandoRetornoStatusPapelServico_Elapsed(object sender, EventArgs e)
         {

@@ -8,9 +8,6 @@ using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using BrimeNo.Framework.Seguranca.Client;
-using BrimeNo.Framework.Controles.Enum;
-using BrimeNo.Framework.Seguranca.BI;
 using RepAFD = BrimeNo.GerenciadorRep.Bi.Dominio.RepAFD;
 using System.ServiceProcess;
 

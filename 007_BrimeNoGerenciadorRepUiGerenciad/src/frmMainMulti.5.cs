@@ -9,11 +9,8 @@ using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using BrimeNo.Framework.Core;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Framework.Core;
 using NITGEN.SDK.NBioBSP;
 using System.ServiceProcess;
-using BrimeNo.GerenciadorRep.Ferramentas.Classes;
-using Framework.Controles;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

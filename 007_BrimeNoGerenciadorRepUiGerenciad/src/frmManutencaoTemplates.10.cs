@@ -11,6 +11,7 @@ using System.Threading;
 using System.Net.Sockets;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -6,6 +6,8 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using System.Net;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
+using ManutencaoDB = BrimeNo.GerenciadorRep.Bi.Entidade.ManutencaoDB;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

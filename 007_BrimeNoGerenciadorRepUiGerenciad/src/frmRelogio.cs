@@ -12,7 +12,7 @@ using BrimeNo.Framework.Controles.FlatTabControl;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using BrimeNo.GerenciadorRep.Bi.Dominio.Repositorio;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

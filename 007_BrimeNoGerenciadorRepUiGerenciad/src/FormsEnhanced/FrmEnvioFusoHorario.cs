@@ -6,6 +6,7 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using BrimeNo.Framework.Core;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 {

@@ -8,8 +8,7 @@ using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using System.IO;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
-using BrimeNo.FuncoesGlobais;
-using GerenciadorRep.Ui;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 {

@@ -3995,5 +3995,331 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_bemvindo_produtos {
+            get {
+                object obj = ResourceManager.GetObject("azul_bemvindo_produtos", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_bemvindo_reps {
+            get {
+                object obj = ResourceManager.GetObject("azul_bemvindo_reps", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_bemvindo_t1000bio {
+            get {
+                object obj = ResourceManager.GetObject("azul_bemvindo_t1000bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_bemvindo_t1000cs {
+            get {
+                object obj = ResourceManager.GetObject("azul_bemvindo_t1000cs", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_bemvindo_t1000prox {
+            get {
+                object obj = ResourceManager.GetObject("azul_bemvindo_t1000prox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_t1000 {
+            get {
+                object obj = ResourceManager.GetObject("azul_t1000", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_t1000_bio {
+            get {
+                object obj = ResourceManager.GetObject("azul_t1000_bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_t1000bio {
+            get {
+                object obj = ResourceManager.GetObject("azul_t1000bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap azul_t1000prox {
+            get {
+                object obj = ResourceManager.GetObject("azul_t1000prox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_bemvindo_produtos {
+            get {
+                object obj = ResourceManager.GetObject("branco_bemvindo_produtos", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_bemvindo_reps {
+            get {
+                object obj = ResourceManager.GetObject("branco_bemvindo_reps", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_bemvindo_t1000bio {
+            get {
+                object obj = ResourceManager.GetObject("branco_bemvindo_t1000bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_bemvindo_t1000cs {
+            get {
+                object obj = ResourceManager.GetObject("branco_bemvindo_t1000cs", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_bemvindo_t1000prox {
+            get {
+                object obj = ResourceManager.GetObject("branco_bemvindo_t1000prox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_t1000 {
+            get {
+                object obj = ResourceManager.GetObject("branco_t1000", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_t1000_bio {
+            get {
+                object obj = ResourceManager.GetObject("branco_t1000_bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_t1000bio {
+            get {
+                object obj = ResourceManager.GetObject("branco_t1000bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap branco_t1000prox {
+            get {
+                object obj = ResourceManager.GetObject("branco_t1000prox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap identificacao_do_ip1 {
+            get {
+                object obj = ResourceManager.GetObject("identificacao_do_ip1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap identificacao_do_ip2 {
+            get {
+                object obj = ResourceManager.GetObject("identificacao_do_ip2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string msgAVISO_OBRIGATORIO_PREENCHIMENTO_CAMPO_CARTAO {
+            get {
+                return ResourceManager.GetString("msgAVISO_OBRIGATORIO_PREENCHIMENTO_CAMPO_CARTAO", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_bemvindo_produtos {
+            get {
+                object obj = ResourceManager.GetObject("preto_bemvindo_produtos", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_bemvindo_reps {
+            get {
+                object obj = ResourceManager.GetObject("preto_bemvindo_reps", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_bemvindo_t1000 {
+            get {
+                object obj = ResourceManager.GetObject("preto_bemvindo_t1000", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_bemvindo_t1000bio {
+            get {
+                object obj = ResourceManager.GetObject("preto_bemvindo_t1000bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_bemvindo_t1000prox {
+            get {
+                object obj = ResourceManager.GetObject("preto_bemvindo_t1000prox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_t1000 {
+            get {
+                object obj = ResourceManager.GetObject("preto_t1000", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_t1000_bio {
+            get {
+                object obj = ResourceManager.GetObject("preto_t1000_bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_t1000_bio1 {
+            get {
+                object obj = ResourceManager.GetObject("preto_t1000_bio1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_t1000bio {
+            get {
+                object obj = ResourceManager.GetObject("preto_t1000bio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap preto_t1000prox {
+            get {
+                object obj = ResourceManager.GetObject("preto_t1000prox", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap sejabemvindo {
+            get {
+                object obj = ResourceManager.GetObject("sejabemvindo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Pesquisa um recurso localizado do tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap splash {
+            get {
+                object obj = ResourceManager.GetObject("splash", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
