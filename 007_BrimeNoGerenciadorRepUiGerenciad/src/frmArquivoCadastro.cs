@@ -7,6 +7,7 @@ using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using Constantes = BrimeNo.GerenciadorRep.Bi.Entidade.Constantes;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
 #endregion
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin

@@ -9,6 +9,7 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
+using ColetaAutomatica = BrimeNo.GerenciadorRep.Bi.Entidade.ColetaAutomatica;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

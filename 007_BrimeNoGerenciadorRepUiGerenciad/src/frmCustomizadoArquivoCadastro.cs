@@ -9,6 +9,7 @@ using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

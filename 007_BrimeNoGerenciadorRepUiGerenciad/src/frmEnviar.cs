@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
 

@@ -10,6 +10,7 @@ using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -13,6 +13,7 @@ using System.Diagnostics;
 using BrimeNo.GerenciadorRep.Bi.Controller;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Entidade.RegistroAFD;
+using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -195,15 +195,15 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             // application along with the main window just opened.
                             Hide();
                             Form active;
-                            // Only the constructor taking a flag can set this. The parameterless
-                            // one always opens the standard main window.
+                            // Only the constructor taking a flag can set this. Both branches open
+                            // frmMainMulti, the main window built here.
                             if (_enhanced)
                             {
                                 active = new frmMainMulti(true);
                             }
                             else
                             {
-                                active = new frmMain(true);
+                                active = new frmMainMulti(true);
                             }
                             active.Show();
                         }

@@ -7,6 +7,7 @@ using System.Timers;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Ferramentas;
+using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -10,6 +10,8 @@ using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using RepAFD = BrimeNo.GerenciadorRep.Bi.Dominio.RepAFD;
 using System.ServiceProcess;
+using Empregado = BrimeNo.GerenciadorRep.Bi.Entidade.Empregado;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

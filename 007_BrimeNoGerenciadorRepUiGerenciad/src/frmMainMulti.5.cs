@@ -11,6 +11,10 @@ using BrimeNo.Framework.Core;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using NITGEN.SDK.NBioBSP;
 using System.ServiceProcess;
+using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
+using HorarioGerarArquivoAFD = BrimeNo.GerenciadorRep.Bi.Dominio.HorarioGerarArquivoAFD;
+using StatusAtualizacao = BrimeNo.GerenciadorRep.Bi.Dominio.StatusAtualizacao;
+using TipoTerminal = BrimeNo.GerenciadorRep.Bi.Dominio.TipoTerminal;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -13,6 +13,8 @@ using BrimeNo.Framework.Comunicacao;
 using ColetaAutomatica = BrimeNo.GerenciadorRep.Bi.Dominio.ColetaAutomatica;
 using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Dominio.ArquivoBilhete;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
+using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Dominio.RegistroAFD;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -12,6 +12,7 @@ using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Controller;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using System.Timers;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin 
 {

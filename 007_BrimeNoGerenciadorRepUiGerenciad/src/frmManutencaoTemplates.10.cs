@@ -12,6 +12,7 @@ using System.Net.Sockets;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

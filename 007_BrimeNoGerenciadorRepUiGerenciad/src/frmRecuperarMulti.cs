@@ -8,6 +8,7 @@ using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

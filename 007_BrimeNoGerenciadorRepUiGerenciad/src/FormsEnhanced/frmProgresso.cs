@@ -116,9 +116,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
         private void frmProgresso_Shown(object sender, EventArgs e)
         {
             this.bckCarregaTemplate.RunWorkerAsync();
-            Ferramentas.ComboBoxIdName cbItem = (Ferramentas.ComboBoxIdName)null;
+            Framework.Controles.FlatTabControl.FlatTabControl cbItem = null;
 
-            Ferramentas.Interface.RecuperarLayout(this, null, cbItem, 0);
+            Interface.RecuperarLayout(this, null, cbItem, 0);
         }
     }
 }
