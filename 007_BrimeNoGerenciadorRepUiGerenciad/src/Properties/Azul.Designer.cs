@@ -26,7 +26,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("207, 222, 229")]
         public global::System.Drawing.Color corFonteDefault {
             get {
@@ -38,7 +38,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("230, 238, 240")]
         public global::System.Drawing.Color corFonteTitulo {
             get {
@@ -50,7 +50,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("207, 222, 229")]
         public global::System.Drawing.Color corFonteInformativo {
             get {
@@ -62,7 +62,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("70, 130, 184")]
         public global::System.Drawing.Color corLinha {
             get {
@@ -74,7 +74,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("8, 28, 47")]
         public global::System.Drawing.Color corFormMain {
             get {
@@ -86,7 +86,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color corFundoGridBranco {
             get {
@@ -98,7 +98,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("22, 22, 22")]
         public global::System.Drawing.Color corFonteGrid {
             get {
@@ -110,7 +110,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt")]
         public global::System.Drawing.Font fonteVerdanaNormal {
             get {
@@ -122,7 +122,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt, style=Bold")]
         public global::System.Drawing.Font fonteCabecalhoGridVerdanaNegrito {
             get {
@@ -134,7 +134,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("105, 30")]
         public global::System.Drawing.Size tamBtn {
             get {
@@ -146,7 +146,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("8, 44, 80")]
         public global::System.Drawing.Color corFonteMaskedTextBox {
             get {
@@ -158,7 +158,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color corFundoCombo {
             get {
@@ -170,7 +170,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("8, 44, 80")]
         public global::System.Drawing.Color corFonteComboBox {
             get {
@@ -182,7 +182,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 11.25pt, style=Bold")]
         public global::System.Drawing.Font fonteGroupBoxVerdanaNegrito {
             get {
@@ -194,7 +194,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color corFundoMasked {
             get {
@@ -206,7 +206,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("242, 242, 242")]
         public global::System.Drawing.Color corFonteExtra {
             get {
@@ -218,7 +218,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("70, 130, 184")]
         public global::System.Drawing.Color corFundoLinha {
             get {
@@ -230,7 +230,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("207, 222, 229")]
         public global::System.Drawing.Color corLinhaDefault {
             get {
@@ -242,7 +242,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color corLinhaExtra {
             get {
@@ -254,7 +254,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 11.25pt, style=Bold")]
         public global::System.Drawing.Font fonteTituloVerdanaNegrito {
             get {
@@ -266,7 +266,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt, style=Bold")]
         public global::System.Drawing.Font fonteVerdanaNegrito {
             get {
@@ -278,7 +278,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("8, 28, 47")]
         public global::System.Drawing.Color myBackColors {
             get {
@@ -290,7 +290,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("242, 242, 242")]
         public global::System.Drawing.Color corLinkAtalho {
             get {
@@ -302,7 +302,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("240, 23")]
         public global::System.Drawing.Size tamBtn22 {
             get {
@@ -314,7 +314,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt, style=Bold")]
         public global::System.Drawing.Font fonteGroupBoxVerdanaNegritoBis {
             get {
@@ -326,7 +326,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 8.25pt")]
         public global::System.Drawing.Font fonteVerdanaNormalAtalho {
             get {
@@ -338,7 +338,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("8, 44, 80")]
         public global::System.Drawing.Color corFundo {
             get {
@@ -350,7 +350,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 7pt")]
         public global::System.Drawing.Font fonteVerdanaPequena {
             get {
@@ -362,7 +362,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("200, 28")]
         public global::System.Drawing.Size tamBtnVerificarStatusPapel {
             get {
@@ -374,7 +374,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("200, 28")]
         public global::System.Drawing.Size tamBtnEnviarAlteracoes {
             get {

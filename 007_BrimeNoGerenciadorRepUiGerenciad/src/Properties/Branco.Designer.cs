@@ -26,7 +26,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("64, 64, 64")]
         public global::System.Drawing.Color corFonteDefault {
             get {
@@ -38,7 +38,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0, 51, 102")]
         public global::System.Drawing.Color corFonteTitulo {
             get {
@@ -50,7 +50,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("22, 22, 22")]
         public global::System.Drawing.Color corFonteExtra {
             get {
@@ -62,7 +62,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("70, 130, 184")]
         public global::System.Drawing.Color corLinha {
             get {
@@ -74,7 +74,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("240, 240, 240")]
         public global::System.Drawing.Color corFormMain {
             get {
@@ -86,7 +86,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color corFundoGridBranco {
             get {
@@ -98,7 +98,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("22, 22, 22")]
         public global::System.Drawing.Color corFonteGrid {
             get {
@@ -110,7 +110,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color corFundo {
             get {
@@ -122,7 +122,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("200, 200, 200")]
         public global::System.Drawing.Color corFundoLinha {
             get {
@@ -134,7 +134,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("230, 230, 230")]
         public global::System.Drawing.Color myBackColor {
             get {
@@ -146,7 +146,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt")]
         public global::System.Drawing.Font fonteVerdanaNormal {
             get {
@@ -158,7 +158,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt, style=Bold")]
         public global::System.Drawing.Font fonteCabecalhoGridVerdanaNegrito {
             get {
@@ -170,7 +170,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 9.75pt, style=Bold")]
         public global::System.Drawing.Font fonteGroupBoxVerdanaNegritoBis {
             get {
@@ -182,7 +182,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 8.25pt")]
         public global::System.Drawing.Font fonteVerdanaNormalAtalho {
             get {
@@ -194,7 +194,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Verdana, 7pt")]
         public global::System.Drawing.Font fonteVerdanaPequena {
             get {
@@ -206,7 +206,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("105, 30")]
         public global::System.Drawing.Size tamBtn {
             get {
@@ -218,7 +218,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("240, 23")]
         public global::System.Drawing.Size tamBtn22 {
             get {
@@ -230,7 +230,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("200, 28")]
         public global::System.Drawing.Size tamBtnEnviarAlteracoes {
             get {
