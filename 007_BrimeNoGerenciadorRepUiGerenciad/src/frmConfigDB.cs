@@ -90,7 +90,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// </summary>
         private static void GravarConfiguracao(ConfigBD_Entidade config)
         {
-            // A ligar: a gravação do arquivo de configuração de ConfigBD_BI (API do núcleo).
+            ConfigBD_BI.GravarArquivoIni(config);
+            ConfigBD_BI.LerArquivoIni();
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
