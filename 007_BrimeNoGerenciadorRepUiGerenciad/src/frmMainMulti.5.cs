@@ -9,11 +9,12 @@ using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using BrimeNo.Framework.Core;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Framework.Core;
 using NITGEN.SDK.NBioBSP;
 using System.ServiceProcess;
-using BrimeNo.GerenciadorRep.Ferramentas.Classes;
-using Framework.Controles;
+using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Entidade.ArquivoBilhete;
+using HorarioGerarArquivoAFD = BrimeNo.GerenciadorRep.Bi.Dominio.HorarioGerarArquivoAFD;
+using StatusAtualizacao = BrimeNo.GerenciadorRep.Bi.Dominio.StatusAtualizacao;
+using TipoTerminal = BrimeNo.GerenciadorRep.Bi.Dominio.TipoTerminal;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {

@@ -8,14 +8,13 @@ using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
 using BrimeNo.Framework.Core;
-using BrimeNo.Framework.Seguranca.Controles;
 using BrimeNo.Framework.Seguranca;
-using BrimeNo.Framework.Seguranca.Dominio;
-using BrimeNo.Framework.Seguranca.Entidades;
 using BrimeNo.Framework.Comunicacao;
 using ColetaAutomatica = BrimeNo.GerenciadorRep.Bi.Dominio.ColetaAutomatica;
 using ArquivoBilhete = BrimeNo.GerenciadorRep.Bi.Dominio.ArquivoBilhete;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Entidade.RepBase;
+using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Dominio.RegistroAFD;
+using Empregador = BrimeNo.GerenciadorRep.Bi.Entidade.Empregador;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
