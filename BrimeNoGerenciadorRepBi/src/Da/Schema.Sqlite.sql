@@ -18,3 +18,122 @@ CREATE TABLE RepComunicacao (
     Processo INTEGER NOT NULL,
     DtHrUtilizacao TIMESTAMP NOT NULL
 );
+
+-- Registration (people): empregadores, empregados, operadores e seus grupos, grupos de REPs,
+-- atualizações de empregados pendentes para os REPs e digitais. Cartões (ulong) vão como texto.
+CREATE TABLE Empregador (
+    EmpregadorId INTEGER PRIMARY KEY,
+    RazaoSocial VARCHAR(150) NOT NULL,
+    EmpregadorDesc VARCHAR(100) NOT NULL,
+    Cnpj VARCHAR(20) NOT NULL,
+    Cpf VARCHAR(20) NOT NULL,
+    isCnpj BOOLEAN NOT NULL,
+    Cei VARCHAR(20) NOT NULL,
+    Local VARCHAR(100) NOT NULL,
+    ConvencaoColetiva VARCHAR(30) NOT NULL,
+    Empresa INTEGER NOT NULL,
+    EmpregadorIdSenior INTEGER NOT NULL
+);
+
+CREATE TABLE Empregado (
+    EmpregadoId INTEGER PRIMARY KEY,
+    EmpregadorId INTEGER NOT NULL,
+    Nome VARCHAR(100) NOT NULL,
+    NomeExibicao VARCHAR(100) NOT NULL,
+    Pis VARCHAR(20) NOT NULL,
+    Cpf VARCHAR(20) NOT NULL,
+    Matricula VARCHAR(30) NOT NULL,
+    Cartao VARCHAR(20) NOT NULL,
+    CartaoBarras VARCHAR(20) NOT NULL,
+    CartaoProx VARCHAR(20) NOT NULL,
+    Teclado VARCHAR(20) NOT NULL,
+    Senha VARCHAR(20) NOT NULL,
+    VerificaBiometria BOOLEAN NOT NULL,
+    DuplaVerificacao BOOLEAN NOT NULL,
+    PersonId VARCHAR(30) NOT NULL,
+    Processado BOOLEAN NOT NULL
+);
+CREATE INDEX Empregado_EmpregadorId ON Empregado (EmpregadorId);
+
+CREATE TABLE StatusAtualizacao (
+    StatusAtualizacaoId INTEGER PRIMARY KEY,
+    RepId INTEGER NOT NULL,
+    EmpregadoId INTEGER NOT NULL,
+    EmpregadorId INTEGER NOT NULL,
+    Cpf VARCHAR(20) NOT NULL,
+    Pis VARCHAR(20) NOT NULL,
+    Nome VARCHAR(100) NOT NULL,
+    Status VARCHAR(100) NOT NULL,
+    TipoAtualizacao VARCHAR(1) NOT NULL
+);
+
+-- Grupo 1 = administradores. Privilégios: máscaras de bits (bit 12 administrador, 6 operador, 3 consulta).
+CREATE TABLE GrupoOperador (
+    GrupoOperadorId INTEGER PRIMARY KEY,
+    Nome VARCHAR(50) NOT NULL,
+    PrivilegioCadastro INTEGER NOT NULL,
+    PrivilegioConfiguracao INTEGER NOT NULL,
+    PrivilegioComunicacao INTEGER NOT NULL,
+    PrivilegiosRelatorio INTEGER NOT NULL
+);
+INSERT INTO GrupoOperador (GrupoOperadorId, Nome, PrivilegioCadastro, PrivilegioConfiguracao, PrivilegioComunicacao, PrivilegiosRelatorio) VALUES (1, 'Administradores', 4168, 4168, 4168, 4168);
+INSERT INTO GrupoOperador (GrupoOperadorId, Nome, PrivilegioCadastro, PrivilegioConfiguracao, PrivilegioComunicacao, PrivilegiosRelatorio) VALUES (2, 'Operadores', 72, 72, 72, 72);
+INSERT INTO GrupoOperador (GrupoOperadorId, Nome, PrivilegioCadastro, PrivilegioConfiguracao, PrivilegioComunicacao, PrivilegiosRelatorio) VALUES (3, 'Consulta', 8, 8, 8, 8);
+
+CREATE TABLE Operador (
+    OperadorId INTEGER PRIMARY KEY,
+    Nome VARCHAR(100) NOT NULL,
+    Usuario VARCHAR(50) NOT NULL,
+    Senha VARCHAR(50) NOT NULL,
+    Cpf VARCHAR(20) NOT NULL,
+    GrupoOperadorId INTEGER NOT NULL
+);
+
+-- Grupos de REPs de um empregador (o REP aponta o seu em Rep.grupoId) e os empregados de cada grupo.
+CREATE TABLE GrupoRep (
+    grupoID INTEGER PRIMARY KEY,
+    nomeGrupo VARCHAR(50) NOT NULL,
+    descGrupo VARCHAR(100) NOT NULL,
+    empregadorId INTEGER NOT NULL
+);
+
+CREATE TABLE GrupoRepXEmpregado (
+    grupoID INTEGER NOT NULL,
+    EmpregadoId INTEGER NOT NULL,
+    PRIMARY KEY (grupoID, EmpregadoId)
+);
+
+-- Digitais: TemplatesNitgen (TipoTemplate 1 = BIO100/FIM, 2 = BIO4000/LFD), TemplatesCama (LC, 4),
+-- TemplatesSagem (5). EmpregadoID 0 = digital ainda sem empregado (importada de outro produto).
+CREATE TABLE TemplatesNitgen (
+    Id INTEGER PRIMARY KEY,
+    EmpregadoID INTEGER NOT NULL,
+    EmpregadorID INTEGER NOT NULL,
+    IdBiometrico INTEGER NOT NULL,
+    Senha VARCHAR(20) NOT NULL,
+    Template1 TEXT NOT NULL,
+    Template2 TEXT NOT NULL,
+    TipoTemplate INTEGER NOT NULL
+);
+
+CREATE TABLE TemplatesCama (
+    Id INTEGER PRIMARY KEY,
+    EmpregadoID INTEGER NOT NULL,
+    EmpregadorID INTEGER NOT NULL,
+    IdBiometrico INTEGER NOT NULL,
+    Senha VARCHAR(20) NOT NULL,
+    Template1 TEXT NOT NULL,
+    Template2 TEXT NOT NULL,
+    TipoTemplate INTEGER NOT NULL
+);
+
+CREATE TABLE TemplatesSagem (
+    Id INTEGER PRIMARY KEY,
+    EmpregadoID INTEGER NOT NULL,
+    EmpregadorID INTEGER NOT NULL,
+    IdBiometrico INTEGER NOT NULL,
+    Senha VARCHAR(20) NOT NULL,
+    Template1 TEXT NOT NULL,
+    Template2 TEXT NOT NULL,
+    TipoTemplate INTEGER NOT NULL
+);
