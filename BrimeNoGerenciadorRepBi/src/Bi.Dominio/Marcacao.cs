@@ -43,8 +43,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         /// Exporta para o arquivo caminho as marcações que atendem o filtro, uma por linha, em ordem
         /// de REP e data. formato 2 usa o leiaute fixo do TopPonto (dia, mês, ano com 4 dígitos,
         /// hora, minuto, PIS com 12 dígitos e número do REP com 3); outro formato usa o leiaute
-        /// customizado: campos {DD} {MM} {AA} {AAAA} {HH} {UU}, {#...} (PIS no tamanho de #) e
-        /// {I...} (número do REP no tamanho de I), e textos fixos entre colchetes, separados por ";".
+        /// customizado dado (ver LeiauteCustomizado).
         /// false quando nenhuma marcação atende o filtro (o arquivo não é criado).
         /// </summary>
         public bool ProcessarBilhetes(Bilhete filtro, int formato, string caminho, string layout)
@@ -85,51 +84,12 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 if (filtro.TemFiltroCartao && (!ulong.TryParse(pis, out ulong numero) || numero != filtro.Cartao))
                     continue;
                 int numeroRep = m["Numero"] is DBNull ? Convert.ToInt32(m["RepId"]) : Convert.ToInt32(m["Numero"]);
-                linhas.Add(FormatarLinha(leiaute, Convert.ToDateTime(m["DataHora"]), pis, numeroRep));
+                linhas.Add(LeiauteCustomizado.Linha(leiaute, Convert.ToDateTime(m["DataHora"]), Convert.ToInt32(m["NSR"]), pis, numeroRep));
             }
             if (linhas.Count == 0)
                 return false;
             File.WriteAllLines(caminho, linhas.ToArray(), Encoding.GetEncoding("iso-8859-1"));
             return true;
-        }
-
-        private static string FormatarLinha(string leiaute, DateTime dataHora, string pis, int numeroRep)
-        {
-            StringBuilder linha = new StringBuilder();
-            foreach (string parte in (leiaute ?? string.Empty).Split(';'))
-            {
-                if (parte.Length < 2)
-                    continue;
-                string conteudo = parte.Substring(1, parte.Length - 2);
-                if (parte[0] == '[')
-                {
-                    linha.Append(conteudo);
-                    continue;
-                }
-                switch (conteudo)
-                {
-                    case "DD": linha.Append(dataHora.ToString("dd", CultureInfo.InvariantCulture)); break;
-                    case "MM": linha.Append(dataHora.ToString("MM", CultureInfo.InvariantCulture)); break;
-                    case "AA": linha.Append(dataHora.ToString("yy", CultureInfo.InvariantCulture)); break;
-                    case "AAAA": linha.Append(dataHora.ToString("yyyy", CultureInfo.InvariantCulture)); break;
-                    case "HH": linha.Append(dataHora.ToString("HH", CultureInfo.InvariantCulture)); break;
-                    case "UU": linha.Append(dataHora.ToString("mm", CultureInfo.InvariantCulture)); break;
-                    default:
-                        if (conteudo.Length > 0 && conteudo.Trim('#').Length == 0)
-                            linha.Append(Ajustar(pis, conteudo.Length));
-                        else if (conteudo.Length > 0 && conteudo.Trim('I').Length == 0)
-                            linha.Append(Ajustar(numeroRep.ToString(CultureInfo.InvariantCulture), conteudo.Length));
-                        break;
-                }
-            }
-            return linha.ToString();
-        }
-
-        /// <summary>Número com zeros à esquerda no tamanho dado (os últimos dígitos, se passar).</summary>
-        private static string Ajustar(string numero, int tamanho)
-        {
-            string texto = numero.PadLeft(tamanho, '0');
-            return texto.Substring(texto.Length - tamanho);
         }
     }
 }

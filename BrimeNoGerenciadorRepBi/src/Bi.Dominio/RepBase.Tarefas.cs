@@ -11,6 +11,10 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         private List<TarefaAbstrata> _tarefaAbstrata = new List<TarefaAbstrata>();
         private EnvioREP _envioRep = new EnvioREP();
         private Marcacao _marcacao = new Marcacao();
+        private Empregador _empregador = new Empregador();
+        private Empregado _empregado = new Empregado();
+        private Relogio _relogio = new Relogio();
+        private ArquivoBilhete _arquivoBilhete;
         private GerenciadorTemplatesBio _gerenciadorTemplatesBio;
         private GerenciadorColetaAFD _gerenciadorColetaAFD;
 
@@ -34,6 +38,39 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         {
             get { return _marcacao; }
             set { _marcacao = value; }
+        }
+
+        /// <summary>O empregador do REP (o construtor recebe o carregado pelo chamador).</summary>
+        public Empregador Empregador
+        {
+            get { return _empregador; }
+            set { _empregador = value; }
+        }
+
+        public Empregado Empregado
+        {
+            get { return _empregado; }
+            set { _empregado = value; }
+        }
+
+        /// <summary>Horário de verão das configurações de REP.</summary>
+        public Relogio Relogio
+        {
+            get { return _relogio; }
+            set { _relogio = value; }
+        }
+
+        /// <summary>Arquivos de marcações, como serviço deste REP (RepId).</summary>
+        public ArquivoBilhete ArquivoBilhete
+        {
+            get
+            {
+                if (_arquivoBilhete == null)
+                    _arquivoBilhete = new ArquivoBilhete();
+                _arquivoBilhete.RepId = RepId;
+                return _arquivoBilhete;
+            }
+            set { _arquivoBilhete = value; }
         }
 
         /// <summary>Gerenciador de digitais deste REP, criado na primeira leitura; null descarta.</summary>

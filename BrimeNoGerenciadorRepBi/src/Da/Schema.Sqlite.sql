@@ -85,6 +85,8 @@ CREATE TABLE StatusPapel (
     StatusImpressoraRepPlus1 INTEGER NOT NULL DEFAULT 0,
     StatusImpressoraRepPlus2 INTEGER NOT NULL DEFAULT 0,
     StatusProcesso INTEGER NOT NULL DEFAULT 0
+);
+
 -- Registration (people): empregadores, empregados, operadores e seus grupos, grupos de REPs,
 -- atualizações de empregados pendentes para os REPs e digitais. Cartões (ulong) vão como texto.
 CREATE TABLE Empregador (
@@ -203,6 +205,7 @@ CREATE TABLE TemplatesSagem (
     Template2 TEXT NOT NULL,
     TipoTemplate INTEGER NOT NULL
 );
+
 -- Time clocks and settings (reg2): models, REPs with their configuration row, card formats,
 -- biometric adjustment, single-row settings, export definitions and multi-machine refresh flags.
 -- Dates "1900-01-01 01:01:01" mean "not set" (daylight saving).
