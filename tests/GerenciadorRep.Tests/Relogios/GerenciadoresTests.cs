@@ -81,11 +81,14 @@ namespace GerenciadorRep.Tests.Relogios
             {
                 var gerenciador = b.Rep.GerenciadorTemplatesBio;
                 var usuario = new Ent.UsuarioBio { IdBiometria = 12345678901, Pis = "012345678901", Template1 = "AQID", Template2 = "BAUG", Selecionado = true };
-                gerenciador.ListaUsuariosBioNoDb = new SortableBindingList<Ent.UsuarioBio> { usuario };
+                var semDigital = new Ent.UsuarioBio { IdBiometria = 7, Pis = "012345678902", Selecionado = true };
+                gerenciador.ListaUsuariosBioNoDb = new SortableBindingList<Ent.UsuarioBio> { usuario, semDigital };
                 gerenciador.CarregarMsgSolicitInclusaoUsuarioBio();
                 Bancada.Executar(gerenciador, () => gerenciador.IniciarProcesso(ProcessoTemplates.exportar));
-                Assert.Equal(1, usuario.IdResultado);
+                Assert.Equal(new[] { 1, 22 }, new[] { usuario.IdResultado, semDigital.IdResultado });
                 Assert.Equal("AQID", b.Dispositivo.Memoria.LerTemplates().Single().Template1);
+                Bancada.Executar(gerenciador, () => gerenciador.IniciarProcesso(ProcessoTemplates.exportar));
+                Assert.Equal(4, usuario.IdResultado);
 
                 gerenciador = b.Rep.GerenciadorTemplatesBio;
                 Bancada.Executar(gerenciador, () => gerenciador.IniciarProcesso(ProcessoTemplates.recuperar));
