@@ -23,13 +23,6 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         private ProcessoTemplates _processo = ProcessoTemplates.recuperar;
         private List<UsuarioBio> _solicitados;
 
-        public enum INRETORNOEnrollResult
-        {
-            Success,
-            Duplicated,
-            VerifyCapturing
-        }
-
         protected TarefasBioAbstract()
         {
         }
