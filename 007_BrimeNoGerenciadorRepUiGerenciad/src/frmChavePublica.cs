@@ -265,7 +265,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
             msg = e.Msg;
 
             switch (e.EstadoNotificacao) {
-                case EnumEstadoNotificacaoParaUsuario.CHAVE_PUBLICA:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
 
                     btnEvento.Enabled = true;
                     txtChavePublica.Text = msg;
@@ -273,7 +273,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
                     this.lblStatusProcesso.ForeColor = Color.Green;
                     this.lblStatusProcesso.Text = "Chave pública solicitada com sucesso.";
                     break;
-                case EnumEstadoNotificacaoParaUsuario.ERROR:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
 
                     btnEvento.Enabled = true;
                     lblStatusProcesso.ForeColor = Color.Red;
@@ -281,16 +281,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
                     _msgErro = msg;
                     msg = Resources.msgFALHA_COMUNICACAO;
                     break;
-                case EnumEstadoNotificacaoParaUsuario.CRIPTOGRAFADO:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.AGUARDAR:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     break;
             }
             // The cursor is reset on every notification, including CRIPTOGRAFADO and AGUARDAR.
             this.Cursor = Cursors.Default;
 
 
-            if (e.EstadoNotificacao != EnumEstadoNotificacaoParaUsuario.CHAVE_PUBLICA) {
+            if (e.EstadoNotificacao != EnumEstadoNotificacaoParaUsuario.RemoveAviso) {
                 this.lblStatusProcesso.Text = msg;
             }
         }

@@ -328,12 +328,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // below, decides whether the run is over. Both are read from the same notification.
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Aberto:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     {
                         lblStatus.ForeColor = grbMonitor.ForeColor;                        
                         break;
                     }
-                case EnumEstadoNotificacaoParaUsuario.Erro:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     {
                         lblStatus.ForeColor = Color.Red;
                         btnColetar.Enabled = true;
@@ -347,7 +347,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         _estaColetando = false;
                         break;
                     }
-                case EnumEstadoNotificacaoParaUsuario.Finalizado:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                     {
                         lblStatus.ForeColor = grbMonitor.ForeColor;
                         btnColetar.Enabled = true;
@@ -358,7 +358,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             lblStatus.Text = msgStatus;
             // Sets the success flag that ShowDialog(RepBase) returns. In batch mode, Refresh and
             // the 1 s pause keep the final status on screen before the dialog closes itself.
-            if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Finalizado)
+            if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
             {
                 _estaColetando = false;
                 btnColetar.Enabled = true;
@@ -371,7 +371,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     this.Close();
                 }
             }
-            else if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.SemRegistro)
+            else if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
             {
                 lblQtdeBilheteProcessados.Text = "0";
                 _estaColetando = false;
@@ -621,9 +621,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     // (full punch import task and open). Only the first queued task of this device
                     // is checked; any other type or status skips the wait.
                     if (frmMainMulti.DicRepsDominio[_rep.RepId].TarefaAbstrata[0].TipoTarefa == Bi.Entidade.Constantes.TIPO_TAREFA.COLETA_BILHETE &&
-                        frmMainMulti.DicRepsDominio[_rep.RepId].TarefaAbstrata[0].StatusProcesso == Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.ABERTO ||
+                        frmMainMulti.DicRepsDominio[_rep.RepId].TarefaAbstrata[0].StatusProcesso == Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.EmProcessamento ||
                         frmMainMulti.DicRepsDominio[_rep.RepId].TarefaAbstrata[0].TipoTarefa == Bi.Entidade.Constantes.TIPO_TAREFA.IMP_COMPLETA_MARCACAO &&
-                        frmMainMulti.DicRepsDominio[_rep.RepId].TarefaAbstrata[0].StatusProcesso == Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.ABERTO)
+                        frmMainMulti.DicRepsDominio[_rep.RepId].TarefaAbstrata[0].StatusProcesso == Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.EmProcessamento)
                     {
                         // This method runs on the bckValidarProcessos thread, so the label is set
                         // through Invoke. Invoke blocks until the UI thread has set and repainted

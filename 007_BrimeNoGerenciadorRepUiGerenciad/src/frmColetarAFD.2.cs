@@ -257,7 +257,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 case EnumEstadoNotificacaoParaUsuario.Nenhum:
                     lblStatus.ForeColor = grbMonitor.ForeColor;
                     break;
-                case EnumEstadoNotificacaoParaUsuario.Erro:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     lblStatus.ForeColor = Color.Red;
 
                     btnColetar.Enabled = true;
@@ -273,7 +273,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     // reported as failed.
                     _estaColetando = false;
                     break;
-                case EnumEstadoNotificacaoParaUsuario.Informacao:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     lblStatus.ForeColor = grbMonitor.ForeColor;
                     btnColetar.Enabled = true;
                     this.Cursor = Cursors.Default;

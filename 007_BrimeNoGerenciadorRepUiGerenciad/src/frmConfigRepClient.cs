@@ -207,9 +207,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 {
                     //VERIFICA SE A TAREFA É DE CAPTURA DE BIO OU FACIAL
                     if ((frmMainMulti.DicRepsDominio[rep.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.CapturarDigitosBIO &&
-                     frmMainMulti.DicRepsDominio[rep.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.EmAndamento) ||
+                     frmMainMulti.DicRepsDominio[rep.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.EmProcessamento) ||
                          (frmMainMulti.DicRepsDominio[rep.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.CapturarFace &&
-                     frmMainMulti.DicRepsDominio[rep.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.EmAndamento))
+                     frmMainMulti.DicRepsDominio[rep.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.EmProcessamento))
                     {
                         exiteTarefa = true;
                     }
@@ -232,7 +232,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             switch (e.EstadoNotificacao)
             {
 
-                case EnumEstadoNotificacaoParaUsuario.ComunicacaoOk:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
 
                     btnEvento.Enabled = true;
                     lblResultado.Text = cValMsg;
@@ -247,7 +247,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.Critica:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
 
                     btnEvento.Enabled = true;
 
@@ -272,7 +272,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // On ComunicacaoOk the success text set above is kept. Critica shows the generic
             // failure text while the detail stays in _msgErro. Any other state shows e.Msg
             // unchanged.
-            if (e.EstadoNotificacao != EnumEstadoNotificacaoParaUsuario.ComunicacaoOk)
+            if (e.EstadoNotificacao != EnumEstadoNotificacaoParaUsuario.RemoveAviso)
                 lblResultado.Text = cValMsg;
 
         }

@@ -432,12 +432,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Erro:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     Cursor = Cursors.Default;
                     lblEmpregadosVal.ForeColor = grbConfig.ForeColor;
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.AvisoErrorTratado:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     btnEnviar.Enabled = true;
                     btnCancelar.Enabled = true;
                     Cursor = Cursors.Default;
@@ -450,7 +450,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     prbConfiguracoes.Visible = false;
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.AvisoFinalizadoComSucesso:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
 
                     lblEmpregadosVal.ForeColor = grbConfig.ForeColor;
                     break;
@@ -466,7 +466,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     EnviarConfigGeraisREP();
                     break;
 
-                case EnumEstadoResultadoFinalProcesso.SucessoErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     if (_gerenciadorConfigEmpregados != null)
                         _gerenciadorConfigEmpregados.EncerrarConexao();
 
@@ -487,7 +487,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
 
             // On SucessoErro the label keeps its last progress text instead of the final message.
-            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.SucessoErro)
+            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
             {
                 lblEmpregadosVal.Text = str;
             }
@@ -541,12 +541,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Erro: 
+                case EnumEstadoNotificacaoParaUsuario.Processamento: 
                     Cursor = Cursors.Default;
                     lblEmpregadorVal.ForeColor = grbConfig.ForeColor;
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.AvisoErrorTratado:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     btnEnviar.Enabled = true;
                     btnCancelar.Enabled = true;
                     Cursor = Cursors.Default;
@@ -559,7 +559,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     prbConfiguracoes.Visible = false;
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.AvisoFinalizadoComSucesso:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                     lblEmpregadorVal.ForeColor = grbConfig.ForeColor;
                     break;
                 
@@ -571,7 +571,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     EnviarConfigEmpregados();
                     break;
 
-                case EnumEstadoResultadoFinalProcesso.SucessoErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     // The blocked-device warning depends on an exact text match. _msgErro holds
                     // whatever the last AvisoErrorTratado notification carried, possibly set by
                     // the first switch in this same call.
@@ -603,7 +603,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     break;
             }
 
-            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.SucessoErro)
+            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
             {
                 lblEmpregadorVal.Text = str;
             }
@@ -646,12 +646,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Erro:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     Cursor = Cursors.Default;
                     lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.AvisoErrorTratado:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     btnEnviar.Enabled = true;
                     btnCancelar.Enabled = true;
                     Cursor = Cursors.Default;
@@ -664,7 +664,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     prbConfiguracoes.Visible = false;
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.AvisoFinalizadoComSucesso:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
 
                     
                     lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
@@ -697,7 +697,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     break;
 
-                case EnumEstadoResultadoFinalProcesso.SucessoErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     btnEnviar.Enabled = true;
                     btnCancelar.Enabled = true;
 

@@ -617,14 +617,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             switch (e.EstadoNotificacao)
             {
 
-                case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     {
                         this.Cursor = Cursors.Default;
                         lblEmpregadosVal.ForeColor = grbConfig.ForeColor;
                         lblStatus.Text = string.Empty;
                         break;
                     }
-                case EnumEstadoNotificacaoParaUsuario.ERRO:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     {
                         btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -637,16 +637,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         prbConfiguracoes.Visible = false;
                         break;
                     }
-                case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-                    {
-                        lblEmpregadosVal.ForeColor = grbConfig.ForeColor;
-                        break;
-                    }
             }
 
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     {
                         // In the full sequence the employee step is followed by daylight-saving
                         // time. In employees-only mode it is the last step, so completion is
@@ -677,7 +672,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
                         break;
                     }
-                case EnumEstadoResultadoFinalProcesso.ABORTAR:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     {
                         if (_gerenciadorConfigEmpregados != null)
                         {
@@ -710,14 +705,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
                         break;
                     }
-                case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+                case EnumEstadoResultadoFinalProcesso.Nenhum:
                     break;
                 default:
                     break;
             }
 
             // On abort the label keeps the last progress text instead of the abort message.
-            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
             {
                 lblEmpregadosVal.Text = mensagem;
             }
@@ -805,13 +800,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			switch (e.EstadoNotificacao)
 			{
 
-				case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+				case EnumEstadoNotificacaoParaUsuario.Processamento:
 					{
 						this.Cursor = Cursors.Default;
 						lblEmpregadorVal.ForeColor = grbConfig.ForeColor;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.ERRO:
+				case EnumEstadoNotificacaoParaUsuario.Aviso:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -824,21 +819,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						prbConfiguracoes.Visible = false;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-					{
-						lblEmpregadorVal.ForeColor = grbConfig.ForeColor;
-						break;
-					}
 			}
 
 			switch (e.EstadoResultadoProcesso)
 			{
-				case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+				case EnumEstadoResultadoFinalProcesso.Sucesso:
 					{
 						EnviarConfigEmpregados();
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.ABORTAR:
+				case EnumEstadoResultadoFinalProcesso.Erro:
 					{
                         // The ERRO case above has already copied this event's message into
                         // _msgErro. A locked-device error reported together with ABORTAR is
@@ -883,13 +873,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						}
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+				case EnumEstadoResultadoFinalProcesso.Nenhum:
 					break;
 				default:
 					break;
 			}
 
-			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
 			{
 				lblEmpregadorVal.Text = mensagem;
 			}
@@ -992,13 +982,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			switch (e.EstadoNotificacao)
 			{
 
-				case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+				case EnumEstadoNotificacaoParaUsuario.Processamento:
 					{
 						this.Cursor = Cursors.Default;
 						lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.ERRO:
+				case EnumEstadoNotificacaoParaUsuario.Aviso:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1011,24 +1001,19 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						prbConfiguracoes.Visible = false;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-					{
-						lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
-						break;
-					}
 			}
 
 			switch (e.EstadoResultadoProcesso)
 			{
 
-				case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+				case EnumEstadoResultadoFinalProcesso.Sucesso:
 					{
 						
 						Thread.Sleep(1000);
 						EnviarConfigSenhasREP();
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.ABORTAR:
+				case EnumEstadoResultadoFinalProcesso.Erro:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1071,13 +1056,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
                         break;
 					}
-				case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+				case EnumEstadoResultadoFinalProcesso.Nenhum:
 					break;
 				default:
 					break;
 			}
 
-			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
 			{
 				lblConfigGeraisval.Text = mensagem;
 			}
@@ -1092,13 +1077,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			switch (e.EstadoNotificacao)
 			{
 
-				case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+				case EnumEstadoNotificacaoParaUsuario.Processamento:
 					{
 						this.Cursor = Cursors.Default;
 						lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.ERRO:
+				case EnumEstadoNotificacaoParaUsuario.Aviso:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1111,17 +1096,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						prbConfiguracoes.Visible = false;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-					{
-						lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
-						break;
-					}
 			}
 
 			switch (e.EstadoResultadoProcesso)
 			{
 
-				case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+				case EnumEstadoResultadoFinalProcesso.Sucesso:
 					{
 						Thread.Sleep(1000);
                         BrimeNo.GerenciadorRep.Bi.Dominio.RepBio repBio = new BrimeNo.GerenciadorRep.Bi.Dominio.RepBio();
@@ -1150,7 +1130,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.ABORTAR:
+				case EnumEstadoResultadoFinalProcesso.Erro:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1190,14 +1170,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+				case EnumEstadoResultadoFinalProcesso.Nenhum:
 					break;
 				default:
 					break;
 			}
 
 			// On abort, the general row shows a fixed failure text for the passwords step.
-			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
 			{
 				lblConfigGeraisval.Text = mensagem;
 			}
@@ -1272,13 +1252,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			switch (e.EstadoNotificacao)
 			{
 
-				case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+				case EnumEstadoNotificacaoParaUsuario.Processamento:
 					{
 						this.Cursor = Cursors.Default;
 						lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.ERRO:
+				case EnumEstadoNotificacaoParaUsuario.Aviso:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1291,17 +1271,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						prbConfiguracoes.Visible = false;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-					{
-						lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
-						break;
-					}
 			}
 
 			switch (e.EstadoResultadoProcesso)
 			{
 
-				case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+				case EnumEstadoResultadoFinalProcesso.Sucesso:
 					{
                         // The sent tuning is recorded before _envioRealizado is set to true below.
                         // That method itself resets the flag to false, so this order matters.
@@ -1319,7 +1294,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						}
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.ABORTAR:
+				case EnumEstadoResultadoFinalProcesso.Erro:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1359,13 +1334,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						}
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+				case EnumEstadoResultadoFinalProcesso.Nenhum:
 					break;
 				default:
 					break;
 			}
 
-			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
 			{
 				lblConfigGeraisval.Text = mensagem;
 			}
@@ -1380,13 +1355,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             switch (e.EstadoNotificacao)
             {
 
-                case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     {
                         this.Cursor = Cursors.Default;
                         lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
                         break;
                     }
-                case EnumEstadoNotificacaoParaUsuario.ERRO:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     {
                         btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1399,17 +1374,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         prbConfiguracoes.Visible = false;
                         break;
                     }
-                case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-                    {
-                        lblConfigGeraisval.ForeColor = grbConfig.ForeColor;
-                        break;
-                    }
             }
 
             switch (e.EstadoResultadoProcesso)
             {
 
-                case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     {
                         // On these terminals the employee send needs the module count reported by
                         // the biometric info request, so it starts only from here and not from
@@ -1419,7 +1389,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                         break;
                     }
-                case EnumEstadoResultadoFinalProcesso.ABORTAR:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     {
                         // When the info request aborts because the device has no biometric module,
                         // employees are still sent, just without QuantidadeUsuarioLM. Any other
@@ -1471,13 +1441,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                         break;
                     }
-                case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+                case EnumEstadoResultadoFinalProcesso.Nenhum:
                     break;
                 default:
                     break;
             }
 
-            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
             {
                 lblConfigGeraisval.Text = mensagem;
             }
@@ -1494,7 +1464,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			switch (e.EstadoNotificacao)
 			{
 
-				case EnumEstadoNotificacaoParaUsuario.INICIALIZAR:
+				case EnumEstadoNotificacaoParaUsuario.Processamento:
 					{
 						this.Cursor = Cursors.Default;
 						lblFormatosCartoesVal.ForeColor = grbConfig.ForeColor;
@@ -1503,7 +1473,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						_envioRealizado = true;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.ERRO:
+				case EnumEstadoNotificacaoParaUsuario.Aviso:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1517,16 +1487,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						prbConfiguracoes.Visible = false;
 						break;
 					}
-				case EnumEstadoNotificacaoParaUsuario.FORMATO_202:
-					{
-						lblFormatosCartoesVal.ForeColor = grbConfig.ForeColor;
-						break;
-					}
 			}
 
             switch (e.EstadoResultadoProcesso)
 			{
-				case EnumEstadoResultadoFinalProcesso.CONCLUIDO:
+				case EnumEstadoResultadoFinalProcesso.Sucesso:
 					{
                         BrimeNo.GerenciadorRep.Bi.Dominio.RepBase repBase = new BrimeNo.GerenciadorRep.Bi.Dominio.RepBase();
                         BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repBaseRetorno = new BrimeNo.GerenciadorRep.Bi.Entidade.RepBase();
@@ -1555,7 +1520,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 						EnviarConfigEmpregador();
 						break;
 					}
-				case EnumEstadoResultadoFinalProcesso.ABORTAR:
+				case EnumEstadoResultadoFinalProcesso.Erro:
 					{
 						btnEnviar.Enabled = true;
                         btnCancelar.Enabled = true;
@@ -1595,13 +1560,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
                         break;
 					}
-				case EnumEstadoResultadoFinalProcesso.EM_PROCESSO:
+				case EnumEstadoResultadoFinalProcesso.Nenhum:
 					break;
 				default:
 					break;
 			}
 
-			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.ABORTAR)
+			if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
 			{
 				lblFormatosCartoesVal.Text = mensagem;
 			}

@@ -361,7 +361,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 // On a failed lookup, this handler waits 30 seconds on the notifying thread before
                 // handing the failure back to the retry logic.
-                if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.ErroFim)
+                if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Erro)
                 {
                     System.Threading.Thread.Sleep(30000);
 
@@ -374,7 +374,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     this.BeginInvoke(new Del(DelegateMethodFalhaConexao), "Exportação finalizada com falha");
                 }
-                else if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Fim)
+                else if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
                 {
                     UpdateAtualizaListaStatus("Validando recuperação!");
                 }
@@ -586,7 +586,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             try
             {
-                if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.ErroFim)
+                if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Erro)
                 {
                     if (!e.Msg.Trim().Equals(""))
                     {
@@ -597,7 +597,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     this.BeginInvoke(new Del(DelegateMethodFalhaConexao), "Exportação finalizada com falha");
                 }
-                else if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Fim)
+                else if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
                 {
                     // Building, compressing and signing the file run on the UI thread, because
                     // they write to the status list and the controls.

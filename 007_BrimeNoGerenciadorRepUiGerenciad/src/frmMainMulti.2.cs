@@ -185,7 +185,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             try
             {
                 /*Retira da fila do REP a verificação de papel pendente*/
-                if (dicRepsDominio.ContainsKey(repEnt.RepId) && dicRepsDominio[repEnt.RepId].TarefaAbstrata.Count > 0 && dicRepsDominio[repEnt.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.TAREFA_STATUS_IMPRESSORA_REP)
+                if (dicRepsDominio.ContainsKey(repEnt.RepId) && dicRepsDominio[repEnt.RepId].TarefaAbstrata.Count > 0 && dicRepsDominio[repEnt.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.StatusImpressora)
                 {
                     dicRepsDominio[repEnt.RepId].TarefaAbstrata.RemoveAt(0);
                 }
@@ -218,7 +218,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     {
                         // A clock that already has a paper-check task queued gets no second one.
                         // Inner373, Inova373 and InnerPonto4 models are never checked.
-                        if (!(ExisteTarefa(repDominio.RepId, Constantes.TIPO_TAREFA.TAREFA_STATUS_IMPRESSORA_REP)) & !(UIValidacoes.isInner373(repDominio.TipoTerminalId) || UIValidacoes.isInova373(repDominio.TipoTerminalId) || UIValidacoes.isInnerPonto4(repDominio.TipoTerminalId)))
+                        if (!(ExisteTarefa(repDominio.RepId, Constantes.TIPO_TAREFA.StatusImpressora)) & !(UIValidacoes.isInner373(repDominio.TipoTerminalId) || UIValidacoes.isInova373(repDominio.TipoTerminalId) || UIValidacoes.isInnerPonto4(repDominio.TipoTerminalId)))
                         {
                             resultado = new ResultadoStatusImpressora(repDominio.RepId, repDominio.Desc, null, null, null, repDominio.grupoId, Constantes.STATUS_COMUNICACAO.SEM_COMUNICACAO, Constantes.STATUS_IMPRESSORA.IPM_VERIFICANDO, Constantes.STATUS_IMPRESSORA.IPM_VERIFICANDO, Constantes.STATUS_PROCESSO_VERIFICA_IMPRESSORA.AGUARDANDO_VERIFICACAO);
 
@@ -251,7 +251,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             // If another kind of task is running at the head of this clock's
                             // queue, the busy state is published at once. The check is still
                             // queued behind that task.
-                            if ((dicRepsDominio[repDominio.RepId].TarefaAbstrata.Count > 0 && dicRepsDominio[repDominio.RepId].TarefaAbstrata[0].TipoTarefa != Constantes.TIPO_TAREFA.TAREFA_STATUS_IMPRESSORA_REP && dicRepsDominio[repDominio.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.EXECUTANDO))
+                            if ((dicRepsDominio[repDominio.RepId].TarefaAbstrata.Count > 0 && dicRepsDominio[repDominio.RepId].TarefaAbstrata[0].TipoTarefa != Constantes.TIPO_TAREFA.StatusImpressora && dicRepsDominio[repDominio.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.EmProcessamento))
                             {
                                 resultado.MsgImpressora1 = "Ocupado";
                                 resultado.MsgImpressora2 = "Ocupado";
@@ -300,8 +300,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             // Tagging the task just queued as TAREFA_STATUS_IMPRESSORA_REP lets
                             // the head-of-queue checks here and in NotificaStatusPapelOcupado
                             // recognise it.
-                            dicRepsDominio[repDominio.RepId].TarefaAbstrata[dicRepsDominio[repDominio.RepId].TarefaAbstrata.Count - 1].StatusProcesso = Constantes.STATUS_PROCESSO_TAREFA.ABORTADO;
-                            dicRepsDominio[repDominio.RepId].TarefaAbstrata[dicRepsDominio[repDominio.RepId].TarefaAbstrata.Count - 1].TipoTarefa = Constantes.TIPO_TAREFA.TAREFA_STATUS_IMPRESSORA_REP;                     
+                            dicRepsDominio[repDominio.RepId].TarefaAbstrata[dicRepsDominio[repDominio.RepId].TarefaAbstrata.Count - 1].StatusProcesso = Constantes.STATUS_PROCESSO_TAREFA.AguardandoProcessamento;
+                            dicRepsDominio[repDominio.RepId].TarefaAbstrata[dicRepsDominio[repDominio.RepId].TarefaAbstrata.Count - 1].TipoTarefa = Constantes.TIPO_TAREFA.StatusImpressora;                     
                         }
                     }
                     catch

@@ -20,13 +20,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Coleta:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.Redirecionamento:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.VerificarStatusImpressora:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.None:
+                case EnumEstadoNotificacaoParaUsuario.Nenhum:
                     break;
                 default:
                     break;
@@ -34,7 +28,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoOkRedirecionamentoOk:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     // The rep is released before the head task is removed. The head is
                     // Processando, so the task timer does not restart it in between.
                     EnvironmentHelper.LiberarRep(e.RepId);
@@ -56,7 +50,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     GerarArquivoAFD(e);
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoOkRedirecionamentoFalha:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     EnvironmentHelper.LiberarRep(e.RepId);
                     try
                     {
@@ -73,7 +67,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     dicStatusColetaAuto[e.RepId].Status = Constantes.RESULTADO_COLETA.ERRO;
                     GerarArquivoAFD(e);
                     break;
-                case EnumEstadoResultadoFinalProcesso.None:   
+                case EnumEstadoResultadoFinalProcesso.Nenhum:   
                     break;
                 default:
                     break;
@@ -155,13 +149,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {           
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Coleta:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.Redirecionamento:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.VerificarStatusImpressora:
-                    break;
-                case EnumEstadoNotificacaoParaUsuario.None:
+                case EnumEstadoNotificacaoParaUsuario.Nenhum:
                     break;
                 default:
                     break;
@@ -169,7 +157,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoOkRedirecionamentoOk:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
 
                     try
                     {
@@ -183,7 +171,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     EnvironmentHelper.LiberarRep(e.RepId);
 
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoOkRedirecionamentoFalha:
+                case EnumEstadoResultadoFinalProcesso.Erro:
 
                     try
                     {
@@ -219,7 +207,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         AtualizaStatuPapel(step.Resultado, false);
                     }
                     break;
-                case EnumEstadoResultadoFinalProcesso.None:
+                case EnumEstadoResultadoFinalProcesso.Nenhum:
                     break;
                 default:
                     break;
@@ -676,20 +664,20 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             // Only the head task of each rep is started, and only while it is
                             // Aguardando. It is marked Processando before IniciarProcesso, so a
                             // later tick will not start it again while it stays at index 0.
-                            if (dicRepsDominio.ContainsKey(repBase.RepId) && dicRepsDominio[repBase.RepId].TarefaAbstrata.Count > 0 && dicRepsDominio[repBase.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.Aguardando)
+                            if (dicRepsDominio.ContainsKey(repBase.RepId) && dicRepsDominio[repBase.RepId].TarefaAbstrata.Count > 0 && dicRepsDominio[repBase.RepId].TarefaAbstrata[0].StatusProcesso == Constantes.STATUS_PROCESSO_TAREFA.AguardandoProcessamento)
                             {
                                 // A rep the service is using is skipped and retried on a later
                                 // tick. For a printer-status task the grid is told the rep is busy
                                 // instead.
                                 if (!EnvironmentHelper.VerificarRepEmUsoServico(repBase.RepId))
                                 {
-                                    dicRepsDominio[repBase.RepId].TarefaAbstrata[0].StatusProcesso = Constantes.STATUS_PROCESSO_TAREFA.Processando;
+                                    dicRepsDominio[repBase.RepId].TarefaAbstrata[0].StatusProcesso = Constantes.STATUS_PROCESSO_TAREFA.EmProcessamento;
                                     dicRepsDominio[repBase.RepId].TarefaAbstrata[0].IniciarProcesso();
                                     EnvironmentHelper.SetarRepEmUso(repBase.RepId);
                                 }
                                 else
                                 {
-                                    if (dicRepsDominio[repBase.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.VerificarStatusImpressora)
+                                    if (dicRepsDominio[repBase.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.StatusImpressora)
                                     {
                                         NotificaStatusPapelOcupado(repBase);
                                     }

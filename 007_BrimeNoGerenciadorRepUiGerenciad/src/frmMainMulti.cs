@@ -214,8 +214,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             // Either collection task type counts, so a clock with one already
                             // queued gets no new task this pass. At the 2 s cadence of index 25,
                             // this keeps tasks from piling up.
-                            if (!ExisteTarefa(rep.RepId, Bi.Entidade.Constantes.TIPO_TAREFA.COLETAR_AFD)
-                                && !ExisteTarefa(rep.RepId, Bi.Entidade.Constantes.TIPO_TAREFA.COLETAR_AFD_PERIODO))
+                            if (!ExisteTarefa(rep.RepId, Bi.Entidade.Constantes.TIPO_TAREFA.ColetaAutomatica)
+                                && !ExisteTarefa(rep.RepId, Bi.Entidade.Constantes.TIPO_TAREFA.Coleta))
                             {
                                 if (UIValidacoes.isRepPlus(rep.TipoTerminalId) || UIValidacoes.isTaskInova(rep.TipoTerminalId)
                                     || UIValidacoes.isInner373(rep.TipoTerminalId) || UIValidacoes.isInova373(rep.TipoTerminalId)
@@ -233,8 +233,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                                 // empty list gives index -1 and an absent RepId throws. Either
                                 // lands in the catch below, which ends the loop, so the remaining
                                 // clocks wait for the next pass.
-                                dicRepsDominio[rep.RepId].TarefaAbstrata[dicRepsDominio[rep.RepId].TarefaAbstrata.Count - 1].StatusProcesso = Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.Novo;
-                                dicRepsDominio[rep.RepId].TarefaAbstrata[dicRepsDominio[rep.RepId].TarefaAbstrata.Count - 1].TipoTarefa = Bi.Entidade.Constantes.TIPO_TAREFA.COLETAR_AFD;
+                                dicRepsDominio[rep.RepId].TarefaAbstrata[dicRepsDominio[rep.RepId].TarefaAbstrata.Count - 1].StatusProcesso = Bi.Entidade.Constantes.STATUS_PROCESSO_TAREFA.AguardandoProcessamento;
+                                dicRepsDominio[rep.RepId].TarefaAbstrata[dicRepsDominio[rep.RepId].TarefaAbstrata.Count - 1].TipoTarefa = Bi.Entidade.Constantes.TIPO_TAREFA.ColetaAutomatica;
                             }
                         }
                     }

@@ -116,7 +116,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 // buttons as they were and only updates the text.
                 switch (e.EstadoNotificacao)
                 {
-                    case EnumEstadoNotificacaoParaUsuario.Erro:
+                    case EnumEstadoNotificacaoParaUsuario.Aviso:
                         EnvironmentHelper.LiberarRep();
                         lblStatus.ForeColor = Color.Red;
                         lblCodErro.Visible = true;
@@ -131,10 +131,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         ConfigTimer(false);
                         Cursor = Cursors.Default;
                         break;
-                    case EnumEstadoNotificacaoParaUsuario.SucessoEmAndamento:
+                    case EnumEstadoNotificacaoParaUsuario.Processamento:
                         lblStatus.ForeColor = grbMonitor.ForeColor;
                         break;
-                    case EnumEstadoNotificacaoParaUsuario.SucessoFinalizado:
+                    case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                         lblStatus.ForeColor = grbMonitor.ForeColor;
                         HabilitarBotoes(true);
                         progBar.Visible = false;
@@ -149,12 +149,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 switch (_tipoProcessoTemplates)
                 {
                     #region Recuperar
-                    case ProcessoTemplates.Recuperar:
+                    case ProcessoTemplates.recuperar:
                         if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
                         {
                             // Cleared first, so a later notification from the same run falls
                             // through this switch instead of reloading again.
-                            _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                            _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                             // CarregarGridUsuariosRep sets this counter to the grid's row count,
                             // so the reset only matters if the list comes back null.
                             _contadorUsuarioRecuperado = 0;
@@ -164,7 +164,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             // send, which only closes the connection.
                             if (!_passouParaExportar)
                             {
-                                MostrarResultado(ProcessoTemplates.Recuperar);
+                                MostrarResultado(ProcessoTemplates.recuperar);
                             }
                             else
                             {
@@ -172,11 +172,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             }
                             
                         }
-                        else if(e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.FalhaAoSalvarNoBD)
+                        else if(e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Erro)
                         {
                             // On a database save failure, the Rep grid is emptied and the database
                             // grid is reloaded, and no result dialog is shown.
-                            _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                            _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                             dgvTemplatesNoRep.Rows.Clear();
                             CarregarGridUsuariosDoBancoDados();
                         }
@@ -185,10 +185,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         break;
                     #endregion
                     #region Excluir
-                    case ProcessoTemplates.Excluir:
+                    case ProcessoTemplates.excluir:
                         if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
                         {
-                            _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                            _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                             // Reset before removing rows, so the Excluir result reports exactly
                             // the rows removed in this pass.
                             _contadorUsuarioExluido = 0;
@@ -197,15 +197,15 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             this.Cursor = Cursors.Default;
                             progBar.Visible = false;
                             ConfigTimer(false);
-                            MostrarResultado(ProcessoTemplates.Excluir);
+                            MostrarResultado(ProcessoTemplates.excluir);
                         }
                         break;
                     #endregion
                     #region Receber
-                    case ProcessoTemplates.Receber:
+                    case ProcessoTemplates.importar:
                         if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
                         {
-                            _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                            _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                             // The counters are zeroed before the reload, because
                             // CarregarGridUsuariosRep adds to them from each selected row's
                             // IdResultado and MostrarResultado then reads them.
@@ -217,15 +217,15 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             this.Cursor = Cursors.Default;
                             progBar.Visible = false;
                             ConfigTimer(false);
-                            MostrarResultado(ProcessoTemplates.Receber);
+                            MostrarResultado(ProcessoTemplates.importar);
                         }
                         break;
                     #endregion
                     #region Enviar
-                    case ProcessoTemplates.Enviar:
+                    case ProcessoTemplates.exportar:
                         if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
                         {
-                            _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                            _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                             // All four counters are zeroed before CarregarGridUsuariosDBdaLista
                             // adds to them. That method rebinds the database grid to the manager's
                             // list, which carries the per-user result of the send.
@@ -238,7 +238,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             this.Cursor = Cursors.Default;
                             progBar.Visible = false;
                             ConfigTimer(false);
-                            MostrarResultado(ProcessoTemplates.Enviar);
+                            MostrarResultado(ProcessoTemplates.exportar);
                             // Reloads the Rep grid right after the send result is shown.
                             // RecuperarTemplatesDoRep sets the process to Recuperar, and because
                             // _passouParaExportar is still true, its success branch closes the
@@ -260,7 +260,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 HabilitarBotoes(true);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
                 if (rethrow)
                 {
@@ -321,7 +321,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 HabilitarBotoes(true);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
                 if (rethrow)
                 {
@@ -370,7 +370,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 HabilitarBotoes(true);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
                 if (rethrow)
                 {
@@ -416,7 +416,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 HabilitarBotoes(true);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
                 if (rethrow)
                 {
@@ -480,7 +480,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 EnvironmentHelper.LiberarRep();
                 Cursor = Cursors.Default;
                 HabilitarBotoes(true);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
                 if (rethrow)
                 {
@@ -538,7 +538,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 EnvironmentHelper.LiberarRep();
                 Cursor = Cursors.Default;
                 HabilitarBotoes(true);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
                 if (rethrow)
                 {
@@ -791,12 +791,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (tipoProcessoTemplates)
             {
-                case ProcessoTemplates.Receber:
+                case ProcessoTemplates.importar:
                     mensagemStatus = Resources.msgRES_OP_RECEBER_DIGITAIS;
                     mensagemDetalhe = Resources.msgDIGITAIS_REC_SUCESSO + " " + _contadorComSucesso.ToString();
                     if (_contadorUsuarioNaoCadastrado != 0) { mensagemDetalhe = mensagemDetalhe + "\n" + Resources.msgDIGITAIS_NAO_RECEBIDAS + " " + _contadorUsuarioNaoCadastrado.ToString(); }
                     break;
-                case ProcessoTemplates.Enviar:
+                case ProcessoTemplates.exportar:
                     mensagemStatus = Resources.msgRES_OP_ENVIAR_DIGITAIS;
                     if (_contadorComSucesso != 0) { mensagemDetalhe = Resources.msgDIGITAIS_ENV_SUCESSO + " " + _contadorComSucesso.ToString(); }
                     if (_contadorUsuarioJaCadastrado != 0)
@@ -806,11 +806,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     if (_contadorTemplateInvalido != 0) { mensagemDetalhe = mensagemDetalhe + "\n" + Resources.msgDIGITAIS_INVALIDA + " " + _contadorTemplateInvalido.ToString(); }
                     break;
-                case ProcessoTemplates.Excluir:
+                case ProcessoTemplates.excluir:
                     mensagemStatus = Resources.msgRES_OP_EXCLUIR_DIGITAIS;
                     mensagemDetalhe = Resources.msgDIGITAIS_EXC_SUCESSO + " " + _contadorUsuarioExluido.ToString();
                     break;
-                case ProcessoTemplates.Recuperar:
+                case ProcessoTemplates.recuperar:
                     mensagemStatus = Resources.msgRES_OP_ATUALIZAR_DIGITAIS;
                     mensagemDetalhe = Resources.msgDIGITAIS_ATUALIZ_SUCESSO + " " + _contadorUsuarioRecuperado.ToString();
                     break;
@@ -827,7 +827,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             mensagemEvent.ShowDialog( _mensagem, this);
             
             // After a refresh, the database grid is reloaded only once the dialog closes.
-            if (tipoProcessoTemplates == ProcessoTemplates.Recuperar)
+            if (tipoProcessoTemplates == ProcessoTemplates.recuperar)
             { CarregarGridUsuariosDoBancoDados(); }
         }
 
@@ -948,7 +948,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // Recuperar sends no user list. The manager reads everything stored in the time clock,
             // and the Recuperar branch of OnUpdateLblMsg binds the result.
-            _tipoProcessoTemplates = ProcessoTemplates.Recuperar; //MARCA COMO RECUPERAR ATUALIZAR(0)
+            _tipoProcessoTemplates = ProcessoTemplates.recuperar; //MARCA COMO RECUPERAR ATUALIZAR(0)
 
             lblStatus.ForeColor = grbMonitor.ForeColor;
             lblCodErro.Visible = false;
@@ -969,7 +969,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 EnvironmentHelper.LiberarRep();
                 HabilitarBotoes(true);//HABILITA BOTÕES
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
@@ -1000,7 +1000,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 EnvironmentHelper.LiberarRep();
                 HabilitarBotoes(true);//HABILITA BOTÕES
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
 
@@ -1021,7 +1021,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 EnvironmentHelper.LiberarRep();
                 HabilitarBotoes(true);//HABILITA BOTÕES
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
@@ -1104,7 +1104,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     return;
                 }
                 _passouParaExportar = true;//Recuperar novamente depois de exportar o template
-                _tipoProcessoTemplates = ProcessoTemplates.Enviar; //MARCA COMO ENVIAR(3)
+                _tipoProcessoTemplates = ProcessoTemplates.exportar; //MARCA COMO ENVIAR(3)
                 
                 lblStatus.ForeColor = grbMonitor.ForeColor;
                 lblCodErro.Visible = false;
@@ -1133,7 +1133,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
@@ -1164,7 +1164,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
 
@@ -1184,7 +1184,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
                 progBar.Visible = false;
                 ConfigTimer(false);
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
@@ -1225,7 +1225,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     telaMsg2.ShowDialog(_mensagem, this);
                     return;
                 }
-                _tipoProcessoTemplates = ProcessoTemplates.Excluir; //MARCA COMO EXCLUIR(1)
+                _tipoProcessoTemplates = ProcessoTemplates.excluir; //MARCA COMO EXCLUIR(1)
 
                 lblStatus.ForeColor = grbMonitor.ForeColor;
                 lblCodErro.Visible = false;
@@ -1251,7 +1251,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
@@ -1282,7 +1282,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
 
@@ -1302,7 +1302,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
@@ -1346,7 +1346,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     telaMsg2.ShowDialog(_mensagem, this);
                     return;
                 }
-                _tipoProcessoTemplates = ProcessoTemplates.Receber; //MARCA COMO RECEBER(2)
+                _tipoProcessoTemplates = ProcessoTemplates.importar; //MARCA COMO RECEBER(2)
 
                 lblStatus.ForeColor = grbMonitor.ForeColor;
                 lblCodErro.Visible = false;
@@ -1372,7 +1372,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
@@ -1403,7 +1403,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
 
@@ -1423,7 +1423,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 progBar.Visible = false;
                 ConfigTimer(false);
                 Cursor = Cursors.Arrow;//DEVOLVE O CURSOR
-                _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+                _tipoProcessoTemplates = ProcessoTemplates.nenhum;
                 lblStatus.ForeColor = Color.Red;
                 lblStatus.Text = Resources.msgFALHA_COMUNICACAO;
                 bool rethrow = ExceptionPolicy.HandleException(excecao, "Politica Ui");
@@ -1611,7 +1611,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             Interface.RecuperarLayout(this);
             
-            _tipoProcessoTemplates = ProcessoTemplates.NaoDefinido;
+            _tipoProcessoTemplates = ProcessoTemplates.nenhum;
             // InitializarClasses must run before InicializarEventosGerenciadorTemplate, because it
             // sets the _gerenciadorTemplate the events are attached to. It also creates _mensagem,
             // which every SetarMensagem call writes into.

@@ -1043,9 +1043,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     ExportacaoArquivos exportacaoArquivosEnt = ExportacaoArquivosBI.PesquisarExportacao();
                     if (exportacaoArquivosEnt != null && exportacaoArquivosEnt.repId == _repEnt.RepId)
                     {
-                        if (exportacaoArquivosEnt.tipoExportacao == (int)Constantes.TIPO_ARQUIVO.AUTOMATICO)
+                        if (exportacaoArquivosEnt.tipoExportacao == (int)Constantes.TIPO_ARQUIVO.AFDINMETRO)
                         {
-                            exportacaoArquivosEnt.tipoExportacao = (int)Constantes.TIPO_ARQUIVO.MANUAL;
+                            exportacaoArquivosEnt.tipoExportacao = (int)Constantes.TIPO_ARQUIVO.AFD;
                             ExportacaoArquivosBI.SalvarExportacao(exportacaoArquivosEnt);
                         }
 
@@ -1060,9 +1060,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     // manual, one update per file.
                     foreach (ArquivoBilhete item in lstArquivoBilhetes)
                     {
-                        if (item.tipoExportacao == Constantes.TIPO_ARQUIVO.AUTOMATICO)
+                        if (item.tipoExportacao == Constantes.TIPO_ARQUIVO.AFDINMETRO)
                         {
-                            item.tipoExportacao = Constantes.TIPO_ARQUIVO.MANUAL;
+                            item.tipoExportacao = Constantes.TIPO_ARQUIVO.AFD;
                             arquivoBilhete.AtualizarArquivoAFDPorEmpregador(item);
                         }
                     }

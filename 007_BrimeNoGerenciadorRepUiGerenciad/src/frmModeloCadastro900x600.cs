@@ -1429,7 +1429,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             //verifica se tem que atualizar a imagem do terminal
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Sucesso:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                     {
                         lblMsg.Visible = false;
                         MostrarTerminal();
@@ -1437,7 +1437,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                 // On error the detailed text goes to lblCodErro, and msg is replaced by the
                 // general failure text. The raw error is therefore shown only in lblCodErro.
-                case EnumEstadoNotificacaoParaUsuario.Erro:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     {
                         lblMsg.ForeColor = Color.Red;
                         lblMsg.Visible = true;
@@ -1450,7 +1450,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                 // This only restores the normal colour. The text is set below from e.Msg, as for
                 // every state.
-                case EnumEstadoNotificacaoParaUsuario.LinhaProduto:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     {
                         lblMsg.ForeColor = lblInf01.ForeColor;
                         break;

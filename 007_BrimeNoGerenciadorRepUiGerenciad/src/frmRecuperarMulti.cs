@@ -291,7 +291,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.EXIBIR_SOLICITACAO_CONEXAO_SP10:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     {
                         lblStatus.ForeColor = grbMonitor.ForeColor;
                         lblStatus.Text = Properties.Resources.msgRECUP_MARCACOES;
@@ -300,7 +300,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 // The raw message from the notification is kept as the error code, and the status
                 // line shows the generic failure text. Clearing _estaColetando stops FormClosing
                 // from closing the connection again.
-                case EnumEstadoNotificacaoParaUsuario.MSGEXCESSAO:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
                     lblStatus.ForeColor = Color.Red;
                     btnRecuperar.Enabled = true;
                     lblCodErro.Visible = true;
@@ -310,7 +310,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     Cursor = Cursors.Default;
                     _estaColetando = false;
                     break;
-                case EnumEstadoNotificacaoParaUsuario.FIN_MONITORAR_SP1:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                     lblStatus.ForeColor = grbMonitor.ForeColor;
                     btnRecuperar.Enabled = true;
                     Cursor = Cursors.Default;
@@ -322,7 +322,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // This check is independent of EstadoNotificacao, so a success result replaces the
             // status with the record total in any state.
-            if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.RESULTADO_SUCESSO)
+            if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
             {
                 _estaColetando = false;
                 Cursor = Cursors.Default;

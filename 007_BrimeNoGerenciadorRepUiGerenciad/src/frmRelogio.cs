@@ -313,7 +313,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 switch (e.EstadoNotificacao)
                 {
-                    case EnumEstadoNotificacaoParaUsuario.Sucesso:
+                    case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                         // This is the only place the flag is set, and nothing resets it. It
                         // decides whether ShowDialog returns 1 or 2 in MultiRep.
                         _relogioSincronizado = true;
@@ -358,7 +358,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                         break;
 
-                    case EnumEstadoNotificacaoParaUsuario.Falha:
+                    case EnumEstadoNotificacaoParaUsuario.Aviso:
 
                         btnEvento.Enabled = true;
                         lblMsg.ForeColor = Color.Red;
@@ -391,7 +391,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                         break;
 
-                    case EnumEstadoNotificacaoParaUsuario.Processando:
+                    case EnumEstadoNotificacaoParaUsuario.Processamento:
                         lblMsg.ForeColor = lblRelogio.ForeColor;
                         break;
                 }
@@ -672,14 +672,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // of the process, and both may apply to one event.
             switch (e.EstadoNotificacao)
             {
-                case EnumEstadoNotificacaoParaUsuario.Sucesso:
+                case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
 
                     this.Cursor = Cursors.Default;
                     this.lblFusoVal.ForeColor = grbRelogio.ForeColor;
 
                     break;
 
-                case EnumEstadoNotificacaoParaUsuario.Falha:
+                case EnumEstadoNotificacaoParaUsuario.Aviso:
 
                     this.btnCancelar.Enabled = true;
                     this.Cursor = Cursors.Default;
@@ -689,7 +689,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     break;       
 
-                case EnumEstadoNotificacaoParaUsuario.Processando:
+                case EnumEstadoNotificacaoParaUsuario.Processamento:
                     lblFusoVal.ForeColor = grbRelogio.ForeColor;
                     break;
             }
@@ -698,7 +698,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 // Parcial is the normal end of the time-zone step. DoEvents paints the labels
                 // before the 300 ms pause and the close.
-                case EnumEstadoResultadoFinalProcesso.Parcial:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
 
                     this.lblFusoVal.Text = e.Msg;
                     this.lblMsg.ForeColor = Color.Green;
@@ -710,7 +710,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     Close();
                     break;
 
-                case EnumEstadoResultadoFinalProcesso.Falha:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     this.btnCancelar.Enabled = true;
                     // On a final failure the connection is ended but the form stays open, with
                     // Sair enabled.
@@ -720,13 +720,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     break;
 
-                case EnumEstadoResultadoFinalProcesso.Aguarde:
+                case EnumEstadoResultadoFinalProcesso.Nenhum:
                     break;
             }
             
             // On a final failure lblFusoVal is not overwritten here and keeps whatever text it
             // already had.
-            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Falha)
+            if (e.EstadoResultadoProcesso != EnumEstadoResultadoFinalProcesso.Erro)
             {
                 this.lblFusoVal.Text = msgOUT;
             }

@@ -196,12 +196,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 
          switch (e.EstadoNotificacao)
          {
-            case EnumEstadoNotificacaoParaUsuario.OperacaoOk:
+            case EnumEstadoNotificacaoParaUsuario.RemoveAviso:
                Cursor = Cursors.Default;
                lblStatus.ForeColor = grbInfo.ForeColor;
 
                break;
-            case EnumEstadoNotificacaoParaUsuario.Erro:
+            case EnumEstadoNotificacaoParaUsuario.Aviso:
                btnCancelar.Enabled = true;
                Cursor = Cursors.Default;
 
@@ -210,7 +210,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 
                prbConfiguracoes.Visible = false;
                break;
-            case EnumEstadoNotificacaoParaUsuario.Executando:
+            case EnumEstadoNotificacaoParaUsuario.Processamento:
                lblStatus.ForeColor = grbInfo.ForeColor;
 
                break;
@@ -218,7 +218,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 
          switch (e.EstadoResultadoProcesso)
          {
-            case EnumEstadoResultadoFinalProcesso.Concluido:
+            case EnumEstadoResultadoFinalProcesso.Sucesso:
                lblStatus.ForeColor = Color.Green;
                lblStatus.Text = Resources.msgOPERACAO_CONCLUIDA;
                btnCancelar.Enabled = true;
