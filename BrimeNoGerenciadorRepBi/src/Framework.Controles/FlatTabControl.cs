@@ -14,7 +14,7 @@ namespace BrimeNo.Framework.Controles.FlatTabControl
         public FlatTabControl()
         {
             DrawMode = TabDrawMode.OwnerDrawFixed;
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
         }
 
         /// <summary>
@@ -38,6 +38,22 @@ namespace BrimeNo.Framework.Controles.FlatTabControl
             }
         }
 
+        /// <summary>
+        /// Desenha a faixa das abas sobre myBackColor e cada aba (OnDrawItem), sem as bordas do tema.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            using (SolidBrush fundo = new SolidBrush(_myBackColor))
+            {
+                e.Graphics.FillRectangle(fundo, ClientRectangle);
+            }
+            for (int i = 0; i < TabPages.Count; i++)
+            {
+                OnDrawItem(new DrawItemEventArgs(e.Graphics, Font, GetTabRect(i), i,
+                    i == SelectedIndex ? DrawItemState.Selected : DrawItemState.None));
+            }
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (e.Index < 0 || e.Index >= TabPages.Count)
@@ -46,7 +62,7 @@ namespace BrimeNo.Framework.Controles.FlatTabControl
             TabPage pagina = TabPages[e.Index];
             bool selecionada = e.Index == SelectedIndex;
             Color corAba = selecionada ? pagina.BackColor : _myBackColor;
-            Color corTexto = selecionada ? pagina.ForeColor : ForeColor;
+            Color corTexto = pagina.ForeColor;
 
             using (SolidBrush fundo = new SolidBrush(corAba))
             {
