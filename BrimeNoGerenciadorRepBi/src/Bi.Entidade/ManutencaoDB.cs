@@ -6,5 +6,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Entidade
     public class ManutencaoDB
     {
         public bool ManutencaoHabilitada { get; set; }
+        /// <summary>Pasta onde o backup do banco é gravado (vazio = pasta "Backup" ao lado do programa).</summary>
+        public string CaminhoBackup { get; set; } = string.Empty;
     }
 }

@@ -27,7 +27,12 @@ namespace BrimeNo.GerenciadorRep.Da
         /// </summary>
         public static DbConnection AbrirConexao()
         {
-            ConfigBD_Entidade config = ConfigBD_BI.getInstance();
+            return AbrirConexao(ConfigBD_BI.getInstance());
+        }
+
+        /// <summary>Abre uma conexão com o banco que a configuração dada descreve (não a do ini).</summary>
+        public static DbConnection AbrirConexao(ConfigBD_Entidade config)
+        {
             bool servidor = config.tipoConexao == 1;
             string textoConexao = servidor ? TextoConexaoServidor(config, config.nomeDB) : TextoConexaoArquivo(config);
 
@@ -115,6 +120,148 @@ namespace BrimeNo.GerenciadorRep.Da
                 comando.Parameters.Add(parametro);
             }
             return comando;
+        }
+
+        /// <summary>
+        /// Copia todas as tabelas do banco local (arquivo SQLite do ini) para o banco do servidor que
+        /// "destino" descreve (criado e com o esquema aplicado se preciso), substituindo as linhas que
+        /// ele tinha, numa transação só. As tabelas seguem a ordem de criação no arquivo (as
+        /// referenciadas antes). Avisa cada tabela copiada com o número de linhas.
+        /// </summary>
+        /// <returns>Total de linhas copiadas.</returns>
+        public static int CopiarBancoLocalParaServidor(ConfigBD_Entidade destino, Action<string, int> tabelaCopiada)
+        {
+            ConfigBD_Entidade origem = ConfigBD_BI.getInstance();
+            if (origem.tipoConexao == 1 || destino.tipoConexao != 1)
+                throw new AppBrimenoException("A migração copia o banco local para o servidor.");
+
+            int total = 0;
+            using (DbConnection local = AbrirConexao(origem))
+            using (DbConnection servidor = AbrirConexao(destino))
+            {
+                List<string> tabelas = new List<string>();
+                using (DbCommand listar = CriarComando(local, "SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' ORDER BY rowid"))
+                using (DbDataReader leitor = listar.ExecuteReader())
+                {
+                    while (leitor.Read())
+                        tabelas.Add(leitor.GetString(0));
+                }
+
+                using (DbTransaction transacao = servidor.BeginTransaction())
+                {
+                    for (int i = tabelas.Count - 1; i >= 0; i--)
+                        ExecutarServidor(servidor, transacao, "DELETE FROM " + tabelas[i]);
+
+                    foreach (string tabela in tabelas)
+                    {
+                        Dictionary<string, string> tipos = TiposColunasServidor(servidor, transacao, tabela);
+                        if (tipos.Count == 0)
+                            throw new AppBrimenoException("A tabela " + tabela + " não existe no servidor.");
+
+                        int linhas = 0;
+                        using (DbCommand ler = CriarComando(local, "SELECT * FROM " + tabela))
+                        using (DbDataReader leitor = ler.ExecuteReader())
+                        {
+                            while (leitor.Read())
+                            {
+                                string[] colunas = new string[leitor.FieldCount];
+                                string[] marcas = new string[leitor.FieldCount];
+                                object[] valores = new object[leitor.FieldCount];
+                                for (int c = 0; c < leitor.FieldCount; c++)
+                                {
+                                    colunas[c] = leitor.GetName(c);
+                                    marcas[c] = "@p" + c;
+                                    string tipo;
+                                    tipos.TryGetValue(colunas[c].ToLowerInvariant(), out tipo);
+                                    valores[c] = ValorParaServidor(leitor.GetValue(c), tipo);
+                                }
+                                ExecutarServidor(servidor, transacao, "INSERT INTO " + tabela + " (" + string.Join(", ", colunas)
+                                    + ") VALUES (" + string.Join(", ", marcas) + ")", valores);
+                                linhas++;
+                            }
+                        }
+
+                        // As chaves copiadas não passam pela sequência: ela segue do maior valor.
+                        foreach (string coluna in tipos.Keys)
+                        {
+                            object sequencia = EscalarServidor(servidor, transacao, "SELECT pg_get_serial_sequence(@p0, @p1)", tabela.ToLowerInvariant(), coluna);
+                            if (sequencia is string)
+                                EscalarServidor(servidor, transacao, "SELECT setval(CAST(@p0 AS regclass), COALESCE(MAX(" + coluna + "), 0) + 1, false) FROM " + tabela, sequencia);
+                        }
+
+                        total += linhas;
+                        if (tabelaCopiada != null)
+                            tabelaCopiada(tabela, linhas);
+                    }
+                    transacao.Commit();
+                }
+            }
+            return total;
+        }
+
+        private static Dictionary<string, string> TiposColunasServidor(DbConnection servidor, DbTransaction transacao, string tabela)
+        {
+            Dictionary<string, string> tipos = new Dictionary<string, string>();
+            using (DbCommand comando = CriarComando(servidor, "SELECT column_name, data_type FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = @p0", tabela.ToLowerInvariant()))
+            {
+                comando.Transaction = transacao;
+                using (DbDataReader leitor = comando.ExecuteReader())
+                {
+                    while (leitor.Read())
+                        tipos[leitor.GetString(0)] = leitor.GetString(1);
+                }
+            }
+            return tipos;
+        }
+
+        /// <summary>O SQLite guarda inteiros, lógicos e datas no tipo que quiser: converte para o da coluna do servidor.</summary>
+        private static object ValorParaServidor(object valor, string tipo)
+        {
+            if (valor == null || valor is DBNull || tipo == null)
+                return valor;
+            switch (tipo)
+            {
+                case "boolean":
+                    return valor is string ? ((string)valor == "1" || ((string)valor).Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToBoolean(valor);
+                case "smallint":
+                    return Convert.ToInt16(valor, CultureInfo.InvariantCulture);
+                case "integer":
+                    return Convert.ToInt32(valor, CultureInfo.InvariantCulture);
+                case "bigint":
+                    return Convert.ToInt64(valor, CultureInfo.InvariantCulture);
+                case "numeric":
+                    return Convert.ToDecimal(valor, CultureInfo.InvariantCulture);
+                case "real":
+                case "double precision":
+                    return Convert.ToDouble(valor, CultureInfo.InvariantCulture);
+                case "date":
+                case "timestamp without time zone":
+                    return valor is string ? DateTime.Parse((string)valor, CultureInfo.InvariantCulture) : Convert.ToDateTime(valor, CultureInfo.InvariantCulture);
+                case "text":
+                case "character varying":
+                case "character":
+                    return valor is byte[] ? (object)System.Text.Encoding.UTF8.GetString((byte[])valor) : Convert.ToString(valor, CultureInfo.InvariantCulture);
+                default:
+                    return valor;
+            }
+        }
+
+        private static void ExecutarServidor(DbConnection conexao, DbTransaction transacao, string sql, params object[] valores)
+        {
+            using (DbCommand comando = CriarComando(conexao, sql, valores))
+            {
+                comando.Transaction = transacao;
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        private static object EscalarServidor(DbConnection conexao, DbTransaction transacao, string sql, params object[] valores)
+        {
+            using (DbCommand comando = CriarComando(conexao, sql, valores))
+            {
+                comando.Transaction = transacao;
+                return comando.ExecuteScalar();
+            }
         }
 
         private static DbConnection NovaConexao(bool servidor, string textoConexao)

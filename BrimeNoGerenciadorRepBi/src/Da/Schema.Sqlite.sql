@@ -18,3 +18,6 @@ CREATE TABLE RepComunicacao (
     Processo INTEGER NOT NULL,
     DtHrUtilizacao TIMESTAMP NOT NULL
 );
+
+-- Backup do banco (telas de manutenção da 007): pasta do backup
+ALTER TABLE ManutencaoDB ADD COLUMN CaminhoBackup VARCHAR(500);

@@ -106,7 +106,10 @@ namespace BrimeNo.Framework.Core
             throw new FormatException("Linha " + numero + ": valor lógico inválido " + valor);
         }
 
-        private static void GravarArquivoIni(ConfigBD_Entidade config)
+        /// <summary>
+        /// Grava a configuração no arquivo ini (as telas de configuração e de migração do banco).
+        /// </summary>
+        public static void GravarArquivoIni(ConfigBD_Entidade config)
         {
             StringBuilder texto = new StringBuilder();
             texto.AppendLine("; Configuração do Gerenciador REP (tipoConexao 1 = PostgreSQL; outro valor = arquivo SQLite)");
