@@ -106,9 +106,6 @@ namespace BrimeNo.Framework.Core
             throw new FormatException("Linha " + numero + ": valor lógico inválido " + valor);
         }
 
-        /// <summary>
-        /// Grava a configuração no arquivo ini (as telas de configuração e de migração do banco).
-        /// </summary>
         public static void GravarArquivoIni(ConfigBD_Entidade config)
         {
             StringBuilder texto = new StringBuilder();
