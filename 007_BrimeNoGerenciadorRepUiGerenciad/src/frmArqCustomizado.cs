@@ -110,7 +110,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 campos.Add(new CampoArquivo("PIS", 'P', 12, true));
             if (cpf)
                 campos.Add(new CampoArquivo("CPF", 'C', 11, true));
-            campos.Add(new CampoArquivo("Cartão", '#', 16, true));
+            campos.Add(new CampoArquivo("Identificação (PIS/cartão)", '#', 16, true));
             campos.Add(new CampoArquivo("Número do relógio", 'I', 3, true));
             return campos;
         }

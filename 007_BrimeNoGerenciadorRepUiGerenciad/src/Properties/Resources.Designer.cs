@@ -1532,6 +1532,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
             }
         }
         
+        internal static string msgAVISO_EMPREGADOR_POSSUI_REP {
+            get {
+                return ResourceManager.GetString("msgAVISO_EMPREGADOR_POSSUI_REP", resourceCulture);
+            }
+        }
+        
         internal static string msgAVISO_EXCLUR_EMPREGADOR {
             get {
                 return ResourceManager.GetString("msgAVISO_EXCLUR_EMPREGADOR", resourceCulture);
