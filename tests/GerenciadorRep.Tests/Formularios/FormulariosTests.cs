@@ -1,0 +1,388 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrimeNo.Framework.Core;
+using BrimeNo.Framework.Seguranca.Bi;
+using BrimeNo.GerenciadorRep.Da;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
+using Xunit;
+using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
+using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
+
+namespace GerenciadorRep.Tests.Formularios
+{
+    /// <summary>
+    /// Each form's job through its own handlers, on SQLite: the form is opened as the program opens it, its
+    /// controls are filled and its handlers invoked once it is shown; every message box that appears is answered
+    /// (Yes to confirmations) and its text recorded.
+    /// </summary>
+    public class FormulariosTests
+    {
+        private static List<string> Executar(Action acao, Action<Form> outraJanela = null)
+        {
+            var textos = new List<string>();
+            Exception erro = null;
+            var t = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is frmMensagem && f.Visible)
+                        {
+                            textos.Add(f.Controls["lblMsg"].Text);
+                            var sim = (Button)f.Controls["btnSim"];
+                            (sim.Visible ? sim : (Button)f.Controls["btnTipoEvento"]).PerformClick();
+                        }
+                        else if (outraJanela != null && f.Visible)
+                        {
+                            outraJanela(f);
+                        }
+                    }
+                };
+                timer.Start();
+                try { acao(); } catch (Exception ex) { erro = ex; }
+                timer.Stop();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(60000), "the form did not close");
+            if (erro != null) throw new Exception("form failed", erro);
+            return textos;
+        }
+
+        private static void Invocar(object form, string metodo, params object[] args)
+        {
+            MethodInfo m = form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                           ?? form.GetType().BaseType.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(form, args.Length == 0 ? new object[] { form, EventArgs.Empty } : args);
+        }
+
+        private static T Campo<T>(object form, string nome)
+        {
+            Type tipo = form.GetType();
+            FieldInfo f = null;
+            while (f == null && tipo != null)
+            {
+                f = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
+                tipo = tipo.BaseType;
+            }
+            return (T)f.GetValue(form);
+        }
+
+        /// <summary>Opens the form modally; once shown, runs the steps and closes it.</summary>
+        private static void Abrir(Form form, Action<Form> passos, Func<Form, object> abrir = null)
+        {
+            form.Shown += (s, e) => { passos(form); form.Close(); };
+            if (abrir != null) abrir(form); else form.ShowDialog();
+        }
+
+        private static Ent.Empregador NovoEmpregador(string cnpj)
+        {
+            var empregador = new Ent.Empregador { RazaoSocial = "ACME " + cnpj, EmpregadorDesc = "ACME", Cnpj = cnpj, isCnpj = true, Cei = "00000000000000" };
+            new Dom.Empregador().InserirEmpregador(empregador);
+            return empregador;
+        }
+
+        private static Ent.Empregado NovoEmpregado(int empregadorId, string nome, string pis, string cpf)
+        {
+            var empregado = new Ent.Empregado { EmpregadorId = empregadorId, Nome = nome, Pis = pis, Cpf = cpf, Matricula = pis.Substring(8) };
+            new Dom.Empregado().InserirEmpregadoPorEmpregador(empregado);
+            return empregado;
+        }
+
+        [Fact]
+        public void BkpBaseCadastro_PastaObrigatoriaCopiaDoBancoEConfiguracaoGravada()
+        {
+            BancoTeste.UsarSqlite();
+            string pasta = Programas.PastaTemporaria();
+            var textos = Executar(() => Abrir(new frmBkpBaseCadastro(), f =>
+            {
+                Invocar(f, "btnBackup_Click");
+                Campo<TextBox>(f, "txtCaminho").Text = pasta;
+                Invocar(f, "btnBackup_Click");
+                Campo<CheckBox>(f, "chkBackupAoSair").Checked = true;
+                Invocar(f, "btnGravar_Click");
+            }));
+
+            Assert.Equal(new[] { "O caminho do arquivo deve ser informado.", "Backup realizado com sucesso.", "Atualização realizada com sucesso." }, textos);
+            Assert.Single(Directory.GetFiles(pasta, "teste_*.db"));
+            var manutencao = Dom.ManutencaoDB.PesquisarManutencaoDB();
+            Assert.True(manutencao.ManutencaoHabilitada);
+            Assert.Equal(pasta, manutencao.CaminhoBackup);
+        }
+
+        [Fact]
+        public void MigraAccessSqlServer_CopiaABaseLocalEPassaAUsarOServidor()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = NovoEmpregador("11.222.333/0001-81");
+            NovoEmpregado(empregador.EmpregadorId, "Ana", "012345678901", "52998224725");
+            ConfigBD_Entidade config = ConfigBD_BI.getInstance();
+            string banco = "gr_teste_" + Guid.NewGuid().ToString("N");
+            try
+            {
+                MigrarPara(config, banco, empregador);
+            }
+            finally
+            {
+                Npgsql.NpgsqlConnection.ClearAllPools();
+                using (var conexao = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Username=gerenciador;Password=gerenciador;Database=postgres"))
+                {
+                    conexao.Open();
+                    using (var comando = new Npgsql.NpgsqlCommand("DROP DATABASE IF EXISTS \"" + banco + "\" WITH (FORCE)", conexao))
+                        comando.ExecuteNonQuery();
+                }
+                BancoTeste.UsarSqlite();
+            }
+        }
+
+        private static void MigrarPara(ConfigBD_Entidade config, string banco, Ent.Empregador empregador)
+        {
+            var textos = Executar(() => Abrir(new frmMigraAccessSqlServer(), f =>
+            {
+                Campo<TextBox>(f, "txtServidor").Text = "127.0.0.1";
+                Campo<TextBox>(f, "txtUsuario").Text = "gerenciador";
+                Campo<TextBox>(f, "txtSenha").Text = "";
+                Campo<TextBox>(f, "txtBanco").Text = banco;
+                Invocar(f, "btnMigrar_Click");
+                Campo<TextBox>(f, "txtSenha").Text = "gerenciador";
+                Invocar(f, "btnMigrar_Click");
+            }, m => ((frmMigraAccessSqlServer)m).ShowDialog(config)));
+
+            Assert.Equal("Preencha o servidor, o usuário e a senha do banco de dados.", textos[0]);
+            Assert.Equal(1, config.tipoConexao);
+            Assert.Equal(1, ConfigBD_BI.LerArquivoIni().tipoConexao);
+            BancoDados.Descartar();
+            Assert.Equal("Ana", new Dom.Empregado().PesquisarEmpregadosPorEmpregador(empregador.EmpregadorId)[0].Nome);
+            // A new employer on the server gets the next key after the copied ones.
+            Assert.True(NovoEmpregador("45.997.418/0001-53").EmpregadorId > empregador.EmpregadorId);
+        }
+
+        [Fact]
+        public void ArqCustomizado_MontaAMascaraRecusandoMascaraVaziaETextoComSeparador()
+        {
+            string formato = null;
+            var textos = Executar(() =>
+            {
+                var form = new frmArqCustomizado();
+                form.Shown += (s, e) =>
+                {
+                    Invocar(form, "btnGravar_Click");
+                    var campo = Campo<ComboBox>(form, "cboCampo");
+                    campo.SelectedIndex = 0;                       // Dia
+                    Invocar(form, "btnInserirCampo_Click");
+                    Campo<TextBox>(form, "txtTexto").Text = "a;b";
+                    Invocar(form, "btnInserirTexto_Click");
+                    Campo<TextBox>(form, "txtTexto").Text = "/";
+                    Invocar(form, "btnInserirTexto_Click");
+                    campo.SelectedIndex = 6;                       // NSR, 9 digits by default
+                    Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
+                    Invocar(form, "btnInserirCampo_Click");
+                    Invocar(form, "btnGravar_Click");
+                };
+                formato = form.ShowDialog(new Ent.ArquivoBilhete(), true);
+            });
+
+            Assert.Equal("É obrigatório montar uma máscara.", textos[0]);
+            Assert.StartsWith("O texto livre não pode conter", textos[1]);
+            Assert.Equal("{DD};[/];{SSSSSS};", formato);
+        }
+
+        [Fact]
+        public void FormatarArqCustomizado_CamposDeLarguraFixaSemTextoLivre_CancelarDevolveOFormatoAnterior()
+        {
+            string formato = null, cancelado = null;
+            Executar(() =>
+            {
+                var form = new frmFormatarArqCustomizado();
+                form.Shown += (s, e) =>
+                {
+                    Assert.False(Campo<TextBox>(form, "txtTexto").Visible);
+                    Campo<ComboBox>(form, "cboCampo").SelectedIndex = 0;   // Código da empresa
+                    Invocar(form, "btnInserirCampo_Click");
+                    Campo<ComboBox>(form, "cboCampo").SelectedIndex = 1;   // Matrícula
+                    Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
+                    Invocar(form, "btnInserirCampo_Click");
+                    Invocar(form, "btnGravar_Click");
+                };
+                formato = form.ShowDialog(new Ent.ArquivoBilhete(), new Ent.RepBase { TerminalId = 13 });
+
+                var outro = new frmFormatarArqCustomizado();
+                outro.Shown += (s, e) => { Invocar(outro, "btnLimpar_Click"); Invocar(outro, "btnCancelar_Click"); };
+                cancelado = outro.ShowDialog(new Ent.ArquivoBilhete { Formato = "{EEE};" }, new Ent.RepBase { TerminalId = 13 });
+            });
+
+            Assert.Equal("{EEE};{######};", formato);
+            Assert.Equal("{EEE};", cancelado);
+        }
+
+        [Fact]
+        public void AlterarSenha_ConfereASenhaAtualEGravaANova()
+        {
+            BancoTeste.UsarSqlite();
+            var operadorDom = new Dom.Operador();
+            var ana = new Ent.Operador { Nome = "Ana", Usuario = "ana", Senha = "1234" };
+            ana.GrupoOperador.GrupoOperadorId = 1;
+            operadorDom.InserirOperador(ana, CommandType.Text);
+
+            var textos = Executar(() =>
+            {
+                Principal.SetSegurancaPrincipal(new Dictionary<int, string> { { ana.OperadorId, "Administradores" } },
+                    new List<string> { "Ana", "1234", "ana", ana.OperadorId.ToString(), "Administradores" }, 0, 0, 0, 0);
+                Abrir(new frmAlterarSenha(), f =>
+                {
+                    Campo<TextBox>(f, "txtSenhaAtual").Text = "9999";
+                    Campo<TextBox>(f, "txtNovaSenha").Text = "4321";
+                    Invocar(f, "btnGravar_Click");
+                    Campo<TextBox>(f, "txtConfSenha").Text = "4321";
+                    Invocar(f, "btnGravar_Click");
+                    Campo<TextBox>(f, "txtSenhaAtual").Text = "1234";
+                    Invocar(f, "btnGravar_Click");
+                });
+            });
+
+            Assert.Equal(new[] { "O campo Confirmar senha deve ser informado.", "Usuário ou senha inválidos.", "Atualização realizada com sucesso." }, textos);
+            Assert.True(operadorDom.ValidarLogin(new Ent.Operador { Usuario = "ana", Senha = "4321" }, CommandType.Text));
+            Assert.False(operadorDom.ValidarLogin(new Ent.Operador { Usuario = "ana", Senha = "1234" }, CommandType.Text));
+        }
+
+        [Fact]
+        public void EmpregadorEnhanced_ListaEExcluiOEmpregadorSemRep()
+        {
+            BancoTeste.UsarSqlite();
+            var primeiro = NovoEmpregador("11.222.333/0001-81");
+            var segundo = NovoEmpregador("45.997.418/0001-53");
+            NovoEmpregado(segundo.EmpregadorId, "Rui", "012345678901", "52998224725");
+            DialogResult resultado = DialogResult.None;
+            int linhas = 0;
+
+            var textos = Executar(() =>
+            {
+                var form = new frmEmpregadorEnhanced();
+                form.Shown += (s, e) =>
+                {
+                    var grade = Campo<DataGridView>(form, "dgvEmpregador");
+                    linhas = grade.Rows.Count;
+                    int coluna = Campo<DataGridViewColumn>(form, "colExcluir").Index;
+                    int linha = grade.Rows.Cast<DataGridViewRow>().First(r => ((Ent.Empregador)r.DataBoundItem).EmpregadorId == segundo.EmpregadorId).Index;
+                    Invocar(form, "dgvEmpregador_CellClick", form, new DataGridViewCellEventArgs(coluna, linha));
+                    form.Close();
+                };
+                resultado = form.ShowDialog(true, null);
+            });
+
+            Assert.Equal(2, linhas);
+            Assert.Equal("Exclusão realizada com sucesso.", textos.Last());
+            Assert.Equal(DialogResult.OK, resultado);
+            Assert.Single(new Dom.Empregador().PesquisarEmpregadores());
+            Assert.Empty(new Dom.Empregado().PesquisarEmpregadosPorEmpregador(segundo.EmpregadorId));
+        }
+
+        [Fact]
+        public void PesquisaEmpregado_FiltraPorNomeOuDocumento()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = NovoEmpregador("11.222.333/0001-81");
+            NovoEmpregado(empregador.EmpregadorId, "Maria Souza", "012345678901", "52998224725");
+            NovoEmpregado(empregador.EmpregadorId, "João Lima", "098765432109", "11144477735");
+            var achados = new List<int>();
+
+            Executar(() => Abrir(new frmPesquisaEmpregado(empregador, false), f =>
+            {
+                var grade = Campo<DataGridView>(f, "dgvEmpregado");
+                achados.Add(grade.Rows.Count);
+                Campo<TextBox>(f, "txtPesquisa").Text = "mar";
+                Invocar(f, "btnPesquisar_Click");
+                achados.Add(grade.Rows.Count);
+                Campo<TextBox>(f, "txtPesquisa").Text = "111.444";
+                Invocar(f, "btnPesquisar_Click");
+                achados.Add(grade.Rows.Count);
+            }));
+
+            Assert.Equal(new[] { 2, 1, 1 }, achados);
+        }
+
+        [Fact]
+        public void AssociacaoEmpregadoGrupo_GravaOGrupoEPendenciasDosRepsDele()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var ana = NovoEmpregado(empregador.EmpregadorId, "Ana", "012345678901", "52998224725");
+            NovoEmpregado(empregador.EmpregadorId, "Rui", "098765432109", "11144477735");
+            var grupo = new Ent.GrupoRep { nomeGrupo = "PORTARIA", descGrupo = "Portaria", empregadorId = empregador.EmpregadorId };
+            Dom.GrupoRepBI.InserirGrupoRep(grupo);
+            var rep = new Ent.RepBase { EmpregadorId = empregador.EmpregadorId, grupoId = grupo.grupoID, Desc = "Entrada", Ip = "127.0.0.1", Porta = 51000, TerminalId = 13 };
+            new Dom.TipoTerminal().InserirRep(rep);
+            new Dom.TipoTerminal().InserirConfiguracoesRep(rep);
+
+            var textos = Executar(() => Abrir(new frmAssociacaoEmpregadoGrupo(), f =>
+            {
+                var lista = Campo<CheckedListBox>(f, "clbEmpregados");
+                lista.SetItemChecked(lista.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("Ana")), true);
+                Invocar(f, "btnGravar_Click");
+            }, m => ((frmAssociacaoEmpregadoGrupo)m).ShowDialog(empregador.EmpregadorId)));
+
+            Assert.Equal("Associações gravadas com sucesso.", textos.Single());
+            Assert.Equal(new List<int> { ana.EmpregadoId }, Dom.GrupoRepXempregadoBI.PesquisarEmpregadosDoGrupo(grupo.grupoID));
+            var pendencia = new Dom.StatusAtualizacao().PesquisarTodosStatusAtualizacaoNoBD(empregador.EmpregadorId).Single();
+            Assert.Equal(new object[] { rep.RepId, ana.EmpregadoId, "I" }, new object[] { pendencia.RepId, pendencia.EmpregadoId, pendencia.TipoAtualizacao });
+        }
+
+        [Fact]
+        public void SelRelatoriosEmpregados_AbreOVisualizadorComOsEmpregadosDoEmpregador()
+        {
+            BancoTeste.UsarSqlite();
+            var primeiro = NovoEmpregador("11.222.333/0001-81");
+            var segundo = NovoEmpregador("45.997.418/0001-53");
+            NovoEmpregado(primeiro.EmpregadorId, "Ana", "012345678901", "52998224725");
+            NovoEmpregado(segundo.EmpregadorId, "Rui", "098765432109", "11144477735");
+            var linhas = new List<Ent.RelatorioEmpregados>();
+
+            Executar(() => Abrir(new frmSelRelatoriosEmpregados(), f =>
+            {
+                var combo = Campo<ComboBox>(f, "cboEmpregador");
+                combo.SelectedItem = combo.Items.OfType<Ent.Empregador>().First(e => e.EmpregadorId == segundo.EmpregadorId);
+                Invocar(f, "btnVisualizar_Click");
+            }), janela =>
+            {
+                if (janela is frmVizualizadorRelatorios)
+                {
+                    linhas.AddRange((List<Ent.RelatorioEmpregados>)Campo<BindingSource>(janela, "bsReport").DataSource);
+                    janela.Close();
+                }
+            });
+
+            Assert.Equal("Rui", linhas.Single().Nome);
+            Assert.Equal(segundo.RazaoSocial, linhas.Single().RazaoSocial);
+        }
+
+        [Fact]
+        public void LeiautesDasTelasLocalizaveis_PosicionamOsControles()
+        {
+            Executar(() =>
+            {
+                using (var operador = new frmOperador())
+                using (var consulta = new frmConsultaOperador())
+                using (var mensagem = new frmMensagemFormatoCartaoRepPlus())
+                {
+                    foreach (Form form in new Form[] { operador, consulta, mensagem })
+                    {
+                        Assert.False(string.IsNullOrEmpty(form.Text));
+                        // Without the layout values every control would sit at (0, 0).
+                        Assert.All(form.Controls.Cast<Control>(), c => Assert.True(c.Location != System.Drawing.Point.Empty, form.Name + "." + c.Name));
+                    }
+                    Assert.Equal(new System.Drawing.Point(130, 27), Campo<TextBox>(operador, "txtUsuario").Location);
+                }
+            });
+        }
+    }
+}
