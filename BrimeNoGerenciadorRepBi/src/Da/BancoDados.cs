@@ -124,8 +124,8 @@ namespace BrimeNo.GerenciadorRep.Da
 
         /// <summary>
         /// Copia todas as tabelas do banco local (arquivo SQLite do ini) para o banco do servidor que
-        /// "destino" descreve (criado e com o esquema aplicado se preciso), substituindo as linhas que
-        /// ele tinha, numa transação só. As tabelas seguem a ordem de criação no arquivo (as
+        /// "destino" descreve (criado e com o esquema aplicado se preciso; as tabelas criadas sob demanda
+        /// são criadas lá com o mesmo comando), substituindo as linhas que ele tinha, numa transação só. As tabelas seguem a ordem de criação no arquivo (as
         /// referenciadas antes). Avisa cada tabela copiada com o número de linhas.
         /// </summary>
         /// <returns>Total de linhas copiadas.</returns>
@@ -150,13 +150,21 @@ namespace BrimeNo.GerenciadorRep.Da
                 using (DbTransaction transacao = servidor.BeginTransaction())
                 {
                     for (int i = tabelas.Count - 1; i >= 0; i--)
-                        ExecutarServidor(servidor, transacao, "DELETE FROM " + tabelas[i]);
+                    {
+                        if (TiposColunasServidor(servidor, transacao, tabelas[i]).Count > 0)
+                            ExecutarServidor(servidor, transacao, "DELETE FROM " + tabelas[i]);
+                    }
 
                     foreach (string tabela in tabelas)
                     {
                         Dictionary<string, string> tipos = TiposColunasServidor(servidor, transacao, tabela);
                         if (tipos.Count == 0)
-                            throw new AppBrimenoException("A tabela " + tabela + " não existe no servidor.");
+                        {
+                            // Tabela criada sob demanda (ex.: AFD de um REP): o mesmo CREATE TABLE, que os dois bancos aceitam.
+                            using (DbCommand criacao = CriarComando(local, "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @p0", tabela))
+                                ExecutarServidor(servidor, transacao, (string)criacao.ExecuteScalar());
+                            tipos = TiposColunasServidor(servidor, transacao, tabela);
+                        }
 
                         int linhas = 0;
                         using (DbCommand ler = CriarComando(local, "SELECT * FROM " + tabela))
