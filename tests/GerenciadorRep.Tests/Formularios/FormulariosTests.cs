@@ -15,6 +15,7 @@ using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using Xunit;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
+using DaRegistroAFD = BrimeNo.GerenciadorRep.Da.RegistroAFD;
 
 namespace GerenciadorRep.Tests.Formularios
 {
@@ -363,6 +364,48 @@ namespace GerenciadorRep.Tests.Formularios
 
             Assert.Equal("Rui", linhas.Single().Nome);
             Assert.Equal(segundo.RazaoSocial, linhas.Single().RazaoSocial);
+        }
+
+        [Fact]
+        public void ExportarArquivoCustomizado_GravaAsMarcacoesDosRepsDoArquivoNaMascara()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var rep = new Ent.RepBase { EmpregadorId = empregador.EmpregadorId, Desc = "Entrada", Ip = "127.0.0.1", Porta = 51000, TerminalId = 13, Numero = 7 };
+            new Dom.TipoTerminal().InserirRep(rep);
+            new Dom.TipoTerminal().InserirConfiguracoesRep(rep);
+            string caminho = Path.Combine(Programas.PastaTemporaria(), "marcacoes.txt");
+            var arquivo = new Ent.ArquivoBilhete { LocalBilhete = caminho, Formato = "{DD};[/];{MM};[ ];{HH};[:];{UU};[ ];{############};[ ];{III};", tipoExportacao = Ent.Constantes.TIPO_ARQUIVO.CUSTOMIZADO };
+            var arquivoDom = new Dom.ArquivoBilhete();
+            arquivoDom.InserirArquivoBilheteAFDPorEmpregador(arquivo);
+            arquivoDom.InserirRepsDoArquivo(arquivo, rep.RepId);
+            // Two punches (AFD type 3, Portaria 1510 layout) on different days, and an employer record.
+            new DaRegistroAFD().GravarRegistros(new Ent.RepAFD { repID = rep.RepId, nomeTabela = DaRegistroAFD.NomeTabelaRep(rep.RepId, false) },
+                new List<Ent.RegistroAFD>
+                {
+                    new Ent.RegistroAFD { NSR = 1, tipoRegistro = 2, dadosRegistro = "0000000012150320240800" },
+                    new Ent.RegistroAFD { NSR = 2, tipoRegistro = 3, dadosRegistro = "0000000023150320240812012345678901" },
+                    new Ent.RegistroAFD { NSR = 3, tipoRegistro = 3, dadosRegistro = "0000000033160320241745012345678901" },
+                });
+
+            string[] doPeriodo = null;
+            var textos = Executar(() => Abrir(new frmExportarArquivoCustomizado(), f =>
+            {
+                Campo<CheckBox>(f, "chkPeriodo").Checked = true;
+                Campo<DateTimePicker>(f, "dtpDe").Value = new DateTime(2024, 3, 16);
+                Campo<DateTimePicker>(f, "dtpAte").Value = new DateTime(2024, 3, 15);
+                Invocar(f, "btnExportar_Click");
+                Campo<DateTimePicker>(f, "dtpDe").Value = new DateTime(2024, 3, 15);
+                Invocar(f, "btnExportar_Click");
+                doPeriodo = File.ReadAllLines(caminho);
+                Campo<DateTimePicker>(f, "dtpAte").Value = new DateTime(2024, 3, 16);
+                Campo<CheckBox>(f, "chkPeriodo").Checked = false;
+                Invocar(f, "btnExportar_Click");
+            }));
+
+            Assert.Equal("Data inválida.", textos[0]);
+            Assert.Equal(new[] { "15/03 08:12 012345678901 007" }, doPeriodo);
+            Assert.Equal(new[] { "15/03 08:12 012345678901 007", "16/03 17:45 012345678901 007" }, File.ReadAllLines(caminho));
         }
 
         [Fact]
