@@ -9,7 +9,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
     /// <summary>
     /// Monta a máscara do arquivo de marcações customizado (ArquivoBilhete.Formato): uma sequência
     /// de itens terminados por ";", cada um um campo "{...}" (a letra repetida dá o número de
-    /// dígitos, ex.: {DD} dia, {SSSSSSSSS} NSR com 9 dígitos) ou um texto livre "[...]".
+    /// dígitos, ex.: {DD} dia, {SSSSSSSSS} NSR com 9 dígitos) ou um texto livre "[...]", como a
+    /// exportação os escreve.
     /// </summary>
     public partial class frmArqCustomizado : Form
     {
@@ -54,24 +55,22 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         }
 
         /// <summary>
-        /// Edita a máscara do arquivo com todos os campos.
+        /// Edita a máscara do arquivo.
         /// </summary>
         /// <param name="textoLivre">Permite inserir textos livres entre os campos.</param>
         /// <returns>A máscara montada, ou a do arquivo quando o usuário cancela.</returns>
         public string ShowDialog(ArquivoBilhete arquivo, bool textoLivre)
         {
-            return Editar(arquivo.Formato, textoLivre, Campos(true, true));
+            return Editar(arquivo.Formato, textoLivre, Campos());
         }
 
         /// <summary>
-        /// Edita a máscara do arquivo de um REP: o empregado é identificado pelo CPF nos REPs que
-        /// trabalham com CPF e pelo PIS nos demais.
+        /// Edita a máscara do arquivo de um REP (os campos são os mesmos para todos os REPs).
         /// </summary>
         /// <returns>A máscara montada, ou a do arquivo quando o usuário cancela.</returns>
         public string ShowDialog(ArquivoBilhete arquivo, RepBase rep)
         {
-            bool cpf = UIValidacoes.isInnerPonto4(rep.TerminalId);
-            return Editar(arquivo.Formato, true, Campos(!cpf, cpf));
+            return Editar(arquivo.Formato, true, Campos());
         }
 
         protected string Editar(string formato, bool textoLivre, IEnumerable<CampoArquivo> campos)
@@ -96,7 +95,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             return _gravado ? Formato() : _formatoOriginal;
         }
 
-        private static List<CampoArquivo> Campos(bool pis, bool cpf)
+        /// <summary>Os campos que a exportação escreve (ver Bi.Dominio.LeiauteCustomizado).</summary>
+        private static List<CampoArquivo> Campos()
         {
             List<CampoArquivo> campos = new List<CampoArquivo>();
             campos.Add(new CampoArquivo("Dia", 'D', 2, false));
@@ -106,11 +106,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             campos.Add(new CampoArquivo("Hora", 'H', 2, false));
             campos.Add(new CampoArquivo("Minuto", 'U', 2, false));
             campos.Add(new CampoArquivo("NSR", 'S', 9, true));
-            if (pis)
-                campos.Add(new CampoArquivo("PIS", 'P', 12, true));
-            if (cpf)
-                campos.Add(new CampoArquivo("CPF", 'C', 11, true));
-            campos.Add(new CampoArquivo("Identificação (PIS/cartão)", '#', 16, true));
+            campos.Add(new CampoArquivo("PIS", 'P', 12, true));
             campos.Add(new CampoArquivo("Número do relógio", 'I', 3, true));
             return campos;
         }

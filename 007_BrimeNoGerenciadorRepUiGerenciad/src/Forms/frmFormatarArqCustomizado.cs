@@ -5,8 +5,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms
 {
     /// <summary>
     /// Layout do arquivo customizado único (modo ArquivoCustomizado): a mesma montagem de máscara de
-    /// frmArqCustomizado, só com campos de largura fixa, um após o outro, sem textos livres – como
-    /// o layout padrão {EEE};{##########};{AAAA};{MM};{DD};{hh};{mm};{FF};{RR};.
+    /// frmArqCustomizado, só com campos de largura fixa, um após o outro, sem textos livres.
     /// </summary>
     public class frmFormatarArqCustomizado : frmArqCustomizado
     {
@@ -15,18 +14,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms
             Text = "Formatar arquivo customizado";
         }
 
-        /// <returns>A máscara montada, ou a do arquivo quando o usuário cancela.</returns>
+        /// <returns>A máscara montada, ou a do arquivo quando o usuário cancela (os campos são os mesmos para todos os REPs).</returns>
         public new string ShowDialog(ArquivoBilhete arquivo, RepBase rep)
         {
             List<CampoArquivo> campos = new List<CampoArquivo>();
-            campos.Add(new CampoArquivo("Código da empresa", 'E', 3, true));
-            campos.Add(new CampoArquivo("Matrícula", '#', 10, true));
-            campos.Add(new CampoArquivo("Nome", 'N', 20, true));
-            // O empregado é identificado pelo CPF nos REPs que trabalham com CPF e pelo PIS nos demais.
-            if (UIValidacoes.isInnerPonto4(rep.TerminalId))
-                campos.Add(new CampoArquivo("CPF", 'C', 11, true));
-            else
-                campos.Add(new CampoArquivo("PIS", 'P', 12, true));
+            campos.Add(new CampoArquivo("PIS", '#', 12, true));
             campos.Add(new CampoArquivo("NSR", 'S', 9, true));
             campos.Add(new CampoArquivo("Ano (4 dígitos)", 'A', 4, false));
             campos.Add(new CampoArquivo("Ano (2 dígitos)", 'A', 2, false));
@@ -34,8 +26,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms
             campos.Add(new CampoArquivo("Dia", 'D', 2, false));
             campos.Add(new CampoArquivo("Hora", 'h', 2, false));
             campos.Add(new CampoArquivo("Minuto", 'm', 2, false));
-            campos.Add(new CampoArquivo("Função", 'F', 2, false));
-            campos.Add(new CampoArquivo("Número do relógio", 'R', 2, true));
+            campos.Add(new CampoArquivo("Número do relógio", 'I', 2, true));
             return Editar(arquivo.Formato, false, campos);
         }
     }

@@ -49,9 +49,18 @@ namespace GerenciadorRep.Tests.Formularios
                         }
                     }
                 };
+                // A failure inside a handler ends the form instead of opening the error dialog.
+                System.Threading.ThreadExceptionEventHandler falha = (s, e) =>
+                {
+                    erro = e.Exception;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        f.Close();
+                };
+                Application.ThreadException += falha;
                 timer.Start();
-                try { acao(); } catch (Exception ex) { erro = ex; }
+                try { acao(); } catch (Exception ex) { erro = erro ?? ex; }
                 timer.Stop();
+                Application.ThreadException -= falha;
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
@@ -202,16 +211,17 @@ namespace GerenciadorRep.Tests.Formularios
         public void FormatarArqCustomizado_CamposDeLarguraFixaSemTextoLivre_CancelarDevolveOFormatoAnterior()
         {
             string formato = null, cancelado = null;
+            bool textoLivre = true;
             Executar(() =>
             {
                 var form = new frmFormatarArqCustomizado();
                 form.Shown += (s, e) =>
                 {
-                    Assert.False(Campo<TextBox>(form, "txtTexto").Visible);
-                    Campo<ComboBox>(form, "cboCampo").SelectedIndex = 0;   // Código da empresa
-                    Invocar(form, "btnInserirCampo_Click");
-                    Campo<ComboBox>(form, "cboCampo").SelectedIndex = 1;   // Matrícula
+                    textoLivre = Campo<TextBox>(form, "txtTexto").Visible;
+                    Campo<ComboBox>(form, "cboCampo").SelectedIndex = 0;   // PIS
                     Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
+                    Invocar(form, "btnInserirCampo_Click");
+                    Campo<ComboBox>(form, "cboCampo").SelectedIndex = 1;   // NSR, 9 digits by default
                     Invocar(form, "btnInserirCampo_Click");
                     Invocar(form, "btnGravar_Click");
                 };
@@ -219,11 +229,12 @@ namespace GerenciadorRep.Tests.Formularios
 
                 var outro = new frmFormatarArqCustomizado();
                 outro.Shown += (s, e) => { Invocar(outro, "btnLimpar_Click"); Invocar(outro, "btnCancelar_Click"); };
-                cancelado = outro.ShowDialog(new Ent.ArquivoBilhete { Formato = "{EEE};" }, new Ent.RepBase { TerminalId = 13 });
+                cancelado = outro.ShowDialog(new Ent.ArquivoBilhete { Formato = "{##########};" }, new Ent.RepBase { TerminalId = 13 });
             });
 
-            Assert.Equal("{EEE};{######};", formato);
-            Assert.Equal("{EEE};", cancelado);
+            Assert.False(textoLivre);
+            Assert.Equal("{######};{SSSSSSSSS};", formato);
+            Assert.Equal("{##########};", cancelado);
         }
 
         [Fact]
