@@ -57,7 +57,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // lblTxtUsuario
             // 
             this.lblTxtUsuario.AutoSize = true;
-            this.lblTxtUsuario.Location = new System.Drawing.Point(130, 27);
+            this.lblTxtUsuario.Location = new System.Drawing.Point(145, 27);
             this.lblTxtUsuario.Name = "lblTxtUsuario";
             // 
             // lblSenhaAtual
@@ -69,10 +69,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // txtSenhaAtual
             // 
-            this.txtSenhaAtual.Location = new System.Drawing.Point(130, 54);
+            this.txtSenhaAtual.Location = new System.Drawing.Point(145, 54);
             this.txtSenhaAtual.MaxLength = 16;
             this.txtSenhaAtual.Name = "txtSenhaAtual";
-            this.txtSenhaAtual.Size = new System.Drawing.Size(255, 20);
+            this.txtSenhaAtual.Size = new System.Drawing.Size(240, 20);
             this.txtSenhaAtual.TabIndex = 0;
             this.txtSenhaAtual.UseSystemPasswordChar = true;
             // 
@@ -85,10 +85,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // txtNovaSenha
             // 
-            this.txtNovaSenha.Location = new System.Drawing.Point(130, 84);
+            this.txtNovaSenha.Location = new System.Drawing.Point(145, 84);
             this.txtNovaSenha.MaxLength = 16;
             this.txtNovaSenha.Name = "txtNovaSenha";
-            this.txtNovaSenha.Size = new System.Drawing.Size(255, 20);
+            this.txtNovaSenha.Size = new System.Drawing.Size(240, 20);
             this.txtNovaSenha.TabIndex = 1;
             this.txtNovaSenha.UseSystemPasswordChar = true;
             // 
@@ -101,10 +101,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // txtConfSenha
             // 
-            this.txtConfSenha.Location = new System.Drawing.Point(130, 114);
+            this.txtConfSenha.Location = new System.Drawing.Point(145, 114);
             this.txtConfSenha.MaxLength = 16;
             this.txtConfSenha.Name = "txtConfSenha";
-            this.txtConfSenha.Size = new System.Drawing.Size(255, 20);
+            this.txtConfSenha.Size = new System.Drawing.Size(240, 20);
             this.txtConfSenha.TabIndex = 2;
             this.txtConfSenha.UseSystemPasswordChar = true;
             // 

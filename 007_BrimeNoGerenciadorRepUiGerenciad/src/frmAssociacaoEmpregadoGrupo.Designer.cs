@@ -67,16 +67,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.btnMarcarTodos.Location = new System.Drawing.Point(12, 260);
             this.btnMarcarTodos.Name = "btnMarcarTodos";
-            this.btnMarcarTodos.Size = new System.Drawing.Size(120, 30);
+            this.btnMarcarTodos.Size = new System.Drawing.Size(140, 30);
             this.btnMarcarTodos.TabIndex = 2;
             this.btnMarcarTodos.Text = "Marcar todos";
             this.btnMarcarTodos.Click += new System.EventHandler(this.btnMarcarTodos_Click);
             // 
             // btnDesmarcarTodos
             // 
-            this.btnDesmarcarTodos.Location = new System.Drawing.Point(138, 260);
+            this.btnDesmarcarTodos.Location = new System.Drawing.Point(158, 260);
             this.btnDesmarcarTodos.Name = "btnDesmarcarTodos";
-            this.btnDesmarcarTodos.Size = new System.Drawing.Size(120, 30);
+            this.btnDesmarcarTodos.Size = new System.Drawing.Size(140, 30);
             this.btnDesmarcarTodos.TabIndex = 3;
             this.btnDesmarcarTodos.Text = "Desmarcar todos";
             this.btnDesmarcarTodos.Click += new System.EventHandler(this.btnDesmarcarTodos_Click);

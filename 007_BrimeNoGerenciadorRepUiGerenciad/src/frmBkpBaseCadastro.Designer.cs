@@ -76,9 +76,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.btnBackup.Location = new System.Drawing.Point(12, 135);
             this.btnBackup.Name = "btnBackup";
-            this.btnBackup.Size = new System.Drawing.Size(150, 30);
+            this.btnBackup.Size = new System.Drawing.Size(180, 30);
             this.btnBackup.TabIndex = 3;
-            this.btnBackup.Text = "Realizar backup agora";
+            this.btnBackup.Text = "Fazer backup agora";
             this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
             // 
             // btnGravar

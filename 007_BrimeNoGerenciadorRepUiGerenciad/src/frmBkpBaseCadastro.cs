@@ -99,7 +99,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 }
                 Cursor = Cursors.Default;
 
-                SetarMensagem(Text, Resources.msgBKP_REALIZADO, TipoMensagem.Concluido, arquivo);
+                SetarMensagem(Text, Resources.msgBKP_REALIZADO + Environment.NewLine + arquivo, TipoMensagem.Concluido, null);
                 new frmMensagem().ShowDialog(_mensagem, this);
             }
             catch (Exception ex)

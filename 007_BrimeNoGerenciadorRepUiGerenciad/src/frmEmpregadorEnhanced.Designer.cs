@@ -82,7 +82,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.colDescricao.HeaderText = "Descrição";
             this.colDescricao.Name = "colDescricao";
             this.colDescricao.ReadOnly = true;
-            this.colDescricao.Width = 150;
+            this.colDescricao.Width = 120;
             // 
             // colRazaoSocial
             // 
@@ -90,14 +90,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.colRazaoSocial.HeaderText = "Razão social";
             this.colRazaoSocial.Name = "colRazaoSocial";
             this.colRazaoSocial.ReadOnly = true;
-            this.colRazaoSocial.Width = 250;
+            this.colRazaoSocial.Width = 230;
             // 
             // colDocumento
             // 
             this.colDocumento.HeaderText = "CNPJ/CPF";
             this.colDocumento.Name = "colDocumento";
             this.colDocumento.ReadOnly = true;
-            this.colDocumento.Width = 130;
+            this.colDocumento.Width = 145;
             // 
             // colCei
             // 
@@ -105,7 +105,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.colCei.HeaderText = "CEI";
             this.colCei.Name = "colCei";
             this.colCei.ReadOnly = true;
-            this.colCei.Width = 110;
+            this.colCei.Width = 125;
             // 
             // colAlterar
             // 

@@ -56,9 +56,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // txtPesquisa
             // 
-            this.txtPesquisa.Location = new System.Drawing.Point(190, 44);
+            this.txtPesquisa.Location = new System.Drawing.Point(215, 44);
             this.txtPesquisa.Name = "txtPesquisa";
-            this.txtPesquisa.Size = new System.Drawing.Size(400, 20);
+            this.txtPesquisa.Size = new System.Drawing.Size(375, 20);
             this.txtPesquisa.TabIndex = 0;
             // 
             // btnPesquisar

@@ -45,9 +45,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // cboEmpregador
             // 
             this.cboEmpregador.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboEmpregador.Location = new System.Drawing.Point(100, 26);
+            this.cboEmpregador.Location = new System.Drawing.Point(115, 26);
             this.cboEmpregador.Name = "cboEmpregador";
-            this.cboEmpregador.Size = new System.Drawing.Size(285, 21);
+            this.cboEmpregador.Size = new System.Drawing.Size(270, 21);
             this.cboEmpregador.TabIndex = 0;
             // 
             // btnVisualizar

@@ -51,12 +51,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.lblDireitos.Location = new System.Drawing.Point(175, 85);
             this.lblDireitos.Name = "lblDireitos";
-            this.lblDireitos.Size = new System.Drawing.Size(237, 40);
+            this.lblDireitos.Size = new System.Drawing.Size(237, 60);
             this.lblDireitos.Text = "Configuração e comunicação dos REPs, coleta e exportação das marcações.";
             // 
             // btnOk
             // 
-            this.btnOk.Location = new System.Drawing.Point(307, 145);
+            this.btnOk.Location = new System.Drawing.Point(307, 155);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(105, 30);
             this.btnOk.TabIndex = 0;
@@ -67,7 +67,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.AcceptButton = this.btnOk;
             this.CancelButton = this.btnOk;
-            this.ClientSize = new System.Drawing.Size(424, 187);
+            this.ClientSize = new System.Drawing.Size(424, 197);
             this.Controls.Add(this.picLogo);
             this.Controls.Add(this.lblProduto);
             this.Controls.Add(this.lblVersao);

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 
@@ -10,6 +9,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
     /// </summary>
     public partial class frmSobre : Form
     {
+        /// <summary>A versão que a tela de abertura mostra (Inicializador).</summary>
+        private const string VERSAO = "1.0.10.0";
+
         public frmSobre()
         {
             InitializeComponent();
@@ -24,7 +26,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             Interface.RecuperarLayout(this);
             Interface.RecuperarImagemLogoSobre(picLogo);
-            lblVersao.Text = "Versão " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            lblVersao.Text = "Versão " + VERSAO;
         }
 
         private void btnOk_Click(object sender, EventArgs e)

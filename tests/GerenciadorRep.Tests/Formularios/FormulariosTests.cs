@@ -123,8 +123,8 @@ namespace GerenciadorRep.Tests.Formularios
                 Invocar(f, "btnGravar_Click");
             }));
 
-            Assert.Equal(new[] { "O caminho do arquivo deve ser informado.", "Backup realizado com sucesso.", "Atualização realizada com sucesso." }, textos);
-            Assert.Single(Directory.GetFiles(pasta, "teste_*.db"));
+            string copia = Directory.GetFiles(pasta, "teste_*.db").Single();
+            Assert.Equal(new[] { "O caminho do arquivo deve ser informado.", "Backup realizado com sucesso." + Environment.NewLine + copia, "Atualização realizada com sucesso." }, textos);
             var manutencao = Dom.ManutencaoDB.PesquisarManutencaoDB();
             Assert.True(manutencao.ManutencaoHabilitada);
             Assert.Equal(pasta, manutencao.CaminhoBackup);
