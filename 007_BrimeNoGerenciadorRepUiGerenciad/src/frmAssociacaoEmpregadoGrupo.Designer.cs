@@ -69,7 +69,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.btnMarcarTodos.Name = "btnMarcarTodos";
             this.btnMarcarTodos.Size = new System.Drawing.Size(140, 30);
             this.btnMarcarTodos.TabIndex = 2;
-            this.btnMarcarTodos.Text = "Marcar todos";
+            this.btnMarcarTodos.Text = "Todos";
             this.btnMarcarTodos.Click += new System.EventHandler(this.btnMarcarTodos_Click);
             // 
             // btnDesmarcarTodos
@@ -78,7 +78,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.btnDesmarcarTodos.Name = "btnDesmarcarTodos";
             this.btnDesmarcarTodos.Size = new System.Drawing.Size(140, 30);
             this.btnDesmarcarTodos.TabIndex = 3;
-            this.btnDesmarcarTodos.Text = "Desmarcar todos";
+            this.btnDesmarcarTodos.Text = "Nenhum";
             this.btnDesmarcarTodos.Click += new System.EventHandler(this.btnDesmarcarTodos_Click);
             // 
             // btnGravar

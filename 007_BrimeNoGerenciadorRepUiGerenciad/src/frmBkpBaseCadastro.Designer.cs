@@ -78,7 +78,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.btnBackup.Name = "btnBackup";
             this.btnBackup.Size = new System.Drawing.Size(180, 30);
             this.btnBackup.TabIndex = 3;
-            this.btnBackup.Text = "Fazer backup agora";
+            this.btnBackup.Text = "Backup agora";
             this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
             // 
             // btnGravar
