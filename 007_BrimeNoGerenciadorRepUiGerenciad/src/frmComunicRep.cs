@@ -154,7 +154,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// Monta o REP de comunicação como a tela principal monta os seus (dados do cadastro e a
         /// descrição com o endereço).
         /// </summary>
-        private static Bi.Dominio.RepBase CriarRepDominio(Bi.Entidade.RepBase repEntidade)
+        internal static Bi.Dominio.RepBase CriarRepDominio(Bi.Entidade.RepBase repEntidade)
         {
             Bi.Dominio.RepBase repDominio = new Bi.Dominio.RepBase(
                 repEntidade.Ip,

@@ -10,14 +10,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
     /// <summary>
     /// Teste de comunicação do cadastro de REP: com os dados da tela (ainda não gravados) abre a
-    /// conexão com o REP e envia as configurações de REP cliente (a tarefa de teste de conexão do
-    /// sistema), mostrando se o REP respondeu. O teste começa ao abrir a tela; Testar repete.
+    /// conexão com o REP e lê a identificação dele, mostrando se respondeu. O teste começa ao abrir
+    /// a tela; Testar repete.
     /// </summary>
     public partial class frmTestaComunicREP : Form
     {
         private Mensagem _mensagem;
         private RepBase _rep;
-        private TarefaAbstrata _gerenciador;
+        private GerenciadorConfigComunicacao _gerenciador;
         private string _msgErro;
 
         public delegate void UpdateLabelCallback(NotificarParaUsuarioEventArgs e);
@@ -67,22 +67,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             try
             {
                 if (_gerenciador != null)
+                {
+                    _gerenciador.OnNotificarParaUsuario -= gerenciador_OnNotificarParaUsuario;
                     _gerenciador.EncerrarConexao();
-
-                if (UIValidacoes.isRepPlus(_rep.TipoTerminalId) || UIValidacoes.isTaskInova(_rep.TipoTerminalId) || UIValidacoes.isInner373(_rep.TipoTerminalId) ||
-                    UIValidacoes.isInova373(_rep.TipoTerminalId) || UIValidacoes.isInnerPonto4(_rep.TipoTerminalId))
-                {
-                    GerenciadorConfigREPClientRepPlus gerenciador = GerenciadorConfigREPClientRepPlus.getInstance(_rep);
-                    gerenciador.RepClient = _rep.repClient;
-                    _gerenciador = gerenciador;
                 }
-                else
-                {
-                    GerenciadorConfigREPClient gerenciador = GerenciadorConfigREPClient.getInstance(_rep);
-                    gerenciador.RepClient = _rep.repClient;
-                    _gerenciador = gerenciador;
-                }
-                _gerenciador.OnNotificarParaUsuario -= gerenciador_OnNotificarParaUsuario;
+                _gerenciador = new GerenciadorConfigComunicacao(_rep);
                 _gerenciador.OnNotificarParaUsuario += gerenciador_OnNotificarParaUsuario;
                 _gerenciador.IniciarProcesso();
             }
@@ -106,20 +95,20 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         }
 
         /// <summary>
-        /// ComunicacaoOk: o REP respondeu; Critica: falhou, com o motivo em "Saiba mais". Os
-        /// demais avisos só mostram o andamento.
+        /// Sucesso: o REP respondeu (com o modelo identificado, quando o REP o informa); Erro:
+        /// falhou, com o motivo em "Saiba mais". Os demais avisos só mostram o andamento.
         /// </summary>
         private void OnUpdateLblMsg(NotificarParaUsuarioEventArgs e)
         {
-            switch (e.EstadoNotificacao)
+            switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoNotificacaoParaUsuario.ComunicacaoOk:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     Cursor = Cursors.Default;
                     btnEvento.Enabled = true;
                     lblResultado.ForeColor = Color.Green;
-                    lblResultado.Text = Resources.msgCOMUNIC_OK;
+                    lblResultado.Text = Resources.msgCOMUNIC_OK + "\n" + e.Msg;
                     break;
-                case EnumEstadoNotificacaoParaUsuario.Critica:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     MostrarFalha(e.Msg);
                     break;
                 default:

@@ -2042,6 +2042,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
             }
         }
         
+        internal static string msgAVISO_SELECIONAR_NIVEL_SEGURANCA {
+            get {
+                return ResourceManager.GetString("msgAVISO_SELECIONAR_NIVEL_SEGURANCA", resourceCulture);
+            }
+        }
+        
         internal static string msgAVISO_SENHA_INVALIDA {
             get {
                 return ResourceManager.GetString("msgAVISO_SENHA_INVALIDA", resourceCulture);
@@ -2948,6 +2954,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
             }
         }
         
+        internal static string msgINFORME_NSR_INICIAL_NUVEM {
+            get {
+                return ResourceManager.GetString("msgINFORME_NSR_INICIAL_NUVEM", resourceCulture);
+            }
+        }
+        
         internal static string msgINFORME_IP {
             get {
                 return ResourceManager.GetString("msgINFORME_IP", resourceCulture);
@@ -3581,6 +3593,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         internal static string msgT1000PROX {
             get {
                 return ResourceManager.GetString("msgT1000PROX", resourceCulture);
+            }
+        }
+        
+        internal static string msgTiPO_COMUNIC_ALTERACOES_EMPREGADOS {
+            get {
+                return ResourceManager.GetString("msgTiPO_COMUNIC_ALTERACOES_EMPREGADOS", resourceCulture);
             }
         }
         
