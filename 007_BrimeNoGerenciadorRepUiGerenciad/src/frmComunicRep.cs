@@ -34,7 +34,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// <summary>
         /// Abre a tela com os REPs da lista (os do empregador ou grupo escolhido na tela
         /// principal). Alterações de empregados e fuso horário só listam os REPs da família REP
-        /// Plus.
+        /// Plus; digitais, só os biométricos.
         /// </summary>
         public void ShowDialog(string cpfOperador, TipoComunicacao tipoComunicacao, frmMainMulti frmMain,
                                int empregadorId, string razaoSocial, SortableBindingList<Bi.Entidade.RepBase> listaRep)
@@ -52,6 +52,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 {
                     if ((tipoComunicacao == TipoComunicacao.ConfiguracoesEmpregadosAlteracoes || tipoComunicacao == TipoComunicacao.FusoHorario)
                         && !RepFamiliaPlus(repEnt.TerminalId))
+                    {
+                        continue;
+                    }
+                    if (tipoComunicacao == TipoComunicacao.Biometrica && !RepBiometrico(repEnt.RepId))
                     {
                         continue;
                     }
@@ -97,6 +101,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             return UIValidacoes.isRepPlus(terminalId) || UIValidacoes.isTaskInova(terminalId) || UIValidacoes.isInner373(terminalId)
                 || UIValidacoes.isInova373(terminalId) || UIValidacoes.isInnerPonto4(terminalId);
+        }
+
+        /// <summary>
+        /// O modelo do REP tem leitor biométrico (digitais só para esses).
+        /// </summary>
+        private static bool RepBiometrico(int repId)
+        {
+            Bi.Dominio.RepBase rep = new Bi.Dominio.RepBase();
+            rep.PesquisarRepPorID(repId);
+            return rep.TecnologiaBio;
         }
 
         private void frmComunicRep_Load(object sender, EventArgs e)

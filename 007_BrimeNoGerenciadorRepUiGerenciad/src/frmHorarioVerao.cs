@@ -258,6 +258,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			Relogio _relogioEnt = null;
 			try
 			{
+				_relogioEnt = _rep.Relogio.PesquisarHorVerao(_rep.ConfiguracaoId);
 				// The 01/01/1900 01:01:01 marker is shown as empty masks, mirroring how
 				// ConsistirHorarioVerao stores cleared fields.
 				if (_relogioEnt.InicioHorVerao.ToString().Equals("01/01/1900 01:01:01"))
