@@ -22,6 +22,13 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             return BancoDados.Executar("UPDATE ConfiguracaoBarras20 SET IgnoraFTPadrao = @p0 WHERE RepId = @p1", ignora, repId);
         }
 
+        /// <summary>Grava a configuração de cartões especiais do REP, criando-a quando o REP não tem.</summary>
+        public int GravarConfiguracaoBarras20(int repId, bool tlm, bool ignoraFTPadrao)
+        {
+            ExcluirBarras20(repId);
+            return BancoDados.Executar("INSERT INTO ConfiguracaoBarras20 (RepId, TLM, IgnoraFTPadrao) VALUES (@p0, @p1, @p2)", repId, tlm, ignoraFTPadrao);
+        }
+
         public static int ExcluirBarras20(int repId)
         {
             return BancoDados.Executar("DELETE FROM ConfiguracaoBarras20 WHERE RepId = @p0", repId);

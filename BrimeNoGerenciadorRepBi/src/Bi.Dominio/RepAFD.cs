@@ -26,6 +26,19 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             return repAFD;
         }
 
+        /// <summary>NSR a partir do qual os registros do REP vão para a nuvem (0 quando não foi informado).</summary>
+        public static int PesquisarNsrInicialNuvem(int repId)
+        {
+            return Convert.ToInt32(Da.BancoDados.Escalar("SELECT COALESCE(MAX(NsrInicial), 0) FROM NsrInicialNuvem WHERE RepId = @p0", repId));
+        }
+
+        /// <summary>Grava o NSR a partir do qual os registros do REP vão para a nuvem.</summary>
+        public static int AtualizarNsrInicialNuvem(int repId, int nsr)
+        {
+            Da.BancoDados.Executar("DELETE FROM NsrInicialNuvem WHERE RepId = @p0", repId);
+            return Da.BancoDados.Executar("INSERT INTO NsrInicialNuvem (RepId, NsrInicial) VALUES (@p0, @p1)", repId, nsr);
+        }
+
         /// <summary>Todos os REPs com AFD gravado.</summary>
         public static List<RepAFDEntidade> PesquisarRegistrosRepAFD()
         {

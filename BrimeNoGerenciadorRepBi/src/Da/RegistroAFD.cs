@@ -38,13 +38,13 @@ namespace BrimeNo.GerenciadorRep.Da
             _conexao = null;
         }
 
-        /// <summary>Registros do REP ainda não enviados à nuvem, em ordem de NSR.</summary>
+        /// <summary>Registros do REP ainda não enviados à nuvem, desde o NSR inicial do envio (NsrInicialNuvem), em ordem de NSR.</summary>
         public List<RegistroAFDEntidade> PesquisarRegistrosNaoEnviadoNuvem(RepAFDEntidade repAFD)
         {
             _ultimoRepAFD = repAFD;
             if (!ExisteTabela(repAFD.nomeTabela))
                 return new List<RegistroAFDEntidade>();
-            return Registros(repAFD, "EnviadoNuvem = @p1", "NSR", 0, false);
+            return Registros(repAFD, "EnviadoNuvem = @p1 AND NSR >= (SELECT COALESCE(MAX(NsrInicial), 0) FROM NsrInicialNuvem WHERE RepId = @p0)", "NSR", 0, false);
         }
 
         /// <summary>Marca como enviado à nuvem o registro do NSR, no REP da última pesquisa.</summary>

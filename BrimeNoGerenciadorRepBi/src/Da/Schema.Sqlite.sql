@@ -484,3 +484,10 @@ CREATE TABLE VersaoBanco (
     Versao INTEGER NOT NULL
 );
 INSERT INTO VersaoBanco (Versao) VALUES (1);
+
+-- 007 forms (formsA): NSR a partir do qual os registros do AFD de cada REP vão para a nuvem
+-- (frmEnvioNSRaPartir; sem linha = desde o primeiro).
+CREATE TABLE NsrInicialNuvem (
+    RepId INTEGER PRIMARY KEY,
+    NsrInicial INTEGER NOT NULL
+);
