@@ -249,34 +249,58 @@ namespace GerenciadorRep.Tests.Formularios
         }
     }
 
-    /// <summary>Runs screens on an STA thread; each message box is closed as it opens and its text returned.</summary>
+    /// <summary>
+    /// Runs screens on one STA thread kept for the whole run (Mono sends BackgroundWorker results to
+    /// the first UI thread of the process); each message box is closed as it opens and its text returned.
+    /// </summary>
     internal static class Tela
     {
+        private static Control despachante;
+        private static List<string> mensagens = new List<string>();
+
         public static List<string> Executar(Action acao)
         {
-            var mensagens = new List<string>();
+            Iniciar();
+            var lidas = new List<string>();
+            lock (mensagens) mensagens = lidas;
             Exception erro = null;
+            var fim = new ManualResetEventSlim();
+            despachante.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { acao(); } catch (Exception ex) { erro = ex; } finally { fim.Set(); }
+            }));
+            Assert.True(fim.Wait(120000), "screen did not close");
+            if (erro != null)
+                throw new Exception("screen failed", erro);
+            lock (mensagens) return new List<string>(lidas);
+        }
+
+        private static void Iniciar()
+        {
+            if (despachante != null)
+                return;
+            var pronto = new ManualResetEventSlim();
             var t = new Thread(() =>
             {
+                despachante = new Control();
+                despachante.CreateControl();
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
                     foreach (var msg in Application.OpenForms.OfType<frmMensagem>().Where(f => f.Visible).ToList())
                     {
-                        mensagens.Add(msg.Controls.Find("lblMsg", true)[0].Text);
+                        lock (mensagens) mensagens.Add(msg.Controls.Find("lblMsg", true)[0].Text);
                         msg.Close();
                     }
                 };
                 timer.Start();
-                try { acao(); } catch (Exception ex) { erro = ex; }
-                timer.Dispose();
+                pronto.Set();
+                Application.Run();
             });
+            t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            Assert.True(t.Join(120000), "screen did not close");
-            if (erro != null)
-                throw new Exception("screen failed", erro);
-            return mensagens;
+            pronto.Wait();
         }
 
         /// <summary>Pumps the screen's messages until the condition holds (30 s at most).</summary>
