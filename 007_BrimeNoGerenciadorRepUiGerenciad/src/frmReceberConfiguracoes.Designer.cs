@@ -37,7 +37,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.grbReceber.Controls.Add(this.linklblSaibaMais);
             this.grbReceber.Location = new System.Drawing.Point(12, 12);
             this.grbReceber.Name = "grbReceber";
-            this.grbReceber.Size = new System.Drawing.Size(440, 180);
+            this.grbReceber.Size = new System.Drawing.Size(440, 200);
             this.grbReceber.TabStop = false;
             this.grbReceber.Text = "Receber cadastros do Rep";
             // 
@@ -60,18 +60,18 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.lblExtraAviso.Location = new System.Drawing.Point(12, 60);
             this.lblExtraAviso.Name = "lblExtraAviso";
-            this.lblExtraAviso.Size = new System.Drawing.Size(416, 48);
+            this.lblExtraAviso.Size = new System.Drawing.Size(416, 64);
             // 
             // lblStatus
             // 
-            this.lblStatus.Location = new System.Drawing.Point(12, 112);
+            this.lblStatus.Location = new System.Drawing.Point(12, 128);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(416, 40);
             // 
             // linklblSaibaMais
             // 
             this.linklblSaibaMais.AutoSize = true;
-            this.linklblSaibaMais.Location = new System.Drawing.Point(12, 154);
+            this.linklblSaibaMais.Location = new System.Drawing.Point(12, 172);
             this.linklblSaibaMais.Name = "linklblSaibaMais";
             this.linklblSaibaMais.TabIndex = 1;
             this.linklblSaibaMais.TabStop = true;
@@ -81,7 +81,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // btnEvento
             // 
-            this.btnEvento.Location = new System.Drawing.Point(202, 202);
+            this.btnEvento.Location = new System.Drawing.Point(202, 222);
             this.btnEvento.Name = "btnEvento";
             this.btnEvento.Size = new System.Drawing.Size(122, 32);
             this.btnEvento.TabIndex = 2;
@@ -90,7 +90,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // btnCancelar
             // 
-            this.btnCancelar.Location = new System.Drawing.Point(330, 202);
+            this.btnCancelar.Location = new System.Drawing.Point(330, 222);
             this.btnCancelar.Name = "btnCancelar";
             this.btnCancelar.Size = new System.Drawing.Size(122, 32);
             this.btnCancelar.TabIndex = 3;
@@ -99,7 +99,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             // frmReceberConfiguracoes
             // 
-            this.ClientSize = new System.Drawing.Size(464, 246);
+            this.ClientSize = new System.Drawing.Size(464, 266);
             this.Controls.Add(this.grbReceber);
             this.Controls.Add(this.btnEvento);
             this.Controls.Add(this.btnCancelar);
