@@ -229,6 +229,13 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
 
         #endregion
 
+        /// <summary>Todas as digitais do empregador na tabela dada.</summary>
+        internal static List<Entidade.TemplatesBio> PesquisarDoEmpregador(string tabela, int empregadorId)
+        {
+            return Pesquisar("SELECT Id, EmpregadoID, EmpregadorID, IdBiometrico, Senha, Template1, Template2, TipoTemplate FROM " + tabela +
+                             " WHERE EmpregadorID = @p0 ORDER BY IdBiometrico, Id", empregadorId);
+        }
+
         private static List<Entidade.TemplatesBio> PesquisarDoEmpregado(string tabela, Entidade.Empregado empregado)
         {
             return Pesquisar("SELECT Id, EmpregadoID, EmpregadorID, IdBiometrico, Senha, Template1, Template2, TipoTemplate FROM " + tabela +
