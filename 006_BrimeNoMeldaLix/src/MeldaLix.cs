@@ -9,6 +9,8 @@ using BrimeNo.SeniorEntity.Properties;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.MeldaLix.MsgTcp;
+using RepBarras = BrimeNo.GerenciadorRep.Bi.Dominio.RepBarras;
+using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Dominio.RegistroAFD;
 
 namespace BrimeNo.MeldaLix
 {
@@ -316,7 +318,7 @@ namespace BrimeNo.MeldaLix
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     gerEmpregados.EncerrarConexao();
                     Thread.Sleep(100);
                     BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repAtual = lstREPNaoSincronizados[0];
@@ -326,7 +328,7 @@ namespace BrimeNo.MeldaLix
                     gerConfigGerais.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerConfigGerais_OnNotificarParaUsuario);
                     gerConfigGerais.IniciarProcesso();
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComSucesso:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     EnviarConfigParaRep();
                     break;
                     
@@ -341,7 +343,7 @@ namespace BrimeNo.MeldaLix
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     gerEmpregador.EncerrarConexao();
                     Thread.Sleep(100);
                     BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repAtual = lstREPNaoSincronizados[0];
@@ -351,7 +353,7 @@ namespace BrimeNo.MeldaLix
                     gerEmpregados.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerEmpregados_OnNotificarParaUsuario);
                     gerEmpregados.IniciarProcesso();
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComSucesso:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     EnviarConfigParaRep();
                     break;
             }
@@ -365,7 +367,7 @@ namespace BrimeNo.MeldaLix
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal terminal = new BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal();
                     BrimeNo.GerenciadorRep.Bi.Dominio.TipoTerminal dominioTerminal = new BrimeNo.GerenciadorRep.Bi.Dominio.TipoTerminal();
                     terminal.RepId = lstREPNaoSincronizados[0].RepId;
@@ -373,7 +375,7 @@ namespace BrimeNo.MeldaLix
                     dominioTerminal.AtualizarSincronizado(terminal, System.Data.CommandType.Text);
                     EnviarConfigParaRep();
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComSucesso:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     EnviarConfigParaRep();
                     break;
             }

@@ -1,5 +1,3 @@
-using BrimeNo.IxvaTix;
-
 namespace BrimeNo.MeldaLix.MsgTcp
 {
     using System.Collections;

@@ -18,3 +18,15 @@ CREATE TABLE RepComunicacao (
     Processo INTEGER NOT NULL,
     DtHrUtilizacao TIMESTAMP NOT NULL
 );
+
+-- Senior: conexão com o driver Senior (SeniorDA), uma linha; envio automático e logs desligados
+CREATE TABLE ConfigSenior (
+    IP VARCHAR(50) NOT NULL,
+    Port INTEGER NOT NULL,
+    DriverId INTEGER NOT NULL,
+    CaminhoCer VARCHAR(260) NOT NULL,
+    EnvioAutomaticoEventos BOOLEAN NOT NULL,
+    GeracaoLogsHabilitado BOOLEAN NOT NULL
+);
+INSERT INTO ConfigSenior (IP, Port, DriverId, CaminhoCer, EnvioAutomaticoEventos, GeracaoLogsHabilitado)
+VALUES ('127.0.0.1', 0, 0, '', FALSE, FALSE);
