@@ -19,8 +19,6 @@ CREATE TABLE RepComunicacao (
     DtHrUtilizacao TIMESTAMP NOT NULL
 );
 
-<<<<<<< HEAD
-=======
 -- Time clocks (relógios): fila de envio aos REPs e digitais a enviar, AFD coletado por REP
 -- (as tabelas AFD_nnnn de cada REP e a ColetaAFD unificada são criadas quando preciso, por
 -- Da.RegistroAFD), bilhetes da coleta clássica e último estado do papel de cada REP.
@@ -486,7 +484,6 @@ CREATE TABLE VersaoBanco (
     Versao INTEGER NOT NULL
 );
 INSERT INTO VersaoBanco (Versao) VALUES (1);
->>>>>>> main
 
 -- Senior: conexão com o driver Senior (SeniorDA), uma linha; envio automático e logs desligados
 CREATE TABLE ConfigSenior (
