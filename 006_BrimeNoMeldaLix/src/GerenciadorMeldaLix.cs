@@ -968,7 +968,7 @@ namespace BrimeNo.MeldaLix
                         {
                             terminalBi.InserirConfiguracoesRep(repBase, CommandType.Text);
                             BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal terminal = new BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal();
-                            terminal.RepId = repRetornado.RepId;
+                            terminal.RepId = repBase.RepId;
                             terminal.Sincronizado = true;
                             terminalBi.AtualizarSincronizado(terminal, CommandType.Text);
                         }

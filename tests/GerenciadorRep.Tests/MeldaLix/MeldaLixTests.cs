@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+using System.Data;
+using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
 using BrimeNo.SeniorEntity.Properties;
 using Xunit;
+using RegistroAFDEntidade = BrimeNo.GerenciadorRep.Bi.Entidade.RegistroAFD;
 
 namespace GerenciadorRep.Tests.MeldaLix
 {
@@ -27,6 +31,70 @@ namespace GerenciadorRep.Tests.MeldaLix
                 driver.Conectar(300);
                 driver.Servidor.EnviarKeepAlive();
                 DriverSenior.Esperar(() => driver.Registro().Contains("KEEPALIVE"));
+            }
+        }
+
+        [Fact]
+        public void DadosDosDispositivos_ViramRepEEmpregador_EOsAusentesDoDriverSaoExcluidos()
+        {
+            using (var driver = new DriverSenior())
+            {
+                var antigo = new BrimeNo.GerenciadorRep.Bi.Entidade.Empregador { RazaoSocial = "Antiga", EmpregadorDesc = "Antiga", EmpregadorIdSenior = 99 };
+                new Empregador().InserirEmpregador(antigo, CommandType.Text);
+                var repAntigo = new BrimeNo.GerenciadorRep.Bi.Entidade.RepBase { Desc = "Antigo", Ip = "127.0.0.2", Porta = 1, TerminalId = 5, RepIdSenior = 999, EmpregadorId = antigo.EmpregadorId };
+                new TipoTerminal().InserirRep(repAntigo, CommandType.Text);
+
+                driver.Conectar(300);
+                driver.Atualizar(driver.Gerenciador.RequestDeviceData);
+
+                var empregador = new Empregador().PesquisarEmpregadorPorIDSenior(10, CommandType.Text);
+                Assert.Equal("12345678000190", empregador.Cnpj);
+                Assert.Equal("Empresa Exemplo Ltda", empregador.RazaoSocial);
+                var rep = new RepBarras().PesquisarRepPorIDSenior(100, CommandType.Text);
+                Assert.Equal(new object[] { "REP Portaria", "127.0.0.1", 3000, 5, 101, empregador.EmpregadorId, true },
+                    new object[] { rep.Desc, rep.Ip, rep.Porta, rep.TerminalId, rep.RepIdLeitoraSenior, rep.EmpregadorId, rep.Sincronizado });
+
+                Assert.Single(new RepBarras().PesquisarReps());
+                Assert.Single(new Empregador().PesquisarEmpregadores(CommandType.Text));
+            }
+        }
+
+        [Fact]
+        public void ListaDePessoas_ViraEmpregados_SemDuplicarNaSegundaVez()
+        {
+            using (var driver = new DriverSenior())
+            {
+                driver.Conectar(300);
+                driver.Atualizar(driver.Gerenciador.RequestDeviceData);
+                driver.Atualizar(driver.Gerenciador.RequestPersonList_M05_23);
+                driver.Atualizar(driver.Gerenciador.RequestPersonList_M05_23);
+
+                int empregadorId = new Empregador().PesquisarEmpregadorPorIDSenior(10, CommandType.Text).EmpregadorId;
+                List<BrimeNo.GerenciadorRep.Bi.Entidade.Empregado> empregados = new Empregado().PesquisarListaEmpregadosPorEmpregador(empregadorId);
+                Assert.Equal(2, empregados.Count);
+                var jose = empregados.Find(e => e.PersonId == "P0001");
+                Assert.Equal(new object[] { "012345678901", "Jose da Silva", 1234UL }, new object[] { jose.Pis, jose.Nome, jose.Cartao });
+            }
+        }
+
+        [Fact]
+        public void EventoDeAcesso_ConfirmadoPeloDriver_MarcaOAFDComoProcessado()
+        {
+            using (var driver = new DriverSenior())
+            {
+                driver.Conectar(300);
+                driver.Atualizar(driver.Gerenciador.RequestDeviceData);
+                var repAFD = RepAFD.PesquisarRepAFDPorREP(new RepBarras().PesquisarRepPorIDSenior(100, CommandType.Text).RepId);
+                new BrimeNo.GerenciadorRep.Da.RegistroAFD().GravarRegistros(repAFD, new[]
+                {
+                    new RegistroAFDEntidade { NSR = 5, tipoRegistro = 3, dadosRegistro = "0000000053150120260815012345678901" }
+                });
+
+                BrimeNo.MeldaLix.MeldaLix.ManterNotificacoes();
+                DriverSenior.Esperar(() => RegistroAFD.PesquisarAccessEventsNaoProcessados(repAFD).Count == 0);
+
+                Assert.Contains("leitora=100 data=2026-01-15T08:15:00", driver.Registro());
+                Assert.Contains("nsr=000000005 pis=012345678901", driver.Registro());
             }
         }
     }
