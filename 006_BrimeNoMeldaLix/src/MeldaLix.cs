@@ -275,8 +275,8 @@ namespace BrimeNo.MeldaLix
             BrimeNo.GerenciadorRep.Bi.Dominio.RepBase repBaseSemPapel = new RepBarras(repBase.Ip, repBase.Porta, repBase.Numero, (ushort)repBase.TerminalId, repBase.ChaveComunicacao, null, repBase.Local, repBase.SenhaRelogio, repBase.SenhaComunic, repBase.SenhaBio);
             repBaseSemPapel.RepId = repBase.RepId;
             // Step 1 of 3: employer settings. The chain goes employer, then employees, then
-            // general settings, and the next step starts only after the previous one reports an
-            // error.
+            // general settings, and the next step starts once the previous one reports
+            // success.
             gerEmpregador = new GerenciadorConfigEmpregador(repBaseSemPapel);
             gerEmpregador.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerEmpregador_OnNotificarParaUsuario);
             gerEmpregador.IniciarProcesso();
@@ -311,14 +311,14 @@ namespace BrimeNo.MeldaLix
         #region Eventos para envio de configurações
 
         /// <summary>
-        /// Step 2. On error the connection is closed and the general settings are tried on the same
-        /// clock; on success the code skips to the next clock.
+        /// Step 2. On success the connection is closed and the general settings are tried on the same
+        /// clock; on error the code skips to the next clock.
         /// </summary>
         private static void gerEmpregados_OnNotificarParaUsuario(object sender, NotificarParaUsuarioEventArgs e)
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.Erro:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     gerEmpregados.EncerrarConexao();
                     Thread.Sleep(100);
                     BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repAtual = lstREPNaoSincronizados[0];
@@ -328,7 +328,7 @@ namespace BrimeNo.MeldaLix
                     gerConfigGerais.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerConfigGerais_OnNotificarParaUsuario);
                     gerConfigGerais.IniciarProcesso();
                     break;
-                case EnumEstadoResultadoFinalProcesso.Sucesso:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     EnviarConfigParaRep();
                     break;
                     
@@ -336,14 +336,14 @@ namespace BrimeNo.MeldaLix
         }
 
         /// <summary>
-        /// Step 1 result. On error the connection is closed and the employee step starts for the
-        /// head clock; on success the code skips to the next clock.
+        /// Step 1 result. On success the connection is closed and the employee step starts for the
+        /// head clock; on error the code skips to the next clock.
         /// </summary>
         private static void gerEmpregador_OnNotificarParaUsuario(object sender, NotificarParaUsuarioEventArgs e)
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.Erro:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     gerEmpregador.EncerrarConexao();
                     Thread.Sleep(100);
                     BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repAtual = lstREPNaoSincronizados[0];
@@ -353,7 +353,7 @@ namespace BrimeNo.MeldaLix
                     gerEmpregados.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerEmpregados_OnNotificarParaUsuario);
                     gerEmpregados.IniciarProcesso();
                     break;
-                case EnumEstadoResultadoFinalProcesso.Sucesso:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     EnviarConfigParaRep();
                     break;
             }

@@ -19,7 +19,7 @@ namespace GerenciadorRep.Tests.MeldaLix
         public readonly ServidorSenior Servidor;
         public readonly string Certificado;
 
-        public DriverSenior()
+        public DriverSenior(int portaRep = 3000)
         {
             BancoTeste.UsarSqlite();
             string pasta = Programas.PastaTemporaria();
@@ -28,7 +28,7 @@ namespace GerenciadorRep.Tests.MeldaLix
             File.WriteAllText(Path.Combine(pasta, "senior.ini"), string.Join("\n",
                 "[driver]", "id=300", "certificado=driver.cer", "keepalive=0",
                 "[biometria]", "id=1", "formato=2", "tamanho=400",
-                "[dispositivo]", "id=100", "pai=0", "tipo=1", "descricao=REP Portaria", "ip=127.0.0.1", "porta=3000",
+                "[dispositivo]", "id=100", "pai=0", "tipo=1", "descricao=REP Portaria", "ip=127.0.0.1", "porta=" + portaRep,
                 "numero=1", "tipoTerminal=5", "serie=00004000000000001", "local=Portaria", "empregador=10",
                 "razaoSocial=Empresa Exemplo Ltda", "tipoDocumento=1", "documento=12345678000190",
                 "[dispositivo]", "id=101", "pai=100", "tipo=2", "descricao=Leitora Portaria",

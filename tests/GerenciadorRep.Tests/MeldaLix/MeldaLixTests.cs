@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
+using BrimeNo.Rep;
 using BrimeNo.SeniorEntity.Properties;
 using Xunit;
 using RegistroAFDEntidade = BrimeNo.GerenciadorRep.Bi.Entidade.RegistroAFD;
@@ -95,6 +96,26 @@ namespace GerenciadorRep.Tests.MeldaLix
 
                 Assert.Contains("leitora=100 data=2026-01-15T08:15:00", driver.Registro());
                 Assert.Contains("nsr=000000005 pis=012345678901", driver.Registro());
+            }
+        }
+
+        [Fact]
+        public void AtualizacaoDosReps_EnviaEmpregadorEmpregadosEConfiguracoesAoRepNaoSincronizado()
+        {
+            using (DispositivoRep dispositivo = DispositivoRep.Iniciar(Programas.PastaTemporaria()))
+            using (var driver = new DriverSenior(dispositivo.Porta))
+            {
+                driver.Conectar(300);
+                driver.Atualizar(driver.Gerenciador.RequestDeviceData);
+                driver.Atualizar(driver.Gerenciador.RequestPersonList_M05_23);
+                new TipoTerminal().AtualizarStatusSincronizadoReps(false);
+
+                BrimeNo.MeldaLix.MeldaLix.ManterAtualizacoes();
+                DriverSenior.Esperar(() => !BrimeNo.MeldaLix.MeldaLix.EnviandoConfiguracoesReps);
+
+                Assert.Equal("12345678000190", dispositivo.Memoria.LerEmpregador().Identificador);
+                Assert.Equal(2, dispositivo.Memoria.LerEmpregados().Count);
+                Assert.Empty(RepBase.PesquisarRepsNaoSincronizados());
             }
         }
     }
