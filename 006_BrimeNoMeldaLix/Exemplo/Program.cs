@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Threading;
 using BrimeNo.SeniorEntity;
+using BrimeNo.SeniorEntity.Properties;
 
 namespace BrimeNo.MeldaLix.Exemplo
 {
@@ -15,6 +16,7 @@ namespace BrimeNo.MeldaLix.Exemplo
     public static class Program
     {
         private static readonly AutoResetEvent _aviso = new AutoResetEvent(false);
+        private static string _conexao;
 
         public static int Main(string[] args)
         {
@@ -33,7 +35,7 @@ namespace BrimeNo.MeldaLix.Exemplo
             Console.WriteLine("Driver " + config.DriverId + " em " + config.IP + ":" + config.Port);
 
             MeldaLix.InicializarEventos();
-            GerenciadorMeldaLix.OnConectouDriverSenior += (s, e) => Avisar("Conexão: " + e.Msg);
+            GerenciadorMeldaLix.OnConectouDriverSenior += (s, e) => { _conexao = e.Msg; Avisar("Conexão: " + e.Msg); };
             GerenciadorMeldaLix.OnRecebeuDispositivos += (s, e) => Console.WriteLine(e.Msg);
             GerenciadorMeldaLix.OnRecebeuEmpregados += (s, e) => Console.WriteLine(e.Msg);
             GerenciadorMeldaLix.OnNotificaGravacaoEmpregados += (s, e) => { if (e.Finalizado) Console.WriteLine("Empregados novos gravados: " + e.QtdRegistros); };
@@ -42,7 +44,7 @@ namespace BrimeNo.MeldaLix.Exemplo
             if (!gerenciador.getCertificado(config.CaminhoCer))
                 return 1;
             gerenciador.IniciarConexaoSenior(config.Port, config.DriverId, IPAddress.Parse(config.IP));
-            if (!_aviso.WaitOne(10000) || !gerenciador.ClientSenior.Conectado)
+            if (!_aviso.WaitOne(10000) || _conexao != ResourceSenior.msgDRIVER_CONECTADO_COM_SUCESSO)
                 return 1;
 
             gerenciador.RequestDeviceData();
@@ -63,7 +65,7 @@ namespace BrimeNo.MeldaLix.Exemplo
             {
                 ResourceEvent papel = new ResourceEvent();
                 papel.DeviceId = BigEndian(rep.RepIdSenior);
-                papel.EventDate = BigEndian((int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds);
+                papel.EventDate = BigEndian((int)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds);
                 papel.GmtOffSet = unchecked((byte)(sbyte)TimeZoneInfo.Local.BaseUtcOffset.Hours);
                 papel.Online = 1;
                 papel.ResourceType = 1;
