@@ -9,6 +9,8 @@ using BrimeNo.SeniorEntity.Properties;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.MeldaLix.MsgTcp;
+using RepBarras = BrimeNo.GerenciadorRep.Bi.Dominio.RepBarras;
+using RegistroAFD = BrimeNo.GerenciadorRep.Bi.Dominio.RegistroAFD;
 
 namespace BrimeNo.MeldaLix
 {
@@ -273,8 +275,8 @@ namespace BrimeNo.MeldaLix
             BrimeNo.GerenciadorRep.Bi.Dominio.RepBase repBaseSemPapel = new RepBarras(repBase.Ip, repBase.Porta, repBase.Numero, (ushort)repBase.TerminalId, repBase.ChaveComunicacao, null, repBase.Local, repBase.SenhaRelogio, repBase.SenhaComunic, repBase.SenhaBio);
             repBaseSemPapel.RepId = repBase.RepId;
             // Step 1 of 3: employer settings. The chain goes employer, then employees, then
-            // general settings, and the next step starts only after the previous one reports an
-            // error.
+            // general settings, and the next step starts once the previous one reports
+            // success.
             gerEmpregador = new GerenciadorConfigEmpregador(repBaseSemPapel);
             gerEmpregador.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerEmpregador_OnNotificarParaUsuario);
             gerEmpregador.IniciarProcesso();
@@ -309,14 +311,14 @@ namespace BrimeNo.MeldaLix
         #region Eventos para envio de configurações
 
         /// <summary>
-        /// Step 2. On error the connection is closed and the general settings are tried on the same
-        /// clock; on success the code skips to the next clock.
+        /// Step 2. On success the connection is closed and the general settings are tried on the same
+        /// clock; on error the code skips to the next clock.
         /// </summary>
         private static void gerEmpregados_OnNotificarParaUsuario(object sender, NotificarParaUsuarioEventArgs e)
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComErro:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     gerEmpregados.EncerrarConexao();
                     Thread.Sleep(100);
                     BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repAtual = lstREPNaoSincronizados[0];
@@ -326,7 +328,7 @@ namespace BrimeNo.MeldaLix
                     gerConfigGerais.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerConfigGerais_OnNotificarParaUsuario);
                     gerConfigGerais.IniciarProcesso();
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComSucesso:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     EnviarConfigParaRep();
                     break;
                     
@@ -334,14 +336,14 @@ namespace BrimeNo.MeldaLix
         }
 
         /// <summary>
-        /// Step 1 result. On error the connection is closed and the employee step starts for the
-        /// head clock; on success the code skips to the next clock.
+        /// Step 1 result. On success the connection is closed and the employee step starts for the
+        /// head clock; on error the code skips to the next clock.
         /// </summary>
         private static void gerEmpregador_OnNotificarParaUsuario(object sender, NotificarParaUsuarioEventArgs e)
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComErro:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     gerEmpregador.EncerrarConexao();
                     Thread.Sleep(100);
                     BrimeNo.GerenciadorRep.Bi.Entidade.RepBase repAtual = lstREPNaoSincronizados[0];
@@ -351,7 +353,7 @@ namespace BrimeNo.MeldaLix
                     gerEmpregados.OnNotificarParaUsuario += new EventHandler<NotificarParaUsuarioEventArgs>(gerEmpregados_OnNotificarParaUsuario);
                     gerEmpregados.IniciarProcesso();
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComSucesso:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     EnviarConfigParaRep();
                     break;
             }
@@ -365,7 +367,7 @@ namespace BrimeNo.MeldaLix
         {
             switch (e.EstadoResultadoProcesso)
             {
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComErro:
+                case EnumEstadoResultadoFinalProcesso.Erro:
                     BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal terminal = new BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal();
                     BrimeNo.GerenciadorRep.Bi.Dominio.TipoTerminal dominioTerminal = new BrimeNo.GerenciadorRep.Bi.Dominio.TipoTerminal();
                     terminal.RepId = lstREPNaoSincronizados[0].RepId;
@@ -373,7 +375,7 @@ namespace BrimeNo.MeldaLix
                     dominioTerminal.AtualizarSincronizado(terminal, System.Data.CommandType.Text);
                     EnviarConfigParaRep();
                     break;
-                case EnumEstadoResultadoFinalProcesso.ProcessoFinalizadoComSucesso:
+                case EnumEstadoResultadoFinalProcesso.Sucesso:
                     EnviarConfigParaRep();
                     break;
             }
