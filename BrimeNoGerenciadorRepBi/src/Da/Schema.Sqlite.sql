@@ -491,6 +491,7 @@ CREATE TABLE NsrInicialNuvem (
     RepId INTEGER PRIMARY KEY,
     NsrInicial INTEGER NOT NULL
 );
+
 -- Senior: conexão com o driver Senior (SeniorDA), uma linha; envio automático e logs desligados
 CREATE TABLE ConfigSenior (
     IP VARCHAR(50) NOT NULL,
