@@ -257,12 +257,14 @@ namespace GerenciadorRep.Tests.Formularios
     {
         private static Control despachante;
         private static List<string> mensagens = new List<string>();
+        private static bool confirmar;
 
-        public static List<string> Executar(Action acao)
+        /// <param name="confirmarSim">Confirmations are answered Yes (otherwise closing them answers No).</param>
+        public static List<string> Executar(Action acao, bool confirmarSim = false)
         {
             Iniciar();
             var lidas = new List<string>();
-            lock (mensagens) mensagens = lidas;
+            lock (mensagens) { mensagens = lidas; confirmar = confirmarSim; }
             Exception erro = null;
             var fim = new ManualResetEventSlim();
             despachante.BeginInvoke((MethodInvoker)(() =>
@@ -289,8 +291,9 @@ namespace GerenciadorRep.Tests.Formularios
                 {
                     foreach (var msg in Application.OpenForms.OfType<frmMensagem>().Where(f => f.Visible).ToList())
                     {
+                        var sim = (Button)msg.Controls.Find("btnSim", true)[0];
                         lock (mensagens) mensagens.Add(msg.Controls.Find("lblMsg", true)[0].Text);
-                        msg.Close();
+                        if (confirmar && sim.Visible) sim.PerformClick(); else msg.Close();
                     }
                 };
                 timer.Start();

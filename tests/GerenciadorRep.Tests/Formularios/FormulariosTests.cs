@@ -26,47 +26,24 @@ namespace GerenciadorRep.Tests.Formularios
     /// </summary>
     public class FormulariosTests
     {
+        /// <summary>
+        /// Runs the steps on the screens' UI thread (Tela), answering Yes to confirmations; other windows
+        /// that open meanwhile (e.g. the report viewer) are handed to outraJanela.
+        /// </summary>
         private static List<string> Executar(Action acao, Action<Form> outraJanela = null)
         {
-            var textos = new List<string>();
-            Exception erro = null;
-            var t = new Thread(() =>
+            return Tela.Executar(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f is frmMensagem && f.Visible)
-                        {
-                            textos.Add(f.Controls["lblMsg"].Text);
-                            var sim = (Button)f.Controls["btnSim"];
-                            (sim.Visible ? sim : (Button)f.Controls["btnTipoEvento"]).PerformClick();
-                        }
-                        else if (outraJanela != null && f.Visible)
-                        {
-                            outraJanela(f);
-                        }
-                    }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmMensagem)).ToList())
+                        outraJanela(f);
                 };
-                // A failure inside a handler ends the form instead of opening the error dialog.
-                System.Threading.ThreadExceptionEventHandler falha = (s, e) =>
-                {
-                    erro = e.Exception;
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        f.Close();
-                };
-                Application.ThreadException += falha;
-                timer.Start();
-                try { acao(); } catch (Exception ex) { erro = erro ?? ex; }
-                timer.Stop();
-                Application.ThreadException -= falha;
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(60000), "the form did not close");
-            if (erro != null) throw new Exception("form failed", erro);
-            return textos;
+                if (outraJanela != null)
+                    timer.Start();
+                try { acao(); } finally { timer.Dispose(); }
+            }, true);
         }
 
         private static void Invocar(object form, string metodo, params object[] args)
@@ -248,18 +225,25 @@ namespace GerenciadorRep.Tests.Formularios
 
             var textos = Executar(() =>
             {
-                Principal.SetSegurancaPrincipal(new Dictionary<int, string> { { ana.OperadorId, "Administradores" } },
+                var anterior = Principal.SetSegurancaPrincipal(new Dictionary<int, string> { { ana.OperadorId, "Administradores" } },
                     new List<string> { "Ana", "1234", "ana", ana.OperadorId.ToString(), "Administradores" }, 0, 0, 0, 0);
-                Abrir(new frmAlterarSenha(), f =>
+                try
                 {
-                    Campo<TextBox>(f, "txtSenhaAtual").Text = "9999";
-                    Campo<TextBox>(f, "txtNovaSenha").Text = "4321";
-                    Invocar(f, "btnGravar_Click");
-                    Campo<TextBox>(f, "txtConfSenha").Text = "4321";
-                    Invocar(f, "btnGravar_Click");
-                    Campo<TextBox>(f, "txtSenhaAtual").Text = "1234";
-                    Invocar(f, "btnGravar_Click");
-                });
+                    Abrir(new frmAlterarSenha(), f =>
+                    {
+                        Campo<TextBox>(f, "txtSenhaAtual").Text = "9999";
+                        Campo<TextBox>(f, "txtNovaSenha").Text = "4321";
+                        Invocar(f, "btnGravar_Click");
+                        Campo<TextBox>(f, "txtConfSenha").Text = "4321";
+                        Invocar(f, "btnGravar_Click");
+                        Campo<TextBox>(f, "txtSenhaAtual").Text = "1234";
+                        Invocar(f, "btnGravar_Click");
+                    });
+                }
+                finally
+                {
+                    Thread.CurrentPrincipal = anterior;
+                }
             });
 
             Assert.Equal(new[] { "O campo Confirmar senha deve ser informado.", "Usuário ou senha inválidos.", "Atualização realizada com sucesso." }, textos);
