@@ -508,7 +508,7 @@ namespace InnerRepService.Controller.Maquina
 
             try
             {
-                var arquivoBilheteDom = new ArquivoBilhete();
+                var arquivoBilheteDom = new BrimeNo.GerenciadorRep.Bi.Dominio.ArquivoBilhete();
                 nmr = arquivoBilheteDom.VerificarPeloMenosUmaComunicacaoNuvem();
             }
             catch (Exception ) //Verifica a existencia da tabela

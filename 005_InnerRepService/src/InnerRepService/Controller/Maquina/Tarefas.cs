@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.GerenciadorRep.Bi.Entidade.Rep;
 using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
