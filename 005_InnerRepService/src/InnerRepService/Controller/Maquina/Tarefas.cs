@@ -584,10 +584,10 @@ namespace InnerRepService.Controller.Maquina
             switch (e.EstadoResultadoProcesso)
             {
                 case EnumEstadoResultadoFinalProcesso.Sucesso:
-                    // The employee-change send row (type 7) is closed as successful only at the
+                    // The employee-change send row (type 7) is closed as successful at the
                     // ConfigNivelBio task, the last of the full group queued by
-                    // AlterarEmpregadosREPPlus.
-                    if (Maquina.dicRepsDominio[e.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.ConfigNivelBio)
+                    // AlterarEmpregadosREPPlus, or at the single AlterarEmpregadosPlus task.
+                    if (Maquina.dicRepsDominio[e.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.ConfigNivelBio || Maquina.dicRepsDominio[e.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.AlterarEmpregadosPlus)
                     {
                         AtualizarEnvioREP(e.RepId, 7, "");
                     }
@@ -624,8 +624,7 @@ namespace InnerRepService.Controller.Maquina
                             }
                         }
                     }
-                    // On error this handler records the failure on record type 1, not 7.
-                    AtualizarEnvioREP(e.RepId, 1, e.Msg);
+                    AtualizarEnvioREP(e.RepId, 7, e.Msg);
                     break;
             }
         }
