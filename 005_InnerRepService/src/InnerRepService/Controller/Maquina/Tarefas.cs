@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.GerenciadorRep.Bi.Entidade.Rep;
 using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using RepBase = BrimeNo.GerenciadorRep.Bi.Dominio.RepBase;
@@ -585,10 +584,10 @@ namespace InnerRepService.Controller.Maquina
             switch (e.EstadoResultadoProcesso)
             {
                 case EnumEstadoResultadoFinalProcesso.Sucesso:
-                    // The employee-change send row (type 7) is closed as successful only at the
+                    // The employee-change send row (type 7) is closed as successful at the
                     // ConfigNivelBio task, the last of the full group queued by
-                    // AlterarEmpregadosREPPlus.
-                    if (Maquina.dicRepsDominio[e.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.ConfigNivelBio)
+                    // AlterarEmpregadosREPPlus, or at the single AlterarEmpregadosPlus task.
+                    if (Maquina.dicRepsDominio[e.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.ConfigNivelBio || Maquina.dicRepsDominio[e.RepId].TarefaAbstrata[0].TipoTarefa == Constantes.TIPO_TAREFA.AlterarEmpregadosPlus)
                     {
                         AtualizarEnvioREP(e.RepId, 7, "");
                     }
@@ -625,8 +624,7 @@ namespace InnerRepService.Controller.Maquina
                             }
                         }
                     }
-                    // On error this handler records the failure on record type 1, not 7.
-                    AtualizarEnvioREP(e.RepId, 1, e.Msg);
+                    AtualizarEnvioREP(e.RepId, 7, e.Msg);
                     break;
             }
         }
