@@ -6,12 +6,11 @@ using BrimeNo.MeldaLix.MsgTcp;
 using System.Net.Sockets;
 using System.Net;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
-using BrimeNo.MeldaLix.Dominio;
+using RegistroAFD = BrimeNo.GerenciadorRep.Da.RegistroAFD;
 using System.IO;
 using BrimeNo.SeniorEntity;
 using System.Timers;
 using BrimeNo.SeniorEntity.Properties;
-using BrimeNo.MeldaLix.ApplicationLog;
 using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.Framework.Comunicacao;
 using BrimeNo.SeniorDA;
@@ -969,7 +968,7 @@ namespace BrimeNo.MeldaLix
                         {
                             terminalBi.InserirConfiguracoesRep(repBase, CommandType.Text);
                             BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal terminal = new BrimeNo.GerenciadorRep.Bi.Entidade.TipoTerminal();
-                            terminal.RepId = repRetornado.RepId;
+                            terminal.RepId = repBase.RepId;
                             terminal.Sincronizado = true;
                             terminalBi.AtualizarSincronizado(terminal, CommandType.Text);
                         }

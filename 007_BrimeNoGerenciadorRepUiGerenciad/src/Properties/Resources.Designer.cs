@@ -1532,6 +1532,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
             }
         }
         
+        internal static string msgAVISO_EMPREGADOR_POSSUI_REP {
+            get {
+                return ResourceManager.GetString("msgAVISO_EMPREGADOR_POSSUI_REP", resourceCulture);
+            }
+        }
+        
         internal static string msgAVISO_EXCLUR_EMPREGADOR {
             get {
                 return ResourceManager.GetString("msgAVISO_EXCLUR_EMPREGADOR", resourceCulture);
@@ -2039,6 +2045,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         internal static string msgAVISO_SENHA_DEVE_TER_4_DIGITOS {
             get {
                 return ResourceManager.GetString("msgAVISO_SENHA_DEVE_TER_4_DIGITOS", resourceCulture);
+            }
+        }
+        
+        internal static string msgAVISO_SELECIONAR_NIVEL_SEGURANCA {
+            get {
+                return ResourceManager.GetString("msgAVISO_SELECIONAR_NIVEL_SEGURANCA", resourceCulture);
             }
         }
         
@@ -2948,6 +2960,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
             }
         }
         
+        internal static string msgINFORME_NSR_INICIAL_NUVEM {
+            get {
+                return ResourceManager.GetString("msgINFORME_NSR_INICIAL_NUVEM", resourceCulture);
+            }
+        }
+        
         internal static string msgINFORME_IP {
             get {
                 return ResourceManager.GetString("msgINFORME_IP", resourceCulture);
@@ -3581,6 +3599,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties {
         internal static string msgT1000PROX {
             get {
                 return ResourceManager.GetString("msgT1000PROX", resourceCulture);
+            }
+        }
+        
+        internal static string msgTiPO_COMUNIC_ALTERACOES_EMPREGADOS {
+            get {
+                return ResourceManager.GetString("msgTiPO_COMUNIC_ALTERACOES_EMPREGADOS", resourceCulture);
             }
         }
         

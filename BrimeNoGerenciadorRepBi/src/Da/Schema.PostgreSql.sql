@@ -484,3 +484,25 @@ CREATE TABLE VersaoBanco (
     Versao INTEGER NOT NULL
 );
 INSERT INTO VersaoBanco (Versao) VALUES (1);
+
+-- 007 forms (formsA): NSR a partir do qual os registros do AFD de cada REP vão para a nuvem
+-- (frmEnvioNSRaPartir; sem linha = desde o primeiro).
+CREATE TABLE NsrInicialNuvem (
+    RepId INTEGER PRIMARY KEY,
+    NsrInicial INTEGER NOT NULL
+);
+
+-- Senior: conexão com o driver Senior (SeniorDA), uma linha; envio automático e logs desligados
+CREATE TABLE ConfigSenior (
+    IP VARCHAR(50) NOT NULL,
+    Port INTEGER NOT NULL,
+    DriverId INTEGER NOT NULL,
+    CaminhoCer VARCHAR(260) NOT NULL,
+    EnvioAutomaticoEventos BOOLEAN NOT NULL,
+    GeracaoLogsHabilitado BOOLEAN NOT NULL
+);
+INSERT INTO ConfigSenior (IP, Port, DriverId, CaminhoCer, EnvioAutomaticoEventos, GeracaoLogsHabilitado)
+VALUES ('127.0.0.1', 0, 0, '', FALSE, FALSE);
+
+-- Backup do banco (telas de manutenção da 007): pasta do backup
+ALTER TABLE ManutencaoDB ADD COLUMN CaminhoBackup VARCHAR(500);
