@@ -298,7 +298,9 @@ namespace GerenciadorRep.Tests.Formularios
                 };
                 timer.Start();
                 pronto.Set();
-                Application.Run();
+                // A program under test may end with Application.Exit, which also ends this loop: start it again.
+                while (true)
+                    Application.Run();
             });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);

@@ -1,10 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
+using GerenciadorRep.Tests.Formularios;
 using Xunit;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
@@ -13,37 +12,26 @@ namespace GerenciadorRep.Tests.UI
 {
     public class InicioTests
     {
-        // Runs acao on an STA thread. Whenever a message loop is idle, every open frmMensagem is
-        // recorded (its text) and answered; the main window is recorded and ends the program.
-        private static List<string> Executar(Action acao)
+        // Runs acao on the tests' UI thread (Tela answers the message boxes); once the main window
+        // is up, the program is ended as on shutdown. Returns the messages and whether the main window opened.
+        private static Tuple<string[], bool> Executar(Action acao)
         {
-            var vistos = new List<string>();
-            Exception erro = null;
-            var t = new Thread(() =>
+            bool janelaPrincipal = false;
+            var mensagens = Tela.Executar(() =>
             {
-                Application.Idle += (s, e) =>
+                EventHandler ocioso = (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    if (!janelaPrincipal && Application.OpenForms.OfType<frmMainMulti>().Any(f => f.Visible))
                     {
-                        if (f is frmMensagem)
-                        {
-                            vistos.Add(f.Controls.Find("lblMsg", true)[0].Text);
-                            f.Close();
-                        }
-                        else if (f is frmMainMulti && !vistos.Contains("frmMainMulti"))
-                        {
-                            vistos.Add("frmMainMulti");
-                            Application.Exit();
-                        }
+                        janelaPrincipal = true;
+                        Application.Exit();
                     }
                 };
-                try { acao(); } catch (Exception ex) { erro = ex; }
+                Application.Idle += ocioso;
+                try { acao(); }
+                finally { Application.Idle -= ocioso; }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(120000), "the program did not end");
-            Assert.Null(erro);
-            return vistos;
+            return Tuple.Create(mensagens.ToArray(), janelaPrincipal);
         }
 
         [Fact]
@@ -53,7 +41,10 @@ namespace GerenciadorRep.Tests.UI
             var inicializar = typeof(frmMainMulti).Assembly
                 .GetType("BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Inicializador").GetMethod("Inicializar");
 
-            Assert.Equal(new[] { "frmMainMulti" }, Executar(() => inicializar.Invoke(null, null)));
+            var resultado = Executar(() => inicializar.Invoke(null, null));
+
+            Assert.Empty(resultado.Item1);
+            Assert.True(resultado.Item2);
         }
 
         [Fact]
@@ -65,20 +56,21 @@ namespace GerenciadorRep.Tests.UI
             new Dom.Operador().InserirOperador(ana, CommandType.Text);
 
             bool loginAbertoAposErro = false;
-            var vistos = Executar(() =>
+            var resultado = Executar(() =>
             {
                 var login = new frmLogin(true);
                 login.Shown += (s, e) =>
                 {
                     Entrar(login, "ana", "errada");
-                    loginAbertoAposErro = login.Visible;
+                    loginAbertoAposErro = login.Visible && !Application.OpenForms.OfType<frmMainMulti>().Any();
                     Entrar(login, "ana", "1234");
                 };
                 Application.Run(login);
             });
 
             Assert.True(loginAbertoAposErro);
-            Assert.Equal(new[] { "Usuário ou senha inválidos.", "frmMainMulti" }, vistos);
+            Assert.Equal(new[] { "Usuário ou senha inválidos." }, resultado.Item1);
+            Assert.True(resultado.Item2);
         }
 
         private static void Entrar(frmLogin login, string usuario, string senha)

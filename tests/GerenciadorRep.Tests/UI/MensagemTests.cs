@@ -1,25 +1,22 @@
-using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
+using GerenciadorRep.Tests.Formularios;
 using Xunit;
 
 namespace GerenciadorRep.Tests.UI
 {
     public class MensagemTests
     {
-        // Shows the dialog on its own STA thread and clicks the named button once it is up.
+        // Shows the dialog on the tests' UI thread and clicks the named button once it is up.
         private static DialogResult Responder(TipoMensagem tipo, string botao)
         {
             DialogResult resultado = DialogResult.None;
-            var t = new Thread(() =>
+            Tela.Executar(() =>
             {
                 var form = new frmMensagem();
                 form.Shown += (s, e) => ((Button)form.Controls[botao]).PerformClick();
                 resultado = form.ShowDialog(new Mensagem { Titulo = "Rep", MensagemStatus = "Texto", TipoMensagem = tipo }, null);
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            Assert.True(t.Join(30000));
             return resultado;
         }
 
