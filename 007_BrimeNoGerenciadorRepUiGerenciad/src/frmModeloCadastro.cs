@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Resources;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
@@ -161,9 +162,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void InserirValoresDefault()
         {
             // Scans interfaces that are up and not loopback, copying the server address, mask and
-            // gateway into the new rep. The loop stops at the first interface that yields all
-            // three. An earlier interface missing one of them may have its values overwritten by a
-            // later one.
+            // gateway into the new rep (the IPv4 ones, in whatever order the system lists them).
+            // The loop stops at the first interface that yields all three. An earlier interface
+            // missing one of them may have its values overwritten by a later one.
             foreach (System.Net.NetworkInformation.NetworkInterface ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
             {
                 var comIPADD = false;
@@ -180,7 +181,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         // aborting the insert; the mask and gateway below work the same way.
                         try
                         {
-                            _repEnt.ipServidor = ni.GetIPProperties().UnicastAddresses[1].Address.ToString();
+                            _repEnt.ipServidor = ni.GetIPProperties().UnicastAddresses.First(u => u.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).Address.ToString();
                         }
                         catch
                         {
@@ -193,7 +194,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     {
                         try
                         {
-                            _repEnt.mascaraRede = ni.GetIPProperties().UnicastAddresses[1].IPv4Mask.ToString(); ;
+                            _repEnt.mascaraRede = ni.GetIPProperties().UnicastAddresses.First(u => u.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).IPv4Mask.ToString(); ;
                         }
                         catch
                         {
@@ -206,7 +207,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     {
                         try
                         {
-                            _repEnt.Gateway = ni.GetIPProperties().GatewayAddresses[1].Address.ToString();
+                            _repEnt.Gateway = ni.GetIPProperties().GatewayAddresses.First(g => g.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).Address.ToString();
 
                         }
                         catch

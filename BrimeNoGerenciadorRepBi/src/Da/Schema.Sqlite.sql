@@ -209,6 +209,7 @@ CREATE TABLE TemplatesSagem (
 -- Time clocks and settings (reg2): models, REPs with their configuration row, card formats,
 -- biometric adjustment, single-row settings, export definitions and multi-machine refresh flags.
 -- Dates "1900-01-01 01:01:01" mean "not set" (daylight saving).
+-- Models 21 and 28-31 (the Task line) are the only ones frmModeloCadastro lists while isBrimeno is off.
 CREATE TABLE TipoTerminal (
     TerminalId INTEGER PRIMARY KEY,
     Descricao VARCHAR(60) NOT NULL,
@@ -237,10 +238,15 @@ INSERT INTO TipoTerminal (TerminalId, Descricao, Biometria, Proximidade, RepPlus
     (18, 'Inner Rep Plus Demo LC', TRUE, FALSE, TRUE),
     (19, 'Inner Rep Plus', TRUE, FALSE, TRUE),
     (20, 'Inner Rep Plus Demo', TRUE, FALSE, TRUE),
+    (21, 'Task Inova', TRUE, FALSE, TRUE),
     (24, 'Inner 373 LFD', TRUE, FALSE, FALSE),
     (25, 'Inner 373 LC', TRUE, FALSE, FALSE),
     (26, 'Inner Rep Plus LM', TRUE, FALSE, TRUE),
     (27, 'Inner Rep Plus Demo LM', TRUE, FALSE, TRUE),
+    (28, 'Task Inova LM', TRUE, FALSE, TRUE),
+    (29, 'Task Inova 2', TRUE, FALSE, TRUE),
+    (30, 'Inova 373 LM', TRUE, FALSE, FALSE),
+    (31, 'Inova 373', TRUE, FALSE, FALSE),
     (32, 'Inner 373 LM', TRUE, FALSE, FALSE),
     (33, 'Inner Ponto4 LFD', TRUE, FALSE, FALSE),
     (34, 'Inner Ponto4 LC', TRUE, FALSE, FALSE),
