@@ -46,6 +46,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         repp.Desc = rep.Desc;
                         repp.Ip = rep.Ip;
                         repp.TerminalId = rep.TerminalId;
+                        repp.Modelo = rep.Modelo;
                         repp.Serial = rep.Serial;
                         repp.ConfiguracaoLeitorCpf = rep.ConfiguracaoLeitorCpf;
                         repp.ConfiguracaoLeitorDataHora = rep.ConfiguracaoLeitorDataHora;
