@@ -411,10 +411,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
                 this.chkVerificarStatusPapel.Top = 110 + aacrescimoSelectColecao;
                 this.grbTempoStatusPapel.Top = 135 + aacrescimoSelectColecao;
                 this.chkServidor.Visible = false;
-                this.btnCancelar.Top = 270 + aacrescimoSelectColecao;
-                this.btnEvento.Top = 270 + aacrescimoSelectColecao;
                 this.grbHorVerao.Height = 205 + aacrescimoSelectColecao;
                 this.Height = 290 + aacrescimoSelectColecao;
+                // The buttons are anchored to the bottom, so they are placed after the height.
+                this.btnCancelar.Top = this.Height - 60;
+                this.btnEvento.Top = this.Height - 60;
             }
         }
 
