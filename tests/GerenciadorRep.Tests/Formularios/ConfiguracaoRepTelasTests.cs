@@ -1,0 +1,129 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
+using Xunit;
+using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
+using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
+
+namespace GerenciadorRep.Tests.Formularios
+{
+    /// <summary>
+    /// Employer, REP and general settings screens opened as the main window opens them, on SQLite,
+    /// with the licence values as shipped (isBrimeno off).
+    /// </summary>
+    public class ConfiguracaoRepTelasTests
+    {
+        private static object Campo(object form, string nome)
+        {
+            return form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Clicar(object form, string metodo)
+        {
+            form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EmpregadorCadastro_SobPtBRGravaOCnpjComPontos()
+        {
+            BancoTeste.UsarSqlite();
+            Tela.Executar(() =>
+            {
+                CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
+                // The program runs with the culture of its app.config (pt-BR), whose decimal separator is ','.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                try
+                {
+                    var form = new frmEmpregadorCadastroEnhanced();
+                    form.Shown += (s, e) =>
+                    {
+                        ((TextBox)Campo(form, "txbDescricao")).Text = "ACME";
+                        ((TextBox)Campo(form, "txtRazaoSocial")).Text = "ACME LTDA";
+                        ((MaskedTextBox)Campo(form, "txtCnpj")).Text = "11222333000181";
+                        Clicar(form, "btnEvento_Click");
+                        form.Close();
+                    };
+                    form.ShowDialog(TipoBotao.Inserir, null);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = anterior;
+                }
+            });
+            Assert.Equal("11.222.333/0001-81", new Dom.Empregador().PesquisarEmpregadores().Single().Cnpj);
+        }
+
+        [Fact]
+        public void ModeloCadastro_ListaOsModelosTaskESugereOEnderecoIPv4DoComputador()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = new Ent.Empregador { RazaoSocial = "ACME", EmpregadorDesc = "ACME", Cnpj = "11.222.333/0001-81", isCnpj = true, Cei = "" };
+            new Dom.Empregador().InserirEmpregador(empregador);
+            bool marca = Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO;
+            Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO = false;
+            int[] modelos = null;
+            string ipServidor = null;
+            try
+            {
+                Tela.Executar(() =>
+                {
+                    var form = new frmModeloCadastro();
+                    form.Shown += (s, e) =>
+                    {
+                        modelos = ((ComboBox)Campo(form, "cboModelo")).Items.Cast<Ent.TipoTerminal>().Select(t => t.TerminalId).ToArray();
+                        ipServidor = ((Ent.RepBase)Campo(form, "_repEnt")).ipServidor;
+                        form.Close();
+                    };
+                    form.ShowDialog(TipoBotao.Inserir, null, empregador.EmpregadorId, empregador.RazaoSocial, "");
+                });
+            }
+            finally
+            {
+                Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO = marca;
+            }
+            // The placeholder, then the Task line: without its rows no REP could be registered.
+            Assert.Equal(new[] { 5, 21, 28, 29, 30, 31 }, modelos);
+            // The REP takes a dotted address; empty when the computer has no IPv4 interface.
+            IPAddress endereco;
+            Assert.True(ipServidor == "" || (IPAddress.TryParse(ipServidor, out endereco) && endereco.AddressFamily == AddressFamily.InterNetwork), ipServidor);
+        }
+
+        [Fact]
+        public void ConfiguracoesGerais_BotoesDentroDaJanelaEGravaAValidacaoDoPis()
+        {
+            BancoTeste.UsarSqlite();
+            bool marca = Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO;
+            Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO = false;
+            bool dentro = false;
+            try
+            {
+                Tela.Executar(() =>
+                {
+                    var form = new frmConfiguracoesGeraisCadastro();
+                    form.Shown += (s, e) =>
+                    {
+                        var gravar = (Button)Campo(form, "btnEvento");
+                        dentro = gravar.Visible && gravar.Bottom <= form.ClientSize.Height;
+                        ((CheckBox)Campo(form, "chkValidarPis")).Checked = true;
+                        Clicar(form, "btnEvento_Click");
+                        form.Close();
+                    };
+                    form.ShowDialog();
+                });
+            }
+            finally
+            {
+                Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO = marca;
+            }
+            Assert.True(dentro);
+            Assert.True(new Dom.ConfiguracoesGerais().PesquisarConfigGerais().ValidaPis);
+        }
+    }
+}
