@@ -99,8 +99,9 @@ namespace GerenciadorRep.Tests.Formularios
         public void ConfiguracoesGerais_BotoesDentroDaJanelaEGravaAValidacaoDoPis()
         {
             BancoTeste.UsarSqlite();
-            bool marca = Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO;
-            Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO = false;
+            var registro = Ent.RegistrySingleton.GetInstance();
+            bool marca = registro.EQUIPAMENTO_BRIMENO, validaPis = registro.VALIDA_PIS;
+            registro.EQUIPAMENTO_BRIMENO = false;
             bool dentro = false;
             try
             {
@@ -120,7 +121,9 @@ namespace GerenciadorRep.Tests.Formularios
             }
             finally
             {
-                Ent.RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO = marca;
+                // Saving also sets the process-wide PIS check, which other tests' PIS values would fail.
+                registro.EQUIPAMENTO_BRIMENO = marca;
+                registro.VALIDA_PIS = validaPis;
             }
             Assert.True(dentro);
             Assert.True(new Dom.ConfiguracoesGerais().PesquisarConfigGerais().ValidaPis);
