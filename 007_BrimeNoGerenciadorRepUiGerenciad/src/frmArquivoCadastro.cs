@@ -122,11 +122,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             grpNuvem.Visible = nuvem;
             groupBox1.Visible = !nuvem;
             grpLocalArq.Visible = !nuvem;
-            // Puts the cloud group at 269, the designer top of the period group, so it takes the
-            // place of the hidden period and file groups. The form height is fixed at 525
-            // whichever groups are shown.
-            grpNuvem.Top = 269;
-            this.Height = 525;
+            // Puts the cloud group at the top of the period group, so it takes the place of the
+            // hidden period and file groups. The form height is fixed at 525 designer pixels
+            // (13 the designer font height) whichever groups are shown.
+            grpNuvem.Top = groupBox1.Top;
+            this.Height = (int)(525 * CurrentAutoScaleDimensions.Height / 13F);
         }
 
         private void PreencherCampos()

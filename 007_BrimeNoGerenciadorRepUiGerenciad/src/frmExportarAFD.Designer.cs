@@ -260,7 +260,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.lblCaminho.Font = new System.Drawing.Font("Verdana", 9F);
             this.lblCaminho.Location = new System.Drawing.Point(187, 64);
             this.lblCaminho.Name = "lblCaminho";
-            this.lblCaminho.Size = new System.Drawing.Size(457, 15);
+            this.lblCaminho.Size = new System.Drawing.Size(457, 18);
             this.lblCaminho.TabIndex = 7;
             this.lblCaminho.Text = "label1";
             this.lblCaminho.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lblCaminho_MouseMove);

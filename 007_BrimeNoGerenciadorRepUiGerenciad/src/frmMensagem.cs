@@ -115,6 +115,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void frmMensagem_Load(object sender, EventArgs e)
         {
             Interface.RecuperarLayout(this, null, null, 0);
+            // O layout pinta o fundo do detalhe com a cor da tela; o texto leva a cor de fonte do layout.
+            txtIdentificador.ForeColor = btnTipoEvento.ForeColor;
             txtIdentificador.Visible = false;
             if (_mensagem != null)
                 ExibirMensagem(_mensagem);

@@ -22,6 +22,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void frmTermoAceite_Load(object sender, EventArgs e)
         {
             Interface.RecuperarLayout(this);
+            // O layout pinta o fundo do texto com a cor da tela; o texto leva a cor de fonte do layout.
+            txtTermo.ForeColor = btnFechar.ForeColor;
             txtTermo.SelectionStart = 0;
             txtTermo.SelectionLength = 0;
         }
