@@ -6,7 +6,9 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
 {
     /// <summary>
     /// Versão do banco na partida da interface. O banco vazio recebe as tabelas da versão deste
-    /// programa ao abrir (BancoDados); um banco de outra versão é recusado.
+    /// programa ao abrir (BancoDados); um banco de outra versão é recusado. Aceito o banco, as
+    /// configurações gerais gravadas nele (grupos, PIS, rede remota, papel, Wiegand, log) passam
+    /// ao RegistrySingleton, como o serviço faz ao partir: valem a partir de cada abertura.
     /// </summary>
     public static class AtualizadorBI
     {
@@ -21,6 +23,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 throw new AppBrimenoException(string.Format(
                     "O banco de dados está na versão {0}; este programa usa a versão {1}.", versao, VersaoAtual));
             }
+            new AtualizadorRegistroDAO().CarregarRegistrySingletonDaBase();
         }
     }
 }
