@@ -1,0 +1,61 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrimeNo.GerenciadorRep.Da;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
+using Xunit;
+
+namespace GerenciadorRep.Tests.Formularios
+{
+    /// <summary>
+    /// The employer form under the program's culture (pt-BR, app.config): the CNPJ typed into its mask is
+    /// saved with its dots, and the same CNPJ a second time is refused.
+    /// </summary>
+    public class EmpregadorMascaraTests
+    {
+        [Fact]
+        public void EmPtBrOCnpjDigitadoEGravadoEORepetidoRecusado()
+        {
+            BancoTeste.UsarSqlite();
+            var textos = Tela.Executar(() =>
+            {
+                CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                try
+                {
+                    Incluir("ALFA");
+                    Incluir("BETA");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = anterior;
+                }
+            });
+
+            Assert.Equal(new[] { "Inclusão realizada com sucesso.", "O CNPJ já está sendo utilizado." }, textos);
+            Assert.Equal("11.222.333/0001-81", BancoDados.Escalar("SELECT Cnpj FROM Empregador"));
+        }
+
+        private static void Incluir(string nome)
+        {
+            var form = new frmEmpregadorCadastroEnhanced();
+            form.Shown += (s, e) =>
+            {
+                Campo(form, "txbDescricao").Text = nome;
+                Campo(form, "txtRazaoSocial").Text = nome + " LTDA";
+                Campo(form, "txtCnpj").Text = "11222333000181";
+                form.GetType().GetMethod("btnEvento_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                form.Close();
+            };
+            form.ShowDialog(TipoBotao.Inserir, null);
+        }
+
+        private static Control Campo(Form form, string nome)
+        {
+            return (Control)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+    }
+}
