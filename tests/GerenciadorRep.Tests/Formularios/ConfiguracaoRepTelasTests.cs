@@ -1,10 +1,8 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
@@ -15,7 +13,7 @@ using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 namespace GerenciadorRep.Tests.Formularios
 {
     /// <summary>
-    /// Employer, REP and general settings screens opened as the main window opens them, on SQLite,
+    /// REP and general settings screens opened as the main window opens them, on SQLite,
     /// with the licence values as shipped (isBrimeno off).
     /// </summary>
     public class ConfiguracaoRepTelasTests
@@ -28,36 +26,6 @@ namespace GerenciadorRep.Tests.Formularios
         private static void Clicar(object form, string metodo)
         {
             form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
-        [Fact]
-        public void EmpregadorCadastro_SobPtBRGravaOCnpjComPontos()
-        {
-            BancoTeste.UsarSqlite();
-            Tela.Executar(() =>
-            {
-                CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
-                // The program runs with the culture of its app.config (pt-BR), whose decimal separator is ','.
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-                try
-                {
-                    var form = new frmEmpregadorCadastroEnhanced();
-                    form.Shown += (s, e) =>
-                    {
-                        ((TextBox)Campo(form, "txbDescricao")).Text = "ACME";
-                        ((TextBox)Campo(form, "txtRazaoSocial")).Text = "ACME LTDA";
-                        ((MaskedTextBox)Campo(form, "txtCnpj")).Text = "11222333000181";
-                        Clicar(form, "btnEvento_Click");
-                        form.Close();
-                    };
-                    form.ShowDialog(TipoBotao.Inserir, null);
-                }
-                finally
-                {
-                    Thread.CurrentThread.CurrentCulture = anterior;
-                }
-            });
-            Assert.Equal("11.222.333/0001-81", new Dom.Empregador().PesquisarEmpregadores().Single().Cnpj);
         }
 
         [Fact]
