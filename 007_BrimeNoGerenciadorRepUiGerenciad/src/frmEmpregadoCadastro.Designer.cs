@@ -86,7 +86,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.txtCpf.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtCpf.Location = new System.Drawing.Point(188, 168);
-            this.txtCpf.Mask = "999.999.999-99";
+            this.txtCpf.Mask = "999\\.999\\.999-99";
             this.txtCpf.Name = "txtCpf";
             this.txtCpf.Size = new System.Drawing.Size(143, 23);
             this.txtCpf.TabIndex = 4;

@@ -82,7 +82,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // txtCpf
             // 
             this.txtCpf.Location = new System.Drawing.Point(139, 115);
-            this.txtCpf.Mask = "999.999.999-99";
+            this.txtCpf.Mask = "999\\.999\\.999-99";
             this.txtCpf.Name = "txtCpf";
             this.txtCpf.Size = new System.Drawing.Size(212, 20);
             this.txtCpf.TabIndex = 4;
@@ -91,7 +91,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // txtCnpj
             // 
             this.txtCnpj.Location = new System.Drawing.Point(139, 73);
-            this.txtCnpj.Mask = "99.999.999/9999-99";
+            this.txtCnpj.Mask = "99\\.999\\.999/9999-99";
             this.txtCnpj.Name = "txtCnpj";
             this.txtCnpj.Size = new System.Drawing.Size(212, 20);
             this.txtCnpj.TabIndex = 2;

@@ -198,7 +198,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // 
             this.txtCpf.Enabled = false;
             this.txtCpf.Location = new System.Drawing.Point(220, 167);
-            this.txtCpf.Mask = "999.999.999-99";
+            this.txtCpf.Mask = "999\\.999\\.999-99";
             this.txtCpf.Name = "txtCpf";
             this.txtCpf.Size = new System.Drawing.Size(212, 20);
             this.txtCpf.TabIndex = 6;
@@ -207,7 +207,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // txtCnpj
             // 
             this.txtCnpj.Location = new System.Drawing.Point(220, 125);
-            this.txtCnpj.Mask = "99.999.999/9999-99";
+            this.txtCnpj.Mask = "99\\.999\\.999/9999-99";
             this.txtCnpj.Name = "txtCnpj";
             this.txtCnpj.Size = new System.Drawing.Size(212, 20);
             this.txtCnpj.TabIndex = 4;

@@ -50,7 +50,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
             // txtCpf
             // 
             this.txtCpf.Location = new System.Drawing.Point(51, 28);
-            this.txtCpf.Mask = "999.999.999-99";
+            this.txtCpf.Mask = "999\\.999\\.999-99";
             this.txtCpf.Name = "txtCpf";
             this.txtCpf.Size = new System.Drawing.Size(151, 20);
             this.txtCpf.TabIndex = 5;
