@@ -19,8 +19,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
     public class frmCadastroGrupoRep : Form {
         #region Atributos
 
-        private Icon _icoExcluir;
-        private Icon _icoAlterar;
+        private Image _icoExcluir;
+        private Image _icoAlterar;
         private GrupoRep _grupoEnt;
         private Mensagem _mensagem;
         private SortableBindingList<GrupoRep> _listaGrupos;
@@ -85,8 +85,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
         private void InitializarIcon() {
             // Image 0 is keyed "editar.ico" and image 1 "excluir.ico"; the order must match the
             // Alterar and Excluir columns.
-            _icoAlterar = Icon.FromHandle(((Bitmap)imgBotao.Images[0]).GetHicon());
-            _icoExcluir = Icon.FromHandle(((Bitmap)imgBotao.Images[1]).GetHicon());
+            _icoAlterar = Icon.FromHandle(((Bitmap)imgBotao.Images[0]).GetHicon()).ToBitmap();
+            _icoExcluir = Icon.FromHandle(((Bitmap)imgBotao.Images[1]).GetHicon()).ToBitmap();
         }
 
         public void SetarAtributos(int linha) {

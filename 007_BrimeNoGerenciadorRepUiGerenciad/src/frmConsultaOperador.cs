@@ -11,8 +11,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
     public partial class frmConsultaOperador : Form
     {
         //Variaveis
-        private Icon _icoExcluir;
-        private Icon _icoAlterar;
+        private Image _icoExcluir;
+        private Image _icoAlterar;
 
         #region Classes
 
@@ -134,8 +134,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // Index 0 is "editar.ico" and index 1 is "excluir.ico", as set by the designer's
             // SetKeyName calls; changing the list order swaps the buttons.
-            _icoAlterar = Icon.FromHandle(((Bitmap)imgBotao.Images[0]).GetHicon());
-            _icoExcluir = Icon.FromHandle(((Bitmap)imgBotao.Images[1]).GetHicon());
+            _icoAlterar = Icon.FromHandle(((Bitmap)imgBotao.Images[0]).GetHicon()).ToBitmap();
+            _icoExcluir = Icon.FromHandle(((Bitmap)imgBotao.Images[1]).GetHicon()).ToBitmap();
         }
 
         /// <summary>

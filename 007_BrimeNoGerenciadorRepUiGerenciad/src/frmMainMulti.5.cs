@@ -578,8 +578,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void SetarImagensGrid()
         {
-            _icoAlterar = Icon.FromHandle(((Bitmap)imgGeral.Images[0]).GetHicon());
-            _icoExcluir = Icon.FromHandle(((Bitmap)imgGeral.Images[1]).GetHicon());
+            // Mono paints only Images in grid image cells, so the icons are kept as bitmaps.
+            _icoAlterar = Icon.FromHandle(((Bitmap)imgGeral.Images[0]).GetHicon()).ToBitmap();
+            _icoExcluir = Icon.FromHandle(((Bitmap)imgGeral.Images[1]).GetHicon()).ToBitmap();
             
             _imgImpressoraNivel1 = imgStatusPapel.Images[0];
             _imgImpressoraNivel2 = imgStatusPapel.Images[1];
