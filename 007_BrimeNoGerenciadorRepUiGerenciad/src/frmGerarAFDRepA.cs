@@ -651,11 +651,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 if (RegistrySingleton.GetInstance().EQUIPAMENTO_BRIMENO == true)
                 {
-                    p.StartInfo.FileName = "Conteudo\\GerarZipRepA.exe";
+                    p.StartInfo.FileName = Path.GetFullPath("Conteudo\\GerarZipRepA.exe");
                 }
                 else
                 {
-                    p.StartInfo.FileName = "GerarZipRepA.exe";
+                    p.StartInfo.FileName = Path.GetFullPath("GerarZipRepA.exe");
                 }
 
                 // The path is quoted because the destination folder may contain spaces. The tool
