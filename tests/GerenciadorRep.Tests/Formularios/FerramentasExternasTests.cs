@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Security.Cryptography.Pkcs;
+using System.Text;
+using System.Windows.Forms;
+using BrimeNo.Framework.Core;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
+using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
+using BrimeNo.Rep;
+using GerenciadorRep.Tests.Cadastro;
+using GerenciadorRep.Tests.Relogios;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+using ServidorNuvem = Nuvem.ServidorNuvem;
+using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
+using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
+
+namespace GerenciadorRep.Tests.Formularios
+{
+    /// <summary>
+    /// The three jobs of 007 that rest on outside code (stubs/ReportViewer, stubs/NBioBSP, the embedded REP-A zip
+    /// tool with stubs/Nuvem as signer), each through its form's own handlers as the menus open them.
+    /// </summary>
+    public class FerramentasExternasTests
+    {
+        [Fact]
+        public void RelatorioEmpregados_TodosOsEmpregadoresNoVisualizadorEExportadosEmPdf()
+        {
+            BancoTeste.UsarSqlite();
+            var primeiro = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var segundo = EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000");
+            EmpregadoTests.NovoEmpregado(primeiro.EmpregadorId, "012345678901", "52998224725");
+            EmpregadoTests.NovoEmpregado(segundo.EmpregadorId, "098765432109", "11144477735");
+            string pdf = null;
+
+            Abrir(new frmSelRelatoriosEmpregados(), f => Clicar(f, "btnVisualizar_Click"), janela =>
+            {
+                if (!(janela is frmVizualizadorRelatorios))
+                    return;
+                // The viewer shown (the control on the window) renders what its data source holds.
+                var viewer = janela.Controls.OfType<ReportViewer>().Single();
+                string mime, encoding, extensao;
+                string[] streams;
+                Warning[] avisos;
+                pdf = Encoding.ASCII.GetString(viewer.LocalReport.Render("PDF", null, out mime, out encoding, out extensao, out streams, out avisos));
+            });
+
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("Empregado 012345678901", pdf);
+            Assert.Contains("Empregado 098765432109", pdf);
+        }
+
+        [Fact]
+        public void CadastroHamster_DuasDigitaisGravadasComOEmpregadoIncluido()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            string pasta = Programas.PastaTemporaria();
+            string a = Dedo(pasta, "a.png", 40), b = Dedo(pasta, "b.png", 200);
+            Environment.SetEnvironmentVariable("NBioLeitor", "Hamster");
+            Environment.SetEnvironmentVariable("NBioImagem", string.Join(";", a, a, b, b));
+            try
+            {
+                bool capturou = false;
+                var textos = Abrir(new frmEmpregadoCadastro(), f =>
+                {
+                    Campo<TextBox>(f, "txtNome").Text = "Ana";
+                    Campo<MaskedTextBox>(f, "txtPis").Text = "012345678901";
+                    Campo<MaskedTextBox>(f, "txtCpf").Text = "52998224725";
+                    Campo<ComboBox>(f, "cboVerificacao").SelectedIndex = 1;
+                    Clicar(f, "btnHamster_Click");
+                    Clicar(f, "btnEvento_Click");
+                }, janela =>
+                {
+                    if (!(janela is frmCadastroHamster) || capturou)
+                        return;
+                    capturou = true;
+                    Clicar(janela, "btnCapturar1_Click");
+                    Clicar(janela, "btnCapturar2_Click");
+                    Clicar(janela, "btnGravarTemplates_Click");
+                }, f => ((frmEmpregadoCadastro)f).ShowDialog(TipoBotao.Inserir, null, empregador.EmpregadorId, empregador.RazaoSocial));
+
+                Assert.Equal(new[] { "Digitais incluídas com sucesso.", "Inclusão realizada com sucesso." }, textos);
+                var ana = new Dom.Empregado().PesquisarListaEmpregadosPorEmpregador(empregador.EmpregadorId).Single();
+                var template = new Dom.TemplateBio().PesquisarTemplatesPorEmpregado(ana).Single();
+                Assert.Equal((int)TipoLeitor.Real, template.TipoTemplate);
+                Assert.NotEqual(template.Template1, template.Template2);
+                Assert.True(template.Template1.Length > 0 && template.Template2.Length > 0);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("NBioLeitor", null);
+                Environment.SetEnvironmentVariable("NBioImagem", null);
+            }
+        }
+
+        private static string Dedo(string pasta, string nome, int cinza)
+        {
+            string caminho = Path.Combine(pasta, nome);
+            using (var imagem = new Bitmap(64, 80))
+            {
+                using (var g = Graphics.FromImage(imagem))
+                {
+                    g.Clear(Color.White);
+                    g.FillEllipse(new SolidBrush(Color.FromArgb(cinza, cinza, cinza)), 8, 8, 48, 64);
+                }
+                imagem.Save(caminho);
+            }
+            return caminho;
+        }
+
+        [Fact]
+        public void GerarAFDRepA_ArquivoCompactadoEAssinadoPelaNuvem()
+        {
+            string pastaAfd = Programas.PastaTemporaria();
+            string anterior = Directory.GetCurrentDirectory();
+            var livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            string prefixo = "http://127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port + "/";
+            livre.Stop();
+            var nuvem = new ServidorNuvem(prefixo, Programas.PastaTemporaria());
+            using (var b = Bancada.Montar(24))
+            {
+                nuvem.Start();
+                ConfigBD_BI.getInstance().UrlAssinador = prefixo;
+                b.Dispositivo.Memoria.GravarEmpregador(new EmpregadorRep { TipoIdentificador = 1, Identificador = "11222333000181", Cei = "445566", RazaoSocial = "ACME" });
+                b.Dispositivo.Memoria.GravarEmpregados(new[] { new EmpregadoRep { Pis = "012345678901", Cpf = "52998224725", Nome = "Ana" } });
+                b.Dispositivo.Memoria.Marcar("012345678901");
+                // The form writes the zip tool beside the working folder, as the program does beside itself.
+                Directory.SetCurrentDirectory(Programas.PastaTemporaria());
+                try
+                {
+                    var status = new List<string>();
+                    Abrir(new frmGerarAFDRepA(), f =>
+                    {
+                        Campo<ComboBox>(f, "cboMainEmpregador").SelectedIndex = 0;
+                        Campo<ComboBox>(f, "cboRep").SelectedIndex = 0;
+                        Campo<Control>(f, "lblCaminho").Text = pastaAfd;
+                        Clicar(f, "btnExportar_Click");
+                        Tela.Esperar(() => Campo<Button>(f, "btnExportar").Enabled);
+                        status.AddRange(Campo<ListBox>(f, "lstResultados").Items.Cast<string>());
+                    });
+
+                    Assert.EndsWith("Exportação finalizada com sucesso", status.Last());
+                    string afd = Directory.GetFiles(pastaAfd, "AFD11222333000181REP_A*.txt").Single();
+                    string[] linhas = File.ReadAllLines(afd);
+                    Assert.Contains(linhas, l => l[9] == '3' && l.Contains("52998224725"));
+                    Assert.Equal("ASSINATURA_DIGITAL_EM_ARQUIVO_P7S", linhas.Last().Trim());
+                    var assinatura = new SignedCms();
+                    assinatura.Decode(File.ReadAllBytes(afd + ".p7s"));
+                    Assert.Single(assinatura.SignerInfos);
+                    Assert.Empty(Directory.GetFiles(pastaAfd, "*.zip"));
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(anterior);
+                    nuvem.Stop();
+                }
+            }
+        }
+
+        /// <summary>Opens the form on the screens' thread as the menu does; once shown, runs the steps and closes
+        /// it. Other windows opened meanwhile are handed to outraJanela; message texts are returned.</summary>
+        private static List<string> Abrir(Form form, Action<Form> passos, Action<Form> outraJanela = null, Action<Form> abrir = null)
+        {
+            return Tela.Executar(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !(f is frmMensagem)).ToList())
+                    {
+                        outraJanela(f);
+                        if (f is frmVizualizadorRelatorios) f.Close();
+                    }
+                };
+                if (outraJanela != null)
+                    timer.Start();
+                form.Shown += (s, e) => { passos(form); form.Close(); };
+                try { if (abrir != null) abrir(form); else form.ShowDialog(); }
+                finally { timer.Dispose(); }
+            }, true);
+        }
+
+        private static T Campo<T>(object form, string nome)
+        {
+            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Clicar(object form, string manipulador)
+        {
+            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
