@@ -58,12 +58,28 @@ namespace Nuvem
         }
 
         /// <summary>
+        /// A 2048-bit key whose private values start with a non-zero byte: Mono's PKCS#12 round trip drops such a
+        /// leading zero, and the key read back then fails to sign ("Incomplete private key - missing CRT", about one key in 100).
+        /// </summary>
+        private static RSACryptoServiceProvider NovaChave()
+        {
+            while (true)
+            {
+                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(2048);
+                RSAParameters p = rsa.ExportParameters(true);
+                if (p.D[0] != 0 && p.DP[0] != 0 && p.DQ[0] != 0 && p.InverseQ[0] != 0)
+                    return rsa;
+                rsa.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Builds the certificate with Mono's own X509CertificateBuilder (CertificateRequest is not
         /// supported on Mono).
         /// </summary>
         private static void CriarCertificado(string arquivoPfx, string arquivoCer)
         {
-            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(2048))
+            using (RSACryptoServiceProvider rsa = NovaChave())
             {
                 byte[] serie = Guid.NewGuid().ToByteArray();
                 serie[0] &= 0x7F;
