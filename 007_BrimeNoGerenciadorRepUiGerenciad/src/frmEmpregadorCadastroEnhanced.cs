@@ -519,14 +519,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// <returns></returns>
         private string FormatarSomenteNumerico(string strTexto)
         {
-            // Strips the prompt '_', the literals '.', '-' and '/', and all spaces; any other
-            // character passes through. "12.345.678/0001-__" becomes "123456780001". A null input
-            // throws inside the try and yields "".
+            // Strips the prompt '_', the literals '.', ',', '-' and '/', and all spaces; any other
+            // character passes through. "12.345.678/0001-__" becomes "123456780001" (under pt-BR the
+            // mask shows its '.' as ','). A null input throws inside the try and yields "".
             string strNumeros = "";
             try
             {
                 strNumeros = strTexto.Replace('_', ' ');
-                strNumeros = strNumeros.Replace('.', ' ');
+                strNumeros = strNumeros.Replace('.', ' ').Replace(',', ' ');
                 strNumeros = strNumeros.Replace('-', ' ');
                 strNumeros = strNumeros.Replace('/', ' ');
                 strNumeros = strNumeros.Replace(" ", "");
