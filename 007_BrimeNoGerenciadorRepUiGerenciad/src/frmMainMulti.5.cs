@@ -578,8 +578,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void SetarImagensGrid()
         {
-            _icoAlterar = Icon.FromHandle(((Bitmap)imgGeral.Images[0]).GetHicon());
-            _icoExcluir = Icon.FromHandle(((Bitmap)imgGeral.Images[1]).GetHicon());
+            // The grids' image cells take the images as they are (Mono's image cell converts no Icon).
+            _icoAlterar = imgGeral.Images[0];
+            _icoExcluir = imgGeral.Images[1];
             
             _imgImpressoraNivel1 = imgStatusPapel.Images[0];
             _imgImpressoraNivel2 = imgStatusPapel.Images[1];

@@ -54,8 +54,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private bool _verificarStatusPapelAutomatico;
         private bool SolicitouBotaoPapel;
         private int _empregadorId;
-        private System.Drawing.Icon _icoExcluir;
-        private System.Drawing.Icon _icoAlterar;
+        private System.Drawing.Image _icoExcluir;
+        private System.Drawing.Image _icoAlterar;
         private System.Drawing.Image _imgImpressoraNivel1;
         private System.Drawing.Image _imgImpressoraNivel2;
         private System.Drawing.Image _imgImpressoraNivel3;
