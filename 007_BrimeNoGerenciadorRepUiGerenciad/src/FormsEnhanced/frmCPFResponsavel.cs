@@ -28,7 +28,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 
         private void btnEvento_Click(object sender, EventArgs e)
         {
-            // Strips the mask's dots, dash, prompt characters and blanks so ValidaCPF sees only
+            // Strips the mask's dots (',' under pt-BR), dash, prompt characters and blanks so ValidaCPF sees only
             // digits, e.g. "123.456.789-01" becomes "12345678901".
             SomenteNumerico = FormatarSomenteNumerico(txtCpf.Text);
             if (!UIValidacoes.ValidaCPF(SomenteNumerico))
@@ -56,7 +56,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
             try
             {
                 strFormatado = strTexto.Replace('_', ' ');
-                strFormatado = strFormatado.Replace('.', ' ');
+                strFormatado = strFormatado.Replace('.', ' ').Replace(',', ' ');
                 strFormatado = strFormatado.Replace('-', ' ');
                 strFormatado = strFormatado.Replace('/', ' ');
                 strFormatado = strFormatado.Replace(" ", "");
