@@ -13,7 +13,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
     /// marcar e abre, para cada REP marcado, a tela da comunicação pedida (coleta, envio de
     /// configurações, relógio, horário de verão, fuso horário, alterações do REP Plus,
     /// configurações de rede e digitais). Com um só REP marcado a tela do REP abre para o
-    /// usuário; com vários, cada tela roda sozinha (MultiRep) e fecha ao terminar.
+    /// usuário; com vários, cada tela roda sozinha (MultiRep) e fecha ao terminar. As telas de
+    /// envio de configurações rodam sempre sozinhas: a barra de progresso delas cobre o botão
+    /// Enviar, e o leiaute só de empregados do REP Plus é o do modo MultiRep.
     /// </summary>
     public partial class frmComunicRep : Form
     {
@@ -165,8 +167,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         }
 
         /// <summary>
-        /// Monta o REP de comunicação como a tela principal monta os seus (dados do cadastro e a
-        /// descrição com o endereço).
+        /// Monta o REP de comunicação como a tela principal monta os seus (dados do cadastro, o
+        /// empregador do REP e a descrição com o endereço).
         /// </summary>
         internal static Bi.Dominio.RepBase CriarRepDominio(Bi.Entidade.RepBase repEntidade)
         {
@@ -176,7 +178,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 repEntidade.Numero,
                 (ushort)repEntidade.TerminalId,
                 repEntidade.ChaveComunicacao,
-                null,
+                new Bi.Dominio.Empregador { EmpregadorId = repEntidade.EmpregadorId },
                 repEntidade.Local,
                 repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip),
                 repEntidade.SenhaRelogio,
@@ -237,20 +239,20 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     if (RepFamiliaPlus(rep.TipoTerminalId))
                     {
                         frmEnviarRepPlus frm = new frmEnviarRepPlus();
-                        frm.MultiRep = multiRep;
+                        frm.MultiRep = true;
                         frm.ShowDialog(rep, multiRep);
                     }
                     else
                     {
                         frmEnviar frm = new frmEnviar();
-                        frm.MultiRep = multiRep;
+                        frm.MultiRep = true;
                         frm.ShowDialog(rep, multiRep);
                     }
                     break;
                 case TipoComunicacao.ConfiguracoesEmpregadosAlteracoes:
                     {
                         frmEnviarRepPlus frm = new frmEnviarRepPlus();
-                        frm.MultiRep = multiRep;
+                        frm.MultiRep = true;
                         frm.ShowDialog(rep, multiRep, true);
                         break;
                     }
