@@ -1390,7 +1390,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 {
                     // Stored templates of the employee are removed before InserirEmpregado or
                     // AtualizarEmpregado writes the current list. Each template also gets the
-                    // employer and employee ids.
+                    // employer and employee ids, and the card as its biometric id (the key the
+                    // stores and the REP use; a shared 0 made one employee's save delete another's).
                     foreach (TemplatesBio template in _empregadoEnt.Templates)
                     {
                         _empregadoEnt.Templates[0].EmpregadoID = _empregadoEnt.EmpregadoId;
@@ -1408,6 +1409,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         }
                         template.EmpregadorID = _empregadoEnt.EmpregadorId;
                         template.EmpregadoID = _empregadoEnt.EmpregadoId;
+                        template.IdBiometrico = (long)_empregadoEnt.Cartao;
                     }
                 }
                 // The caption set in TratarTipoEvento is the only thing that selects insert or
