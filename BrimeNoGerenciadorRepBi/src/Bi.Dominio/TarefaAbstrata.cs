@@ -204,7 +204,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             NotificarEm(OnNotificarParaUsuario, msg, estado, resultado);
         }
 
-        /// <summary>Entrega a notificação; exceções de quem a recebe não voltam para a tarefa.</summary>
+        /// <summary>Entrega a notificação; exceções de quem a recebe não voltam para a tarefa nem impedem os demais de recebê-la.</summary>
         protected void NotificarEm(EventHandler<NotificarParaUsuarioEventArgs> evento, string msg, EnumEstadoNotificacaoParaUsuario estado, EnumEstadoResultadoFinalProcesso resultado)
         {
             NotificarParaUsuarioEventArgs args = new NotificarParaUsuarioEventArgs(msg, estado, RepId, RepDesc);
@@ -216,12 +216,17 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         {
             if (evento == null)
                 return;
-            try
+            // Um a um: o assinante de uma tela já fechada (a instância passa de tela em tela) falha
+            // sem tirar o aviso das que vêm depois dele.
+            foreach (EventHandler<T> assinante in evento.GetInvocationList())
             {
-                evento(this, args);
-            }
-            catch (Exception)
-            {
+                try
+                {
+                    assinante(this, args);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 

@@ -52,11 +52,26 @@ namespace GerenciadorRep.Tests.Formularios
             }
         }
 
-        private static void Abrir(SortableBindingList<Ent.RepBase> lista, Action<frmComunicRep> acao)
+        [Fact]
+        public void ComunicRep_EnviaConfiguracoesAoRepPlusMarcado()
+        {
+            using (var b = Bancada.Montar(19))
+            {
+                b.Cadastro.ChaveComunicacao = "chave-de-16-caracteres";
+                new TipoTerminal().AtualizarRep(b.Cadastro);
+                var lista = new SortableBindingList<Ent.RepBase> { new RepBase().PesquisarRepPorID(b.Cadastro.RepId) };
+                Tela.Executar(() => Abrir(lista, f => Clicar(f, "btnEvento_Click"), TipoComunicacao.Configuracoes, "52998224725"));
+                Assert.Equal("11222333000181", b.Dispositivo.Memoria.LerEmpregador().Identificador);
+                Assert.Equal(2, b.Dispositivo.Memoria.LerEmpregados().Count);
+            }
+        }
+
+        private static void Abrir(SortableBindingList<Ent.RepBase> lista, Action<frmComunicRep> acao,
+                                  TipoComunicacao tipo = TipoComunicacao.Relogio, string cpfOperador = null)
         {
             var form = new frmComunicRep();
             form.Shown += (s, e) => { acao(form); form.Close(); };
-            form.ShowDialog(null, TipoComunicacao.Relogio, null, 1, "Empresa", lista);
+            form.ShowDialog(cpfOperador, tipo, null, 1, "Empresa", lista);
         }
 
         [Fact]

@@ -75,6 +75,18 @@ namespace GerenciadorRep.Tests.Relogios
         }
 
         [Fact]
+        public void Relogio_AvisaAposAssinanteDeTelaFechada()
+        {
+            using (var b = Bancada.Montar(19))
+            {
+                // The instance outlives the screen that subscribed first; that screen's handler now fails.
+                var gerenciador = GerenciadorRelogioRepPlus.getInstance(b.Rep);
+                gerenciador.OnNotificarParaUsuario += (s, e) => { throw new InvalidOperationException("tela fechada"); };
+                Assert.Equal(EnumEstadoResultadoFinalProcesso.Sucesso, Bancada.Executar(gerenciador).EstadoResultadoProcesso);
+            }
+        }
+
+        [Fact]
         public void Digital_EnviadaERecuperada()
         {
             using (var b = Bancada.Montar())
