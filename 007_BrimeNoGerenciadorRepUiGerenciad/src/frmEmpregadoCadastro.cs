@@ -191,7 +191,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // The CPF is stored only when it is non-zero and passes ValidaCPF. Otherwise it is
             // stored as "". ChecarCampos still rejects an invalid one.
-            var cpf = txtCpf.Text.Replace('_', ' ').Replace('.', ' ').Replace(',', ' ').Replace('-', ' ').Replace(" ", "");
+            var cpf = txtCpf.Text.Replace('_', ' ').Replace('.', ' ').Replace('-', ' ').Replace(" ", "");
             if (cpf != "" && System.Convert.ToInt64(cpf) != 0 && UIValidacoes.ValidaCPF(cpf))
                 _empregadoEnt.Cpf = cpf;
             else
@@ -329,9 +329,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             
 
             var pis = FormatarPisSomenteNumerico();
-            // Mask literals (pt-BR shows the mask's '.' as ','), prompt characters and spaces are removed. An all-zero CPF becomes "",
+            // Mask literals, prompt characters and spaces are removed. An all-zero CPF becomes "",
             // and a value that does not parse also becomes "".
-            var cpf = txtCpf.Text.Replace("_", "").Replace(".", "").Replace(",", "").Replace("-", "").Replace(" ","").Trim();
+            var cpf = txtCpf.Text.Replace("_", "").Replace(".", "").Replace("-", "").Replace(" ","").Trim();
             try
             {
                 cpf = System.Convert.ToInt64(cpf) == 0 ? "" : cpf;
@@ -996,7 +996,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             int pessoaId = 0, numeroEmpregado = 0;
 
             var pisCadastro = FormatarPisSomenteNumerico();
-            var cpfcadastro = txtCpf.Text.Replace('_', ' ').Replace('.', ' ').Replace(',', ' ').Replace('-', ' ').Replace(" ", "");
+            var cpfcadastro = txtCpf.Text.Replace('_', ' ').Replace('.', ' ').Replace('-', ' ').Replace(" ", "");
 
             // Insert or update is told apart by the button caption that TratarTipoEvento set. On
             // insert, the new id is looked up by PIS and employer.

@@ -17,8 +17,8 @@ namespace BrimeNo.Framework.Core
 
         /// <summary>Endereço base do serviço de autenticação da nuvem.</summary>
         public string UrlAutenticacao { get; set; } = "http://127.0.0.1/";
-        /// <summary>Endereço base do assinador de AFD do REP-A (vazio = o do próprio código).</summary>
-        public string UrlAssinador { get; set; } = string.Empty;
+        /// <summary>Endereço base do assinador de AFD do REP-A, nesta máquina (vazio = o do próprio código).</summary>
+        public string UrlAssinador { get; set; } = "http://127.0.0.1/";
         public bool LogNuvem { get; set; } = false;
 
         /// <summary>Licença da nuvem (1 = habilitada).</summary>
