@@ -34,10 +34,11 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 configuracoes.FormatoWiegandDec, configuracoes.GrupoEmpregados, configuracoes.RedeRemota, configuracoes.ValidaPis);
         }
 
-        /// <summary>Leva a opção de rede remota a todos os REPs; devolve quantos foram gravados.</summary>
+        /// <summary>Leva a opção de rede remota a todos os REPs; devolve 1 quando gravada, também sem REP cadastrado.</summary>
         public int AtualizarRepsConfiguracoesGeraisRedeRemota(Entidade.ConfiguracoesGerais configuracoes)
         {
-            return BancoDados.Executar("UPDATE ConfiguracaoRep SET RedeRemota = @p0", configuracoes.RedeRemota);
+            BancoDados.Executar("UPDATE ConfiguracaoRep SET RedeRemota = @p0", configuracoes.RedeRemota);
+            return 1;
         }
     }
 }

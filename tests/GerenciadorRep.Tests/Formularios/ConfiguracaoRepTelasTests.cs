@@ -64,7 +64,7 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         [Fact]
-        public void ConfiguracoesGerais_BotoesDentroDaJanelaEGravaAValidacaoDoPis()
+        public void ConfiguracoesGerais_BotoesDentroDaJanelaEGravaSemRepCadastrado()
         {
             BancoTeste.UsarSqlite();
             var registro = Ent.RegistrySingleton.GetInstance();
@@ -81,6 +81,7 @@ namespace GerenciadorRep.Tests.Formularios
                         var gravar = (Button)Campo(form, "btnEvento");
                         dentro = gravar.Visible && gravar.Bottom <= form.ClientSize.Height;
                         ((CheckBox)Campo(form, "chkValidarPis")).Checked = true;
+                        ((CheckBox)Campo(form, "chkHabilitaLog")).Checked = true;
                         Clicar(form, "btnEvento_Click");
                         form.Close();
                     };
@@ -95,6 +96,8 @@ namespace GerenciadorRep.Tests.Formularios
             }
             Assert.True(dentro);
             Assert.True(new Dom.ConfiguracoesGerais().PesquisarConfigGerais().ValidaPis);
+            // With no REP registered the collection settings are saved too.
+            Assert.True(Dom.ColetaAutomatica.PesquisarColetaAutomatica().GerarLog);
         }
     }
 }
