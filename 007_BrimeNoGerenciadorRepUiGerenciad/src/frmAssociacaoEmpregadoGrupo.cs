@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -58,7 +56,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex, Resources.errCONSULTAR))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
             }
         }
@@ -80,7 +78,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex, Resources.errCONSULTAR))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
             }
         }
@@ -130,7 +128,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex, Resources.msgAVISO_ASSOCIACOES_ERRO))
+                if (frmMensagem.TratarErro(this, ex, Resources.msgAVISO_ASSOCIACOES_ERRO))
                     throw;
             }
         }
@@ -172,28 +170,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     statusDom.InserirLogAtualizacao(status);
                 }
             }
-        }
-
-        /// <summary>
-        /// Mostra o erro pela política de exceções; true quando a política pede para relançar.
-        /// </summary>
-        private bool TratarErro(Exception ex, string titulo)
-        {
-            string detalhe;
-            if (ex is AppBrimenoException)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                detalhe = String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message);
-            }
-            else
-            {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
-                    return true;
-                detalhe = String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message);
-            }
-            SetarMensagem(Text, titulo, TipoMensagem.Erro, detalhe);
-            new frmMensagem().ShowDialog(_mensagem, this);
-            return false;
         }
 
         private void SetarMensagem(string titulo, string mensagemStatus, TipoMensagem tipoMensagem, string detalheErro)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -40,7 +39,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex, Resources.errCONSULTAR))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
             }
         }
@@ -73,7 +72,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex, Resources.errALTERAR))
+                if (frmMensagem.TratarErro(this, ex, Resources.errALTERAR))
                     throw;
             }
         }
@@ -147,28 +146,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             SetarMensagem(Text, mensagem, TipoMensagem.Aviso, null);
             new frmMensagem().ShowDialog(_mensagem, this);
             txtCaminho.Focus();
-            return false;
-        }
-
-        /// <summary>
-        /// Mostra o erro pela política de exceções; true quando a política pede para relançar.
-        /// </summary>
-        private bool TratarErro(Exception ex, string titulo)
-        {
-            string detalhe;
-            if (ex is AppBrimenoException)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                detalhe = String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message);
-            }
-            else
-            {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
-                    return true;
-                detalhe = String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message);
-            }
-            SetarMensagem(Text, titulo, TipoMensagem.Erro, detalhe);
-            new frmMensagem().ShowDialog(_mensagem, this);
             return false;
         }
 

@@ -5,10 +5,8 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -50,7 +48,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex, Resources.errCONSULTAR))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
             }
         }
@@ -109,7 +107,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 Cursor = Cursors.Default;
                 lstLog.Items.Add(Resources.msg_AFD_GRAVANDO_ARQUIVO_FALHA);
-                if (TratarErro(ex, Resources.msg_AFD_ERRO_PROCESSAR_AFD))
+                if (frmMensagem.TratarErro(this, ex, Resources.msg_AFD_ERRO_PROCESSAR_AFD))
                     throw;
             }
         }
@@ -166,28 +164,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             SetarMensagem(Text, texto, TipoMensagem.Aviso, null);
             new frmMensagem().ShowDialog(_mensagem, this);
-        }
-
-        /// <summary>
-        /// Mostra o erro pela política de exceções; true quando a política pede para relançar.
-        /// </summary>
-        private bool TratarErro(Exception ex, string titulo)
-        {
-            string detalhe;
-            if (ex is AppBrimenoException)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                detalhe = String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message);
-            }
-            else
-            {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
-                    return true;
-                detalhe = String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message);
-            }
-            SetarMensagem(Text, titulo, TipoMensagem.Erro, detalhe);
-            new frmMensagem().ShowDialog(_mensagem, this);
-            return false;
         }
 
         private void SetarMensagem(string titulo, string mensagemStatus, TipoMensagem tipoMensagem, string detalheErro)

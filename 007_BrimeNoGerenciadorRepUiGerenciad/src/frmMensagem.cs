@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
+using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -57,6 +59,28 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         public DialogResult ShowDialog(Mensagem mensagem)
         {
             return ShowDialog(mensagem, null);
+        }
+
+        /// <summary>
+        /// Mostra o erro de uma tela pela política de exceções; true quando a política pede para relançar.
+        /// </summary>
+        public static bool TratarErro(Form dono, Exception ex, string titulo)
+        {
+            string detalhe;
+            if (ex is AppBrimenoException)
+            {
+                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
+                detalhe = String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message);
+            }
+            else
+            {
+                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
+                    return true;
+                detalhe = String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message);
+            }
+            Mensagem mensagem = new Mensagem { Titulo = dono.Text, MensagemStatus = titulo, TipoMensagem = TipoMensagem.Erro, DetalheErro = detalhe };
+            new frmMensagem().ShowDialog(mensagem, dono);
+            return false;
         }
 
         #endregion

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -50,7 +48,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
             }
         }
@@ -71,7 +69,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
-                if (TratarErro(ex))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
                 return;
             }
@@ -117,28 +115,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 }
             }
             return linhas;
-        }
-
-        /// <summary>
-        /// Mostra o erro pela política de exceções; true quando a política pede para relançar.
-        /// </summary>
-        private bool TratarErro(Exception ex)
-        {
-            string detalhe;
-            if (ex is AppBrimenoException)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                detalhe = String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message);
-            }
-            else
-            {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
-                    return true;
-                detalhe = String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message);
-            }
-            SetarMensagem(Text, Resources.errCONSULTAR, TipoMensagem.Erro, detalhe);
-            new frmMensagem().ShowDialog(_mensagem, this);
-            return false;
         }
 
         private void SetarMensagem(string titulo, string mensagemStatus, TipoMensagem tipoMensagem, string detalheErro)
