@@ -31,9 +31,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 object dataHora = Da.RegistroAFD.DataHoraDaLinha(registro.dadosRegistro);
                 if (registro.tipoRegistro != 3 || dataHora == null || registro.dadosRegistro.Length < 34)
                     continue;
-                if (Convert.ToInt32(BancoDados.Escalar("SELECT COUNT(*) FROM Marcacao WHERE RepId = @p0 AND NSR = @p1", repId, registro.NSR)) > 0)
-                    continue;
-                gravados += BancoDados.Executar("INSERT INTO Marcacao (RepId, NSR, Pis, DataHora) VALUES (@p0, @p1, @p2, @p3)",
+                gravados += BancoDados.Executar("INSERT INTO Marcacao (RepId, NSR, Pis, DataHora) VALUES (@p0, @p1, @p2, @p3) ON CONFLICT (RepId, NSR) DO NOTHING",
                     repId, registro.NSR, registro.dadosRegistro.Substring(22, 12), dataHora);
             }
             return gravados;

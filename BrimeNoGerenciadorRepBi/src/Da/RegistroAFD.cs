@@ -42,8 +42,6 @@ namespace BrimeNo.GerenciadorRep.Da
         public List<RegistroAFDEntidade> PesquisarRegistrosNaoEnviadoNuvem(RepAFDEntidade repAFD)
         {
             _ultimoRepAFD = repAFD;
-            if (!ExisteTabela(repAFD.nomeTabela))
-                return new List<RegistroAFDEntidade>();
             return Registros(repAFD, "EnviadoNuvem = @p1 AND NSR >= (SELECT COALESCE(MAX(NsrInicial), 0) FROM NsrInicialNuvem WHERE RepId = @p0)", "NSR", 0, false);
         }
 
@@ -107,18 +105,13 @@ namespace BrimeNo.GerenciadorRep.Da
                 {
                     foreach (RegistroAFDEntidade registro in registros)
                     {
-                        using (DbCommand existe = Comando(conexao, transacao, "SELECT COUNT(*) FROM " + Tabela(repAFD) + " WHERE RepId = @p0 AND NSR = @p1",
-                            repAFD.repID, registro.NSR))
-                        {
-                            if (Convert.ToInt32(existe.ExecuteScalar()) > 0)
-                                continue;
-                        }
                         using (DbCommand inserir = Comando(conexao, transacao,
                             "INSERT INTO " + Tabela(repAFD) + " (RepId, NSR, TipoRegistro, DadosRegistro, CPFResponsavel, DataHora, EnviadoNuvem, ProcessadoAccessEvent) " +
-                            "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                            "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7) ON CONFLICT (RepId, NSR) DO NOTHING",
                             repAFD.repID, registro.NSR, registro.tipoRegistro, registro.dadosRegistro, registro.CPFResponsavel ?? "", DataHoraDaLinha(registro.dadosRegistro), false, false))
                         {
-                            inserir.ExecuteNonQuery();
+                            if (inserir.ExecuteNonQuery() == 0)
+                                continue;
                         }
                         gravados++;
                         if (registro.NSR > ultimoNsr)
