@@ -64,8 +64,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                     {
                         object dataHora = Da.RegistroAFD.DataHoraDaLinha(registro.dadosRegistro);
                         if (dataHora != null && registro.dadosRegistro.Length >= 34)
-                            linhas.Add(LeiauteCustomizado.Linha(arquivo.Formato, (DateTime)dataHora, registro.NSR, registro.dadosRegistro.Substring(22, 12),
-                                rep == null ? repId : rep.Numero));
+                            linhas.Add(LeiauteCustomizado.Linha(arquivo.Formato, (DateTime)dataHora, registro.NSR, registro.dadosRegistro.Substring(22, 12), rep.Numero));
                     }
                 }
                 if (string.IsNullOrEmpty(arquivo.LocalBilhete))
@@ -142,29 +141,19 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         /// <summary>Registros do REP em ordem de NSR, dos últimos diasPeriodo dias (0 = todos); só as marcações quando pedido.</summary>
         private static List<Entidade.RegistroAFD> Registros(Entidade.RepAFD repAFD, int diasPeriodo, bool soMarcacoes)
         {
-            List<Entidade.RegistroAFD> todos = new List<Entidade.RegistroAFD>();
-            Da.RegistroAFD da = new Da.RegistroAFD();
-            int ultimoNsr = 0;
-            while (true)
+            List<object> valores = new List<object> { 0 };
+            string filtro = "NSR > @p1";
+            if (diasPeriodo > 0)
             {
-                List<object> valores = new List<object> { ultimoNsr };
-                string filtro = "NSR > @p1";
-                if (diasPeriodo > 0)
-                {
-                    valores.Add(DateTime.Today.AddDays(-diasPeriodo));
-                    filtro += " AND DataHora >= @p2";
-                }
-                if (soMarcacoes)
-                {
-                    valores.Add(3);
-                    filtro += " AND TipoRegistro = @p" + valores.Count;
-                }
-                List<Entidade.RegistroAFD> lote = da.Registros(repAFD, filtro, "NSR", RegistroAFD.RegistrosPorLote, valores.ToArray());
-                if (lote.Count == 0)
-                    return todos;
-                todos.AddRange(lote);
-                ultimoNsr = lote[lote.Count - 1].NSR;
+                valores.Add(DateTime.Today.AddDays(-diasPeriodo));
+                filtro += " AND DataHora >= @p2";
             }
+            if (soMarcacoes)
+            {
+                valores.Add(3);
+                filtro += " AND TipoRegistro = @p" + valores.Count;
+            }
+            return new Da.RegistroAFD().Registros(repAFD, filtro, "NSR", 0, valores.ToArray());
         }
 
         private static string Data(DateTime? data)
