@@ -199,7 +199,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
 
         public int ExcluirStatusAtualizacaoByRepId(int repId)
         {
-            return BancoDados.Executar("DELETE FROM StatusAtualizacao WHERE RepId = @p0", repId);
+            return new StatusAtualizacao().ExluirStatusAtualizacaoNoBDByRepId(repId);
         }
 
         public int ExcluirStatusAtualizacaoCpfEmBranco(int repId)

@@ -25,10 +25,9 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         public SortableBindingList<Entidade.StatusAtualizacao> PesquisarTodosStatusAtualizacaoNoBD(int empregadorId)
         {
             SortableBindingList<Entidade.StatusAtualizacao> lista = new SortableBindingList<Entidade.StatusAtualizacao>();
-            Dictionary<int, string> descricoes = new Dictionary<int, string>();
             DataTable tabela = BancoDados.Consultar(
-                "SELECT RepId, EmpregadoId, EmpregadorId, Cpf, Pis, Nome, Status, TipoAtualizacao FROM StatusAtualizacao " +
-                "WHERE EmpregadorId = @p0 ORDER BY StatusAtualizacaoId", empregadorId);
+                "SELECT s.RepId, s.EmpregadoId, s.EmpregadorId, s.Cpf, s.Pis, s.Nome, s.Status, s.TipoAtualizacao, COALESCE(r.Descricao, '') AS Descricao " +
+                "FROM StatusAtualizacao s LEFT JOIN Rep r ON r.RepId = s.RepId WHERE s.EmpregadorId = @p0 ORDER BY s.StatusAtualizacaoId", empregadorId);
             foreach (DataRow linha in tabela.Rows)
             {
                 Entidade.StatusAtualizacao status = new Entidade.StatusAtualizacao();
@@ -40,15 +39,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 status.Nome = Convert.ToString(linha["Nome"]);
                 status.Status = Convert.ToString(linha["Status"]);
                 status.TipoAtualizacao = Convert.ToString(linha["TipoAtualizacao"]);
-
-                string descricao;
-                if (!descricoes.TryGetValue(status.RepId, out descricao))
-                {
-                    Entidade.RepBase rep = new RepBase().PesquisarRepPorID(status.RepId);
-                    descricao = rep == null ? "" : rep.Desc;
-                    descricoes[status.RepId] = descricao;
-                }
-                status.Descricao = descricao;
+                status.Descricao = Convert.ToString(linha["Descricao"]);
                 lista.Add(status);
             }
             return lista;
