@@ -54,9 +54,9 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                         if (documentoEmpregador == null)
                         {
                             Entidade.Empregador empregador = new Empregador().PesquisarEmpregadorPorID(empregadorId);
-                            documentoEmpregador = SoDigitos(empregador.isCnpj ? empregador.Cnpj : empregador.Cpf);
+                            documentoEmpregador = DadosDoRep.Digitos(empregador.isCnpj ? empregador.Cnpj : empregador.Cpf);
                         }
-                        if (SoDigitos(campos[0]) != documentoEmpregador)
+                        if (DadosDoRep.Digitos(campos[0]) != documentoEmpregador)
                         {
                             foraDaEmpresa = true;
                             continue;
@@ -166,14 +166,14 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             empregado.Nome = nome;
 
             campoErrado = Entidade.TipoCampoLinha.pis;
-            string pis = SoDigitos(Campo(campos, 1));
+            string pis = DadosDoRep.Digitos(Campo(campos, 1));
             if (pis.Length == 0 || pis.Length > 12 || pis.Length != Campo(campos, 1).Replace(".", "").Replace("-", "").Length || long.Parse(pis) == 0)
                 return null;
             empregado.Pis = pis.PadLeft(12, '0');
 
             campoErrado = Entidade.TipoCampoLinha.cpf;
             string cpf = Campo(campos, 2).Replace(".", "").Replace("-", "");
-            if (cpf != "" && (cpf.Length > 11 || SoDigitos(cpf) != cpf))
+            if (cpf != "" && (cpf.Length > 11 || DadosDoRep.Digitos(cpf) != cpf))
                 return null;
             empregado.Cpf = cpf == "" || long.Parse(cpf) == 0 ? "" : cpf.PadLeft(11, '0');
 
@@ -196,7 +196,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
 
             campoErrado = Entidade.TipoCampoLinha.senha;
             string senha = Campo(campos, 5);
-            if (senha != "" && (senha.Length < 4 || SoDigitos(senha) != senha))
+            if (senha != "" && (senha.Length < 4 || DadosDoRep.Digitos(senha) != senha))
                 return null;
             empregado.Senha = senha;
 
@@ -257,15 +257,6 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         private static string Campo(List<string> campos, int posicao)
         {
             return posicao < campos.Count ? campos[posicao].Trim() : "";
-        }
-
-        private static string SoDigitos(string texto)
-        {
-            StringBuilder digitos = new StringBuilder();
-            foreach (char c in texto ?? "")
-                if (c >= '0' && c <= '9')
-                    digitos.Append(c);
-            return digitos.ToString();
         }
     }
 }

@@ -98,7 +98,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             Dictionary<string, ulong> cartoes = new Dictionary<string, ulong>();
             foreach (Entidade.Empregado empregado in new Empregado().PesquisarListaEmpregadosPorEmpregador(rep.EmpregadorId))
             {
-                string pis = SoDigitos(empregado.Pis).TrimStart('0');
+                string pis = DadosDoRep.Digitos(empregado.Pis).TrimStart('0');
                 if (pis.Length > 0)
                     cartoes[pis] = empregado.Cartao;
             }
@@ -117,10 +117,10 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 evento.GMTOffset = unchecked((byte)gmt);
                 string pisMarcacao = marcacao.dadosRegistro.Length >= 34 ? marcacao.dadosRegistro.Substring(22, 12) : "";
                 ulong cartao;
-                cartoes.TryGetValue(SoDigitos(pisMarcacao).TrimStart('0'), out cartao);
+                cartoes.TryGetValue(DadosDoRep.Digitos(pisMarcacao).TrimStart('0'), out cartao);
                 evento.CardId = BigEndian(cartao, 8);
                 evento.NSR = Encoding.ASCII.GetBytes(marcacao.NSR.ToString(CultureInfo.InvariantCulture).PadLeft(9, '0'));
-                evento.PIS = Encoding.ASCII.GetBytes(SoDigitos(pisMarcacao).PadLeft(12, '0'));
+                evento.PIS = Encoding.ASCII.GetBytes(DadosDoRep.Digitos(pisMarcacao).PadLeft(12, '0'));
                 eventos.Add(evento);
             }
             return eventos;
@@ -184,17 +184,6 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             RegistroAFDEntidade vazio = new RegistroAFDEntidade();
             vazio.dadosRegistro = null;
             return vazio;
-        }
-
-        private static string SoDigitos(string texto)
-        {
-            StringBuilder digitos = new StringBuilder();
-            foreach (char c in texto ?? "")
-            {
-                if (char.IsDigit(c))
-                    digitos.Append(c);
-            }
-            return digitos.ToString();
         }
 
         private static byte[] BigEndian(ulong valor, int tamanho)
