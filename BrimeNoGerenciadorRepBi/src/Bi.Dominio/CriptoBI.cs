@@ -161,7 +161,13 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
         {
             string tipo, chave;
             List<string[]> registros = Ler(caminho, out tipo, out chave);
-            if (tipo != TipoEmpregador.ToString() || registros.Count == 0)
+            return tipo != TipoEmpregador.ToString() ? null : EmpregadorDosRegistros(registros);
+        }
+
+        /// <summary>O empregador do primeiro registro lido; null sem registro.</summary>
+        private static Entidade.Empregador EmpregadorDosRegistros(List<string[]> registros)
+        {
+            if (registros.Count == 0)
                 return null;
             string[] c = registros[0];
             return new Entidade.Empregador { isCnpj = c[0] == "1", Cnpj = c[1], Cpf = c[2], Cei = c[3], RazaoSocial = c[4], Local = c[5], EmpregadorDesc = c[6] };
@@ -185,7 +191,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 switch (tipo)
                 {
                     case "1":
-                        importados = ImportarEmpregador(RecuperarRB1Empregador(caminho));
+                        importados = ImportarEmpregador(EmpregadorDosRegistros(registros));
                         break;
                     case "2":
                         importados = ImportarEmpregados(registros, chave);
