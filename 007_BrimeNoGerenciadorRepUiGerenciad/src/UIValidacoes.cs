@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -60,6 +61,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         public static bool isInova373(int terminalId)
         {
             return terminalId == 30 || terminalId == 31;
+        }
+
+        /// <summary>
+        /// REP Plus e as linhas que se comunicam como ele (Task, 373, Inova 373, Ponto 4).
+        /// </summary>
+        public static bool isRepFamiliaPlus(int terminalId)
+        {
+            return isRepPlus(terminalId) || isTaskInova(terminalId) || isInner373(terminalId) || isInova373(terminalId) || isInnerPonto4(terminalId);
         }
 
         /// <summary>
@@ -144,6 +153,18 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         public static string CarregarIcon()
         {
             return "$this.Icon";
+        }
+
+        /// <summary>Só os dígitos do texto ("" para null).</summary>
+        public static string ApenasDigitos(string texto)
+        {
+            StringBuilder digitos = new StringBuilder();
+            foreach (char c in texto ?? string.Empty)
+            {
+                if (char.IsDigit(c))
+                    digitos.Append(c);
+            }
+            return digitos.ToString();
         }
 
         private static bool SomenteDigitos(string texto)

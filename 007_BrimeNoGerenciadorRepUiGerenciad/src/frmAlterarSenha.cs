@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using BrimeNo.Framework.Core;
 using BrimeNo.Framework.Seguranca.Bi;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -77,20 +75,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 DialogResult = DialogResult.OK;
                 Close();
             }
-            catch (AppBrimenoException ex)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                string detalhe = String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message);
-                SetarMensagem(Text, Resources.errALTERAR, TipoMensagem.Erro, detalhe);
-                new frmMensagem().ShowDialog(_mensagem, this);
-            }
             catch (Exception ex)
             {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
+                if (frmMensagem.TratarErro(this, ex, Resources.errALTERAR))
                     throw;
-                string detalhe = String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message);
-                SetarMensagem(Text, Resources.errALTERAR, TipoMensagem.Erro, detalhe);
-                new frmMensagem().ShowDialog(_mensagem, this);
             }
         }
 

@@ -53,7 +53,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 foreach (Bi.Entidade.RepBase repEnt in listaRep)
                 {
                     if ((tipoComunicacao == TipoComunicacao.ConfiguracoesEmpregadosAlteracoes || tipoComunicacao == TipoComunicacao.FusoHorario)
-                        && !RepFamiliaPlus(repEnt.TerminalId))
+                        && !UIValidacoes.isRepFamiliaPlus(repEnt.TerminalId))
                     {
                         continue;
                     }
@@ -94,15 +94,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 case TipoComunicacao.FusoHorario: return Resources.msgTiPO_COMUNIC_FUSO_HORARIO;
                 default: return Resources.msgTiPO_COMUNIC_ALTERACOES_EMPREGADOS;
             }
-        }
-
-        /// <summary>
-        /// REP Plus e as linhas que se comunicam como ele (Task, 373, Inova 373, Ponto 4).
-        /// </summary>
-        private static bool RepFamiliaPlus(int terminalId)
-        {
-            return UIValidacoes.isRepPlus(terminalId) || UIValidacoes.isTaskInova(terminalId) || UIValidacoes.isInner373(terminalId)
-                || UIValidacoes.isInova373(terminalId) || UIValidacoes.isInnerPonto4(terminalId);
         }
 
         /// <summary>
@@ -236,7 +227,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     new frmColetarAFD().ShowDialog(rep);
                     break;
                 case TipoComunicacao.Configuracoes:
-                    if (RepFamiliaPlus(rep.TipoTerminalId))
+                    if (UIValidacoes.isRepFamiliaPlus(rep.TipoTerminalId))
                     {
                         frmEnviarRepPlus frm = new frmEnviarRepPlus();
                         frm.MultiRep = true;

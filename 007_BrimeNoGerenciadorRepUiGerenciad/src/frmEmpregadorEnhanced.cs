@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ferramentas;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -60,16 +58,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 dgvEmpregador.DataSource = _listaEmpregadores;
                 btnIncluir.Enabled = _multiEmpregador || _listaEmpregadores.Count == 0;
             }
-            catch (AppBrimenoException ex)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                MostrarErro(Resources.errCONSULTAR, String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message));
-            }
             catch (Exception ex)
             {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
-                MostrarErro(Resources.errCONSULTAR, String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message));
             }
         }
 
@@ -151,24 +143,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     new frmMensagem().ShowDialog(_mensagem, this);
                 }
             }
-            catch (AppBrimenoException ex)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                MostrarErro(Resources.errEXCLUIR, String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message));
-            }
             catch (Exception ex)
             {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
+                if (frmMensagem.TratarErro(this, ex, Resources.errEXCLUIR))
                     throw;
-                MostrarErro(Resources.errEXCLUIR, String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message));
             }
             PreencherGrid();
-        }
-
-        private void MostrarErro(string titulo, string detalhe)
-        {
-            SetarMensagem(Text, titulo, TipoMensagem.Erro, detalhe);
-            new frmMensagem().ShowDialog(_mensagem, this);
         }
 
         private void SetarMensagem(string titulo, string mensagemStatus, TipoMensagem tipoMensagem, string detalheErro)

@@ -37,9 +37,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             _mensagem = new Mensagem();
             _formatoCartaoId = formatoCartaoId;
-            bool repPlus = UIValidacoes.isRepPlus(tipoTerminal.TerminalId) || UIValidacoes.isTaskInova(tipoTerminal.TerminalId)
-                || UIValidacoes.isInner373(tipoTerminal.TerminalId) || UIValidacoes.isInova373(tipoTerminal.TerminalId)
-                || UIValidacoes.isInnerPonto4(tipoTerminal.TerminalId);
+            bool repPlus = UIValidacoes.isRepFamiliaPlus(tipoTerminal.TerminalId);
 
             FormatoCartao atual = _formatoRecebido;
             if (atual == null)

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using BrimeNo.Framework.Core;
 using BrimeNo.Framework.Seguranca.Bi;
 using BrimeNo.GerenciadorRep.Bi.Entidade;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Properties;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 {
@@ -54,14 +52,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             try
             {
                 string texto = txtPesquisa.Text.Trim().ToUpperInvariant();
-                string numeros = ApenasNumeros(texto);
+                string numeros = UIValidacoes.ApenasDigitos(texto);
                 List<Empregado> encontrados = new List<Empregado>();
                 foreach (Empregado empregado in new Bi.Dominio.Empregado().PesquisarEmpregadosPorEmpregador(_empregador.EmpregadorId))
                 {
                     if (texto.Length == 0
                         || (empregado.Nome ?? "").ToUpperInvariant().Contains(texto)
                         || (empregado.Matricula ?? "").ToUpperInvariant().Contains(texto)
-                        || (numeros.Length > 0 && (ApenasNumeros(empregado.Pis).Contains(numeros) || ApenasNumeros(empregado.Cpf).Contains(numeros))))
+                        || (numeros.Length > 0 && (UIValidacoes.ApenasDigitos(empregado.Pis).Contains(numeros) || UIValidacoes.ApenasDigitos(empregado.Cpf).Contains(numeros))))
                     {
                         encontrados.Add(empregado);
                     }
@@ -71,28 +69,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 dgvEmpregado.DataSource = encontrados;
                 lblTotal.Text = encontrados.Count + " empregado(s)";
             }
-            catch (AppBrimenoException ex)
-            {
-                ExceptionPolicy.HandleException(ex, "Politica Erro Tratado");
-                MostrarErro(String.Format(Resources.errACONTECEU_ERRO, ex.InnerException.Data["mensagem"].ToString(), ex.Message));
-            }
             catch (Exception ex)
             {
-                if (ExceptionPolicy.HandleException(ex, "Politica Ui"))
+                if (frmMensagem.TratarErro(this, ex, Resources.errCONSULTAR))
                     throw;
-                MostrarErro(String.Format(Resources.errACONTECEU_UM_ERRO_1, ex.Message));
             }
-        }
-
-        private static string ApenasNumeros(string texto)
-        {
-            string numeros = string.Empty;
-            foreach (char c in texto ?? string.Empty)
-            {
-                if (char.IsDigit(c))
-                    numeros += c;
-            }
-            return numeros;
         }
 
         private void dgvEmpregado_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -135,12 +116,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             SetarMensagem(Text, Resources.msgNAO_TEM_PRIVILEGIO_EDITAR, TipoMensagem.Aviso, null);
             new frmMensagem().ShowDialog(_mensagem, this);
             return false;
-        }
-
-        private void MostrarErro(string detalhe)
-        {
-            SetarMensagem(Text, Resources.errCONSULTAR, TipoMensagem.Erro, detalhe);
-            new frmMensagem().ShowDialog(_mensagem, this);
         }
 
         private void SetarMensagem(string titulo, string mensagemStatus, TipoMensagem tipoMensagem, string detalheErro)

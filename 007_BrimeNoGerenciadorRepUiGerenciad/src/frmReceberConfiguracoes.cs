@@ -43,8 +43,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             cboRep.Items.Clear();
             foreach (Bi.Entidade.RepBase rep in new RepBase().PesquisarReps())
             {
-                if (UIValidacoes.isRepPlus(rep.TerminalId) || UIValidacoes.isTaskInova(rep.TerminalId) || UIValidacoes.isInner373(rep.TerminalId)
-                    || UIValidacoes.isInova373(rep.TerminalId) || UIValidacoes.isInnerPonto4(rep.TerminalId))
+                if (UIValidacoes.isRepFamiliaPlus(rep.TerminalId))
                 {
                     cboRep.Items.Add(rep);
                 }
@@ -139,11 +138,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private static string GravarCadastros(Bi.Entidade.Empregador recebido, List<Bi.Entidade.Empregado> empregados)
         {
             Empregador empregadorBI = new Empregador();
-            string identificador = SoDigitos(recebido.isCnpj ? recebido.Cnpj : recebido.Cpf);
+            string identificador = UIValidacoes.ApenasDigitos(recebido.isCnpj ? recebido.Cnpj : recebido.Cpf);
             Bi.Entidade.Empregador empregador = null;
             foreach (Bi.Entidade.Empregador cadastrado in empregadorBI.PesquisarEmpregadores())
             {
-                if (cadastrado.isCnpj == recebido.isCnpj && SoDigitos(cadastrado.isCnpj ? cadastrado.Cnpj : cadastrado.Cpf) == identificador)
+                if (cadastrado.isCnpj == recebido.isCnpj && UIValidacoes.ApenasDigitos(cadastrado.isCnpj ? cadastrado.Cnpj : cadastrado.Cpf) == identificador)
                 {
                     empregador = cadastrado;
                     break;
@@ -167,17 +166,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
 
             return empregador.RazaoSocial + ": " + empregados.Count + " empregado(s) recebido(s), " + incluidos + " incluído(s).";
-        }
-
-        private static string SoDigitos(string texto)
-        {
-            System.Text.StringBuilder digitos = new System.Text.StringBuilder();
-            foreach (char c in texto ?? string.Empty)
-            {
-                if (char.IsDigit(c))
-                    digitos.Append(c);
-            }
-            return digitos.ToString();
         }
 
         private void MostrarFalha(string motivo)
