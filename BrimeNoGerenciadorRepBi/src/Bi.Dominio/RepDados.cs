@@ -103,19 +103,13 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
                 };
                 foreach (string sql in dependentes)
                 {
-                    using (DbCommand comando = BancoDados.CriarComando(conexao, sql, repId))
-                    {
-                        comando.Transaction = transacao;
+                    using (DbCommand comando = BancoDados.CriarComando(conexao, transacao, sql, repId))
                         comando.ExecuteNonQuery();
-                    }
                 }
 
                 int excluidos;
-                using (DbCommand comando = BancoDados.CriarComando(conexao, "DELETE FROM Rep WHERE RepId = @p0", repId))
-                {
-                    comando.Transaction = transacao;
+                using (DbCommand comando = BancoDados.CriarComando(conexao, transacao, "DELETE FROM Rep WHERE RepId = @p0", repId))
                     excluidos = comando.ExecuteNonQuery();
-                }
                 transacao.Commit();
                 return excluidos;
             }

@@ -122,6 +122,14 @@ namespace BrimeNo.GerenciadorRep.Da
             return comando;
         }
 
+        /// <summary>Comando na conexão e transação dadas, com os valores como @p0, @p1, ...</summary>
+        public static DbCommand CriarComando(DbConnection conexao, DbTransaction transacao, string sql, params object[] valores)
+        {
+            DbCommand comando = CriarComando(conexao, sql, valores);
+            comando.Transaction = transacao;
+            return comando;
+        }
+
         /// <summary>
         /// Copia todas as tabelas do banco local (arquivo SQLite do ini) para o banco do servidor que
         /// "destino" descreve (criado e com o esquema aplicado se preciso; as tabelas criadas sob demanda
@@ -210,9 +218,8 @@ namespace BrimeNo.GerenciadorRep.Da
         private static Dictionary<string, string> TiposColunasServidor(DbConnection servidor, DbTransaction transacao, string tabela)
         {
             Dictionary<string, string> tipos = new Dictionary<string, string>();
-            using (DbCommand comando = CriarComando(servidor, "SELECT column_name, data_type FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = @p0", tabela.ToLowerInvariant()))
+            using (DbCommand comando = CriarComando(servidor, transacao, "SELECT column_name, data_type FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = @p0", tabela.ToLowerInvariant()))
             {
-                comando.Transaction = transacao;
                 using (DbDataReader leitor = comando.ExecuteReader())
                 {
                     while (leitor.Read())
@@ -256,20 +263,14 @@ namespace BrimeNo.GerenciadorRep.Da
 
         private static void ExecutarServidor(DbConnection conexao, DbTransaction transacao, string sql, params object[] valores)
         {
-            using (DbCommand comando = CriarComando(conexao, sql, valores))
-            {
-                comando.Transaction = transacao;
+            using (DbCommand comando = CriarComando(conexao, transacao, sql, valores))
                 comando.ExecuteNonQuery();
-            }
         }
 
         private static object EscalarServidor(DbConnection conexao, DbTransaction transacao, string sql, params object[] valores)
         {
-            using (DbCommand comando = CriarComando(conexao, sql, valores))
-            {
-                comando.Transaction = transacao;
+            using (DbCommand comando = CriarComando(conexao, transacao, sql, valores))
                 return comando.ExecuteScalar();
-            }
         }
 
         private static DbConnection NovaConexao(bool servidor, string textoConexao)
@@ -339,9 +340,8 @@ namespace BrimeNo.GerenciadorRep.Da
             }
 
             using (DbTransaction transacao = conexao.BeginTransaction())
-            using (DbCommand aplicar = CriarComando(conexao, script))
+            using (DbCommand aplicar = CriarComando(conexao, transacao, script))
             {
-                aplicar.Transaction = transacao;
                 aplicar.ExecuteNonQuery();
                 transacao.Commit();
             }

@@ -105,7 +105,7 @@ namespace BrimeNo.GerenciadorRep.Da
                 {
                     foreach (RegistroAFDEntidade registro in registros)
                     {
-                        using (DbCommand inserir = Comando(conexao, transacao,
+                        using (DbCommand inserir = BancoDados.CriarComando(conexao, transacao,
                             "INSERT INTO " + Tabela(repAFD) + " (RepId, NSR, TipoRegistro, DadosRegistro, CPFResponsavel, DataHora, EnviadoNuvem, ProcessadoAccessEvent) " +
                             "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7) ON CONFLICT (RepId, NSR) DO NOTHING",
                             repAFD.repID, registro.NSR, registro.tipoRegistro, registro.dadosRegistro, registro.CPFResponsavel ?? "", DataHoraDaLinha(registro.dadosRegistro), false, false))
@@ -117,11 +117,11 @@ namespace BrimeNo.GerenciadorRep.Da
                         if (registro.NSR > ultimoNsr)
                             ultimoNsr = registro.NSR;
                     }
-                    using (DbCommand atualizar = Comando(conexao, transacao, "UPDATE RepAFD SET UltimoNSR = @p0, NomeTabela = @p1 WHERE RepID = @p2", ultimoNsr, repAFD.nomeTabela, repAFD.repID))
+                    using (DbCommand atualizar = BancoDados.CriarComando(conexao, transacao, "UPDATE RepAFD SET UltimoNSR = @p0, NomeTabela = @p1 WHERE RepID = @p2", ultimoNsr, repAFD.nomeTabela, repAFD.repID))
                     {
                         if (atualizar.ExecuteNonQuery() == 0)
                         {
-                            using (DbCommand inserir = Comando(conexao, transacao, "INSERT INTO RepAFD (RepID, UltimoNSR, NomeTabela) VALUES (@p0, @p1, @p2)", repAFD.repID, ultimoNsr, repAFD.nomeTabela))
+                            using (DbCommand inserir = BancoDados.CriarComando(conexao, transacao, "INSERT INTO RepAFD (RepID, UltimoNSR, NomeTabela) VALUES (@p0, @p1, @p2)", repAFD.repID, ultimoNsr, repAFD.nomeTabela))
                                 inserir.ExecuteNonQuery();
                         }
                     }
@@ -290,13 +290,6 @@ namespace BrimeNo.GerenciadorRep.Da
                 object valor = comando.ExecuteScalar();
                 return valor is DBNull ? null : valor;
             }
-        }
-
-        private static DbCommand Comando(DbConnection conexao, DbTransaction transacao, string sql, params object[] valores)
-        {
-            DbCommand comando = BancoDados.CriarComando(conexao, sql, valores);
-            comando.Transaction = transacao;
-            return comando;
         }
     }
 }
