@@ -12,6 +12,7 @@ using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
+using GerenciadorRep.Tests.Cadastro;
 using Xunit;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
@@ -72,13 +73,6 @@ namespace GerenciadorRep.Tests.Formularios
             if (abrir != null) abrir(form); else form.ShowDialog();
         }
 
-        private static Ent.Empregador NovoEmpregador(string cnpj)
-        {
-            var empregador = new Ent.Empregador { RazaoSocial = "ACME " + cnpj, EmpregadorDesc = "ACME", Cnpj = cnpj, isCnpj = true, Cei = "00000000000000" };
-            new Dom.Empregador().InserirEmpregador(empregador);
-            return empregador;
-        }
-
         private static Ent.Empregado NovoEmpregado(int empregadorId, string nome, string pis, string cpf)
         {
             var empregado = new Ent.Empregado { EmpregadorId = empregadorId, Nome = nome, Pis = pis, Cpf = cpf, Matricula = pis.Substring(8) };
@@ -111,7 +105,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void MigraAccessSqlServer_CopiaABaseLocalEPassaAUsarOServidor()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             NovoEmpregado(empregador.EmpregadorId, "Ana", "012345678901", "52998224725");
             ConfigBD_Entidade config = ConfigBD_BI.getInstance();
             string banco = "gr_teste_" + Guid.NewGuid().ToString("N");
@@ -151,7 +145,7 @@ namespace GerenciadorRep.Tests.Formularios
             BancoDados.Descartar();
             Assert.Equal("Ana", new Dom.Empregado().PesquisarEmpregadosPorEmpregador(empregador.EmpregadorId)[0].Nome);
             // A new employer on the server gets the next key after the copied ones.
-            Assert.True(NovoEmpregador("45.997.418/0001-53").EmpregadorId > empregador.EmpregadorId);
+            Assert.True(EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000").EmpregadorId > empregador.EmpregadorId);
         }
 
         [Fact]
@@ -255,8 +249,8 @@ namespace GerenciadorRep.Tests.Formularios
         public void EmpregadorEnhanced_ListaEExcluiOEmpregadorSemRep()
         {
             BancoTeste.UsarSqlite();
-            var primeiro = NovoEmpregador("11.222.333/0001-81");
-            var segundo = NovoEmpregador("45.997.418/0001-53");
+            var primeiro = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var segundo = EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000");
             NovoEmpregado(segundo.EmpregadorId, "Rui", "012345678901", "52998224725");
             DialogResult resultado = DialogResult.None;
             int linhas = 0;
@@ -287,7 +281,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void PesquisaEmpregado_FiltraPorNomeOuDocumento()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             NovoEmpregado(empregador.EmpregadorId, "Maria Souza", "012345678901", "52998224725");
             NovoEmpregado(empregador.EmpregadorId, "João Lima", "098765432109", "11144477735");
             var achados = new List<int>();
@@ -311,7 +305,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void AssociacaoEmpregadoGrupo_GravaOGrupoEPendenciasDosRepsDele()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             var ana = NovoEmpregado(empregador.EmpregadorId, "Ana", "012345678901", "52998224725");
             NovoEmpregado(empregador.EmpregadorId, "Rui", "098765432109", "11144477735");
             var grupo = new Ent.GrupoRep { nomeGrupo = "PORTARIA", descGrupo = "Portaria", empregadorId = empregador.EmpregadorId };
@@ -337,8 +331,8 @@ namespace GerenciadorRep.Tests.Formularios
         public void SelRelatoriosEmpregados_AbreOVisualizadorComOsEmpregadosDoEmpregador()
         {
             BancoTeste.UsarSqlite();
-            var primeiro = NovoEmpregador("11.222.333/0001-81");
-            var segundo = NovoEmpregador("45.997.418/0001-53");
+            var primeiro = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var segundo = EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000");
             NovoEmpregado(primeiro.EmpregadorId, "Ana", "012345678901", "52998224725");
             NovoEmpregado(segundo.EmpregadorId, "Rui", "098765432109", "11144477735");
             var linhas = new List<Ent.RelatorioEmpregados>();
@@ -365,7 +359,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void ExportarArquivoCustomizado_GravaAsMarcacoesDosRepsDoArquivoNaMascara()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             var rep = new Ent.RepBase { EmpregadorId = empregador.EmpregadorId, Desc = "Entrada", Ip = "127.0.0.1", Porta = 51000, TerminalId = 13, Numero = 7 };
             new Dom.TipoTerminal().InserirRep(rep);
             new Dom.TipoTerminal().InserirConfiguracoesRep(rep);
