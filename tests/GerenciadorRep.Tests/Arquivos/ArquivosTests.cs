@@ -3,12 +3,11 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
-using GerenciadorRep.Tests.Formularios;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 using ServidorNuvem = Nuvem.ServidorNuvem;
@@ -21,16 +20,6 @@ namespace GerenciadorRep.Tests.Arquivos
     /// </summary>
     public class ArquivosTests
     {
-        private static T Campo<T>(Form form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Clicar(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         [Fact]
         public void ArquivoCadastro_TestaAConexaoDaNuvemComSenhaErradaECerta()
         {

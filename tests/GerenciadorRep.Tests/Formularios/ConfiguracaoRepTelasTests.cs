@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 
@@ -18,16 +18,6 @@ namespace GerenciadorRep.Tests.Formularios
     /// </summary>
     public class ConfiguracaoRepTelasTests
     {
-        private static object Campo(object form, string nome)
-        {
-            return form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Clicar(object form, string metodo)
-        {
-            form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         [Fact]
         public void ModeloCadastro_ListaOsModelosTaskESugereOEnderecoIPv4DoComputador()
         {
@@ -45,8 +35,8 @@ namespace GerenciadorRep.Tests.Formularios
                     var form = new frmModeloCadastro();
                     form.Shown += (s, e) =>
                     {
-                        modelos = ((ComboBox)Campo(form, "cboModelo")).Items.Cast<Ent.TipoTerminal>().Select(t => t.TerminalId).ToArray();
-                        ipServidor = ((Ent.RepBase)Campo(form, "_repEnt")).ipServidor;
+                        modelos = Campo<ComboBox>(form, "cboModelo").Items.Cast<Ent.TipoTerminal>().Select(t => t.TerminalId).ToArray();
+                        ipServidor = Campo<Ent.RepBase>(form, "_repEnt").ipServidor;
                         form.Close();
                     };
                     form.ShowDialog(TipoBotao.Inserir, null, empregador.EmpregadorId, empregador.RazaoSocial, "");
@@ -78,10 +68,10 @@ namespace GerenciadorRep.Tests.Formularios
                     var form = new frmConfiguracoesGeraisCadastro();
                     form.Shown += (s, e) =>
                     {
-                        var gravar = (Button)Campo(form, "btnEvento");
+                        var gravar = Campo<Button>(form, "btnEvento");
                         dentro = gravar.Visible && gravar.Bottom <= form.ClientSize.Height;
-                        ((CheckBox)Campo(form, "chkValidarPis")).Checked = true;
-                        ((CheckBox)Campo(form, "chkHabilitaLog")).Checked = true;
+                        Campo<CheckBox>(form, "chkValidarPis").Checked = true;
+                        Campo<CheckBox>(form, "chkHabilitaLog").Checked = true;
                         Clicar(form, "btnEvento_Click");
                         form.Close();
                     };

@@ -1,11 +1,11 @@
 using System;
 using System.Globalization;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 
 namespace GerenciadorRep.Tests.Formularios
 {
@@ -43,19 +43,13 @@ namespace GerenciadorRep.Tests.Formularios
             var form = new frmEmpregadorCadastroEnhanced();
             form.Shown += (s, e) =>
             {
-                Campo(form, "txbDescricao").Text = nome;
-                Campo(form, "txtRazaoSocial").Text = nome + " LTDA";
-                Campo(form, "txtCnpj").Text = "11222333000181";
-                form.GetType().GetMethod("btnEvento_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                Campo<Control>(form, "txbDescricao").Text = nome;
+                Campo<Control>(form, "txtRazaoSocial").Text = nome + " LTDA";
+                Campo<Control>(form, "txtCnpj").Text = "11222333000181";
+                Clicar(form, "btnEvento_Click");
                 form.Close();
             };
             form.ShowDialog(TipoBotao.Inserir, null);
-        }
-
-        private static Control Campo(Form form, string nome)
-        {
-            return (Control)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Security.Cryptography.Pkcs;
 using System.Text;
 using System.Windows.Forms;
@@ -17,6 +16,7 @@ using GerenciadorRep.Tests.Cadastro;
 using GerenciadorRep.Tests.Relogios;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using ServidorNuvem = Nuvem.ServidorNuvem;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
@@ -186,16 +186,6 @@ namespace GerenciadorRep.Tests.Formularios
                 try { if (abrir != null) abrir(form); else form.ShowDialog(); }
                 finally { timer.Dispose(); }
             }, true);
-        }
-
-        private static T Campo<T>(object form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Clicar(object form, string manipulador)
-        {
-            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
     }
 }

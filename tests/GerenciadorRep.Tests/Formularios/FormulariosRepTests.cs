@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
@@ -12,6 +11,7 @@ using BrimeNo.Rep;
 using GerenciadorRep.Tests.Cadastro;
 using GerenciadorRep.Tests.Relogios;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 
 namespace GerenciadorRep.Tests.Formularios
@@ -251,88 +251,6 @@ namespace GerenciadorRep.Tests.Formularios
                 });
                 Assert.Equal(1, new ConfiguracaoBarras20().VerificarSeExistTLM(b.Cadastro.RepId));
             }
-        }
-
-        private static T Campo<T>(Form form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void Clicar(Form form, string manipulador)
-        {
-            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-    }
-
-    /// <summary>
-    /// Runs screens on one STA thread kept for the whole run (Mono sends BackgroundWorker results to
-    /// the first UI thread of the process); each message box is closed as it opens and its text returned.
-    /// </summary>
-    internal static class Tela
-    {
-        private static Control despachante;
-        private static List<string> mensagens = new List<string>();
-        private static bool confirmar;
-
-        /// <param name="confirmarSim">Confirmations are answered Yes (otherwise closing them answers No).</param>
-        public static List<string> Executar(Action acao, bool confirmarSim = false)
-        {
-            Iniciar();
-            var lidas = new List<string>();
-            lock (mensagens) { mensagens = lidas; confirmar = confirmarSim; }
-            Exception erro = null;
-            var fim = new ManualResetEventSlim();
-            despachante.BeginInvoke((MethodInvoker)(() =>
-            {
-                try { acao(); } catch (Exception ex) { erro = ex; } finally { fim.Set(); }
-            }));
-            Assert.True(fim.Wait(120000), "screen did not close");
-            if (erro != null)
-                throw new Exception("screen failed", erro);
-            lock (mensagens) return new List<string>(lidas);
-        }
-
-        private static void Iniciar()
-        {
-            if (despachante != null)
-                return;
-            var pronto = new ManualResetEventSlim();
-            var t = new Thread(() =>
-            {
-                despachante = new Control();
-                despachante.CreateControl();
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var msg in Application.OpenForms.OfType<frmMensagem>().Where(f => f.Visible).ToList())
-                    {
-                        var sim = (Button)msg.Controls.Find("btnSim", true)[0];
-                        lock (mensagens) mensagens.Add(msg.Controls.Find("lblMsg", true)[0].Text);
-                        if (confirmar && sim.Visible) sim.PerformClick(); else msg.Close();
-                    }
-                };
-                timer.Start();
-                pronto.Set();
-                // A program under test may end with Application.Exit, which also ends this loop: start it again.
-                while (true)
-                    Application.Run();
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            pronto.Wait();
-        }
-
-        /// <summary>Pumps the screen's messages until the condition holds (30 s at most).</summary>
-        public static void Esperar(Func<bool> condicao)
-        {
-            DateTime limite = DateTime.Now.AddSeconds(30);
-            while (!condicao() && DateTime.Now < limite)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(condicao(), "screen did not finish");
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.Framework.Core;
@@ -14,6 +13,7 @@ using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
 using GerenciadorRep.Tests.Cadastro;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 using DaRegistroAFD = BrimeNo.GerenciadorRep.Da.RegistroAFD;
@@ -47,25 +47,6 @@ namespace GerenciadorRep.Tests.Formularios
             }, true);
         }
 
-        private static void Invocar(object form, string metodo, params object[] args)
-        {
-            MethodInfo m = form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                           ?? form.GetType().BaseType.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(form, args.Length == 0 ? new object[] { form, EventArgs.Empty } : args);
-        }
-
-        private static T Campo<T>(object form, string nome)
-        {
-            Type tipo = form.GetType();
-            FieldInfo f = null;
-            while (f == null && tipo != null)
-            {
-                f = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
-                tipo = tipo.BaseType;
-            }
-            return (T)f.GetValue(form);
-        }
-
         /// <summary>Opens the form modally; once shown, runs the steps and closes it.</summary>
         private static void Abrir(Form form, Action<Form> passos, Func<Form, object> abrir = null)
         {
@@ -87,11 +68,11 @@ namespace GerenciadorRep.Tests.Formularios
             string pasta = Programas.PastaTemporaria();
             var textos = Executar(() => Abrir(new frmBkpBaseCadastro(), f =>
             {
-                Invocar(f, "btnBackup_Click");
+                Clicar(f, "btnBackup_Click");
                 Campo<TextBox>(f, "txtCaminho").Text = pasta;
-                Invocar(f, "btnBackup_Click");
+                Clicar(f, "btnBackup_Click");
                 Campo<CheckBox>(f, "chkBackupAoSair").Checked = true;
-                Invocar(f, "btnGravar_Click");
+                Clicar(f, "btnGravar_Click");
             }));
 
             string copia = Directory.GetFiles(pasta, "teste_*.db").Single();
@@ -134,9 +115,9 @@ namespace GerenciadorRep.Tests.Formularios
                 Campo<TextBox>(f, "txtUsuario").Text = "gerenciador";
                 Campo<TextBox>(f, "txtSenha").Text = "";
                 Campo<TextBox>(f, "txtBanco").Text = banco;
-                Invocar(f, "btnMigrar_Click");
+                Clicar(f, "btnMigrar_Click");
                 Campo<TextBox>(f, "txtSenha").Text = "gerenciador";
-                Invocar(f, "btnMigrar_Click");
+                Clicar(f, "btnMigrar_Click");
             }, m => ((frmMigraAccessSqlServer)m).ShowDialog(config)));
 
             Assert.Equal("Preencha o servidor, o usuário e a senha do banco de dados.", textos[0]);
@@ -157,18 +138,18 @@ namespace GerenciadorRep.Tests.Formularios
                 var form = new frmArqCustomizado();
                 form.Shown += (s, e) =>
                 {
-                    Invocar(form, "btnGravar_Click");
+                    Clicar(form, "btnGravar_Click");
                     var campo = Campo<ComboBox>(form, "cboCampo");
                     campo.SelectedIndex = 0;                       // Dia
-                    Invocar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnInserirCampo_Click");
                     Campo<TextBox>(form, "txtTexto").Text = "a;b";
-                    Invocar(form, "btnInserirTexto_Click");
+                    Clicar(form, "btnInserirTexto_Click");
                     Campo<TextBox>(form, "txtTexto").Text = "/";
-                    Invocar(form, "btnInserirTexto_Click");
+                    Clicar(form, "btnInserirTexto_Click");
                     campo.SelectedIndex = 6;                       // NSR, 9 digits by default
                     Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
-                    Invocar(form, "btnInserirCampo_Click");
-                    Invocar(form, "btnGravar_Click");
+                    Clicar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnGravar_Click");
                 };
                 formato = form.ShowDialog(new Ent.ArquivoBilhete(), true);
             });
@@ -191,15 +172,15 @@ namespace GerenciadorRep.Tests.Formularios
                     textoLivre = Campo<TextBox>(form, "txtTexto").Visible;
                     Campo<ComboBox>(form, "cboCampo").SelectedIndex = 0;   // PIS
                     Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
-                    Invocar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnInserirCampo_Click");
                     Campo<ComboBox>(form, "cboCampo").SelectedIndex = 1;   // NSR, 9 digits by default
-                    Invocar(form, "btnInserirCampo_Click");
-                    Invocar(form, "btnGravar_Click");
+                    Clicar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnGravar_Click");
                 };
                 formato = form.ShowDialog(new Ent.ArquivoBilhete(), new Ent.RepBase { TerminalId = 13 });
 
                 var outro = new frmFormatarArqCustomizado();
-                outro.Shown += (s, e) => { Invocar(outro, "btnLimpar_Click"); Invocar(outro, "btnCancelar_Click"); };
+                outro.Shown += (s, e) => { Clicar(outro, "btnLimpar_Click"); Clicar(outro, "btnCancelar_Click"); };
                 cancelado = outro.ShowDialog(new Ent.ArquivoBilhete { Formato = "{##########};" }, new Ent.RepBase { TerminalId = 13 });
             });
 
@@ -227,11 +208,11 @@ namespace GerenciadorRep.Tests.Formularios
                     {
                         Campo<TextBox>(f, "txtSenhaAtual").Text = "9999";
                         Campo<TextBox>(f, "txtNovaSenha").Text = "4321";
-                        Invocar(f, "btnGravar_Click");
+                        Clicar(f, "btnGravar_Click");
                         Campo<TextBox>(f, "txtConfSenha").Text = "4321";
-                        Invocar(f, "btnGravar_Click");
+                        Clicar(f, "btnGravar_Click");
                         Campo<TextBox>(f, "txtSenhaAtual").Text = "1234";
-                        Invocar(f, "btnGravar_Click");
+                        Clicar(f, "btnGravar_Click");
                     });
                 }
                 finally
@@ -264,7 +245,7 @@ namespace GerenciadorRep.Tests.Formularios
                     linhas = grade.Rows.Count;
                     int coluna = Campo<DataGridViewColumn>(form, "colExcluir").Index;
                     int linha = grade.Rows.Cast<DataGridViewRow>().First(r => ((Ent.Empregador)r.DataBoundItem).EmpregadorId == segundo.EmpregadorId).Index;
-                    Invocar(form, "dgvEmpregador_CellClick", form, new DataGridViewCellEventArgs(coluna, linha));
+                    Clicar(form, "dgvEmpregador_CellClick", new DataGridViewCellEventArgs(coluna, linha));
                     form.Close();
                 };
                 resultado = form.ShowDialog(true, null);
@@ -291,10 +272,10 @@ namespace GerenciadorRep.Tests.Formularios
                 var grade = Campo<DataGridView>(f, "dgvEmpregado");
                 achados.Add(grade.Rows.Count);
                 Campo<TextBox>(f, "txtPesquisa").Text = "mar";
-                Invocar(f, "btnPesquisar_Click");
+                Clicar(f, "btnPesquisar_Click");
                 achados.Add(grade.Rows.Count);
                 Campo<TextBox>(f, "txtPesquisa").Text = "111.444";
-                Invocar(f, "btnPesquisar_Click");
+                Clicar(f, "btnPesquisar_Click");
                 achados.Add(grade.Rows.Count);
             }));
 
@@ -318,7 +299,7 @@ namespace GerenciadorRep.Tests.Formularios
             {
                 var lista = Campo<CheckedListBox>(f, "clbEmpregados");
                 lista.SetItemChecked(lista.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("Ana")), true);
-                Invocar(f, "btnGravar_Click");
+                Clicar(f, "btnGravar_Click");
             }, m => ((frmAssociacaoEmpregadoGrupo)m).ShowDialog(empregador.EmpregadorId)));
 
             Assert.Equal("Associações gravadas com sucesso.", textos.Single());
@@ -341,7 +322,7 @@ namespace GerenciadorRep.Tests.Formularios
             {
                 var combo = Campo<ComboBox>(f, "cboEmpregador");
                 combo.SelectedItem = combo.Items.OfType<Ent.Empregador>().First(e => e.EmpregadorId == segundo.EmpregadorId);
-                Invocar(f, "btnVisualizar_Click");
+                Clicar(f, "btnVisualizar_Click");
             }), janela =>
             {
                 if (janela is frmVizualizadorRelatorios)
@@ -383,13 +364,13 @@ namespace GerenciadorRep.Tests.Formularios
                 Campo<CheckBox>(f, "chkPeriodo").Checked = true;
                 Campo<DateTimePicker>(f, "dtpDe").Value = new DateTime(2024, 3, 16);
                 Campo<DateTimePicker>(f, "dtpAte").Value = new DateTime(2024, 3, 15);
-                Invocar(f, "btnExportar_Click");
+                Clicar(f, "btnExportar_Click");
                 Campo<DateTimePicker>(f, "dtpDe").Value = new DateTime(2024, 3, 15);
-                Invocar(f, "btnExportar_Click");
+                Clicar(f, "btnExportar_Click");
                 doPeriodo = File.ReadAllLines(caminho);
                 Campo<DateTimePicker>(f, "dtpAte").Value = new DateTime(2024, 3, 16);
                 Campo<CheckBox>(f, "chkPeriodo").Checked = false;
-                Invocar(f, "btnExportar_Click");
+                Clicar(f, "btnExportar_Click");
             }));
 
             Assert.Equal("Data inválida.", textos[0]);
