@@ -22,17 +22,27 @@ namespace GerenciadorRep.Tests
         {
             // Drops only the database this process made last, so parallel runs elsewhere keep theirs.
             if (bancoAnterior != null)
-            {
-                NpgsqlConnection.ClearAllPools();
-                using (var conexao = new NpgsqlConnection("Host=127.0.0.1;Username=gerenciador;Password=gerenciador;Database=postgres"))
-                {
-                    conexao.Open();
-                    using (var comando = new NpgsqlCommand("DROP DATABASE IF EXISTS \"" + bancoAnterior + "\" WITH (FORCE)", conexao))
-                        comando.ExecuteNonQuery();
-                }
-            }
+                Apagar(bancoAnterior);
             bancoAnterior = "gr_teste_" + System.Guid.NewGuid().ToString("N");
             Configurar(1, "GerenciadorRep.db", bancoAnterior);
+        }
+
+        /// <summary>"sqlite" uses a new SQLite file, anything else a new PostgreSQL database.</summary>
+        public static void Usar(string banco)
+        {
+            if (banco == "sqlite") UsarSqlite(); else UsarPostgreSql();
+        }
+
+        /// <summary>Drops the PostgreSQL database of that name, if there is one.</summary>
+        public static void Apagar(string nomeBanco)
+        {
+            NpgsqlConnection.ClearAllPools();
+            using (var conexao = new NpgsqlConnection("Host=127.0.0.1;Username=gerenciador;Password=gerenciador;Database=postgres"))
+            {
+                conexao.Open();
+                using (var comando = new NpgsqlCommand("DROP DATABASE IF EXISTS \"" + nomeBanco + "\" WITH (FORCE)", conexao))
+                    comando.ExecuteNonQuery();
+            }
         }
 
         private static void Configurar(int tipoConexao, string arquivo, string banco)

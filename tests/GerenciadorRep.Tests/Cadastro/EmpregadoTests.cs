@@ -18,7 +18,7 @@ namespace GerenciadorRep.Tests.Cadastro
         [InlineData("postgresql")]
         public void PisCpfCartaoRepetidos_RecusadosNoMesmoEmpregador(string banco)
         {
-            if (banco == "sqlite") BancoTeste.UsarSqlite(); else BancoTeste.UsarPostgreSql();
+            BancoTeste.Usar(banco);
             var dominio = new Empregado();
             var gravado = NovoEmpregado(1, "012345678901", "52998224725");
 

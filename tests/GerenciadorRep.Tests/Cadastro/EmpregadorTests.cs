@@ -18,7 +18,7 @@ namespace GerenciadorRep.Tests.Cadastro
         [InlineData("postgresql")]
         public void CnpjRepetido_RecusadoSalvoOutroCei(string banco)
         {
-            if (banco == "sqlite") BancoTeste.UsarSqlite(); else BancoTeste.UsarPostgreSql();
+            BancoTeste.Usar(banco);
             var dominio = new Empregador();
             var gravado = NovoEmpregador("11.222.333/0001-81", "00000000000000");
 

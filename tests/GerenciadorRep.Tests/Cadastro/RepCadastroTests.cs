@@ -28,7 +28,7 @@ namespace GerenciadorRep.Tests.Cadastro
         [InlineData("postgresql")]
         public void Rep_GravadoELidoComConfiguracoes(string banco)
         {
-            if (banco == "sqlite") BancoTeste.UsarSqlite(); else BancoTeste.UsarPostgreSql();
+            BancoTeste.Usar(banco);
             var rep = Incluir(3, "Entrada", "127.0.0.1");
             rep.VersaoFWCompleto = "5.02.1";
             rep.repClient = true;

@@ -9,17 +9,12 @@ namespace GerenciadorRep.Tests.Core
 {
     public class BancoDadosTests
     {
-        private static void Usar(string banco)
-        {
-            if (banco == "sqlite") BancoTeste.UsarSqlite(); else BancoTeste.UsarPostgreSql();
-        }
-
         [Theory]
         [InlineData("sqlite")]
         [InlineData("postgresql")]
         public void TestarConexaoDB_ConectaNoBancoDoIni(string banco)
         {
-            Usar(banco);
+            BancoTeste.Usar(banco);
             Assert.Equal(0, ManutencaoDB.TestarConexaoDB());
         }
 
@@ -39,7 +34,7 @@ namespace GerenciadorRep.Tests.Core
         [InlineData("postgresql")]
         public void Esquema_AplicadoSoNoBancoVazio(string banco)
         {
-            Usar(banco);
+            BancoTeste.Usar(banco);
             Assert.False(ManutencaoDB.PesquisarManutencaoDB().ManutencaoHabilitada);
             ManutencaoDB.AlterarManutencaoDB(new BrimeNo.GerenciadorRep.Bi.Entidade.ManutencaoDB { ManutencaoHabilitada = true });
 

@@ -12,7 +12,7 @@ namespace GerenciadorRep.Tests.Core
         [InlineData("postgresql")]
         public void RepEmUso_DeOutroProcessoEAteQuatroMinutos(string banco)
         {
-            if (banco == "sqlite") BancoTeste.UsarSqlite(); else BancoTeste.UsarPostgreSql();
+            BancoTeste.Usar(banco);
 
             EnvironmentHelper.SetarRepEmUso(7);
             Assert.True(EnvironmentHelper.VerificarRepEmUso(7));
@@ -37,7 +37,7 @@ namespace GerenciadorRep.Tests.Core
         [InlineData("postgresql")]
         public void Servico_SinalDeVidaNoRelogioDoBanco(string banco)
         {
-            if (banco == "sqlite") BancoTeste.UsarSqlite(); else BancoTeste.UsarPostgreSql();
+            BancoTeste.Usar(banco);
             Assert.Null(EnvironmentHelper.PesquisarServico());
 
             EnvironmentHelper.AtualizarServico();

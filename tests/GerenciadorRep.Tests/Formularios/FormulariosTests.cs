@@ -96,13 +96,7 @@ namespace GerenciadorRep.Tests.Formularios
             }
             finally
             {
-                Npgsql.NpgsqlConnection.ClearAllPools();
-                using (var conexao = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Username=gerenciador;Password=gerenciador;Database=postgres"))
-                {
-                    conexao.Open();
-                    using (var comando = new Npgsql.NpgsqlCommand("DROP DATABASE IF EXISTS \"" + banco + "\" WITH (FORCE)", conexao))
-                        comando.ExecuteNonQuery();
-                }
+                BancoTeste.Apagar(banco);
                 BancoTeste.UsarSqlite();
             }
         }

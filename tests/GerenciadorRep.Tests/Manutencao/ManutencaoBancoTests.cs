@@ -4,7 +4,6 @@ using System.IO;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.GerenciadorRep.Da;
-using Npgsql;
 using Xunit;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 
@@ -54,13 +53,7 @@ namespace GerenciadorRep.Tests.Manutencao
             }
             finally
             {
-                NpgsqlConnection.ClearAllPools();
-                using (var conexao = new NpgsqlConnection("Host=127.0.0.1;Username=gerenciador;Password=gerenciador;Database=postgres"))
-                {
-                    conexao.Open();
-                    using (var comando = new NpgsqlCommand("DROP DATABASE IF EXISTS \"" + destino.nomeDB + "\" WITH (FORCE)", conexao))
-                        comando.ExecuteNonQuery();
-                }
+                BancoTeste.Apagar(destino.nomeDB);
             }
         }
     }
