@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -48,6 +49,18 @@ namespace Nuvem
             Directory.CreateDirectory(_pastaDados);
             CriarUsuariosExemplo();
             _assinador = new AssinadorAFD(_pastaDados);
+        }
+
+        /// <summary>Starts a server on a free port of 127.0.0.1 with its data (usuarios.txt among them) in the folder given.</summary>
+        public static ServidorNuvem Iniciar(string pastaDados)
+        {
+            var livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+            var servidor = new ServidorNuvem("http://127.0.0.1:" + porta + "/", pastaDados);
+            servidor.Start();
+            return servidor;
         }
 
         /// <summary>The listening prefix; also the urlServidorColeta handed out at sign-in.</summary>

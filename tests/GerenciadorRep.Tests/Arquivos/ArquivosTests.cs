@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
@@ -24,17 +22,12 @@ namespace GerenciadorRep.Tests.Arquivos
         public void ArquivoCadastro_TestaAConexaoDaNuvemComSenhaErradaECerta()
         {
             BancoTeste.UsarSqlite();
-            TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            string prefixo = "http://127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port + "/";
-            livre.Stop();
             string pasta = Programas.PastaTemporaria();
             File.WriteAllText(Path.Combine(pasta, ServidorNuvem.ARQUIVO_USUARIOS), "empresa/ana;senha123\n");
-            var servidor = new ServidorNuvem(prefixo, pasta);
-            servidor.Start();
+            var servidor = ServidorNuvem.Iniciar(pasta);
             // The cloud option is a licence: switched on only inside this test (the next test rewrites the ini).
             ConfigBD_BI.getInstance().nuvem = 1;
-            ConfigBD_BI.getInstance().UrlAutenticacao = prefixo;
+            ConfigBD_BI.getInstance().UrlAutenticacao = servidor.Prefixo;
 
             var empregador = new Ent.Empregador { RazaoSocial = "ACME", EmpregadorDesc = "ACME", Cnpj = "11.222.333/0001-81", isCnpj = true, Cei = "00000000000000" };
             new Dom.Empregador().InserirEmpregador(empregador);

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography.Pkcs;
 using System.Text;
 using System.Windows.Forms;
@@ -120,15 +118,10 @@ namespace GerenciadorRep.Tests.Formularios
         {
             string pastaAfd = Programas.PastaTemporaria();
             string anterior = Directory.GetCurrentDirectory();
-            var livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            string prefixo = "http://127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port + "/";
-            livre.Stop();
-            var nuvem = new ServidorNuvem(prefixo, Programas.PastaTemporaria());
             using (var b = Bancada.Montar(24))
             {
-                nuvem.Start();
-                ConfigBD_BI.getInstance().UrlAssinador = prefixo;
+                var nuvem = ServidorNuvem.Iniciar(Programas.PastaTemporaria());
+                ConfigBD_BI.getInstance().UrlAssinador = nuvem.Prefixo;
                 b.Dispositivo.Memoria.GravarEmpregador(new EmpregadorRep { TipoIdentificador = 1, Identificador = "11222333000181", Cei = "445566", RazaoSocial = "ACME" });
                 b.Dispositivo.Memoria.GravarEmpregados(new[] { new EmpregadoRep { Pis = "012345678901", Cpf = "52998224725", Nome = "Ana" } });
                 b.Dispositivo.Memoria.Marcar("012345678901");

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -38,17 +36,11 @@ namespace GerenciadorRep.Tests.Nuvem
         public NuvemTests()
         {
             BancoTeste.UsarSqlite();
-            TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            string prefixo = "http://127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port + "/";
-            livre.Stop();
-
             string pasta = Programas.PastaTemporaria();
             File.WriteAllText(Path.Combine(pasta, ServidorNuvem.ARQUIVO_USUARIOS), "empresa/ana;senha123\n");
-            servidor = new ServidorNuvem(prefixo, pasta);
-            servidor.Start();
-            ConfigBD_BI.getInstance().UrlAutenticacao = prefixo;
-            ConfigBD_BI.getInstance().UrlAssinador = prefixo;
+            servidor = ServidorNuvem.Iniciar(pasta);
+            ConfigBD_BI.getInstance().UrlAutenticacao = servidor.Prefixo;
+            ConfigBD_BI.getInstance().UrlAssinador = servidor.Prefixo;
         }
 
         public void Dispose()
