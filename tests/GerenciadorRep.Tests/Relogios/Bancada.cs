@@ -39,8 +39,7 @@ namespace GerenciadorRep.Tests.Relogios
         }
 
         /// <summary>Starts the task the way the screens do and waits for its final notification (Sucesso or Erro).</summary>
-        public static NotificarParaUsuarioEventArgs Executar(TarefaAbstrata tarefa, Action iniciar = null,
-                                                             Action<EventHandler<NotificarParaUsuarioEventArgs>> assinar = null)
+        public static NotificarParaUsuarioEventArgs Executar(TarefaAbstrata tarefa, Action iniciar = null)
         {
             NotificarParaUsuarioEventArgs final = null;
             var fim = new ManualResetEventSlim();
@@ -52,7 +51,7 @@ namespace GerenciadorRep.Tests.Relogios
                     fim.Set();
                 }
             };
-            if (assinar != null) assinar(aviso); else tarefa.OnNotificarParaUsuario += aviso;
+            tarefa.OnNotificarParaUsuario += aviso;
             (iniciar ?? tarefa.IniciarProcesso)();
             Assert.True(fim.Wait(30000), tarefa.GetType().Name + " did not finish");
             tarefa.EncerrarConexao();
