@@ -1,10 +1,7 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
-using GerenciadorRep.Tests.Formularios;
 using Xunit;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 
@@ -21,28 +18,13 @@ namespace GerenciadorRep.Tests.UI
         {
             BancoTeste.UsarSqlite();
             BancoDados.Executar("UPDATE ConfiguracoesGerais SET GrupoEmpregados = @p0", true);
-            var inicializar = typeof(frmMainMulti).Assembly
-                .GetType("BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Inicializador").GetMethod("Inicializar");
             bool[] menus = null;
             try
             {
-                Tela.Executar(() =>
-                {
-                    EventHandler ocioso = (s, e) =>
-                    {
-                        frmMainMulti principal = Application.OpenForms.OfType<frmMainMulti>().FirstOrDefault(f => f.Visible);
-                        if (menus == null && principal != null)
-                        {
-                            menus = new[] { "gruposToolStripMenuItem", "empregadoXGrupoToolStripMenuItem" }
-                                .Select(n => ((ToolStripItem)typeof(frmMainMulti).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(principal)).Available)
-                                .ToArray();
-                            Application.Exit();
-                        }
-                    };
-                    Application.Idle += ocioso;
-                    try { inicializar.Invoke(null, null); }
-                    finally { Application.Idle -= ocioso; }
-                });
+                InicioTests.Executar(InicioTests.Inicializar, principal =>
+                    menus = new[] { "gruposToolStripMenuItem", "empregadoXGrupoToolStripMenuItem" }
+                        .Select(n => Tela.Campo<ToolStripItem>(principal, n).Available)
+                        .ToArray());
             }
             finally
             {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
-using GerenciadorRep.Tests.Formularios;
 using Xunit;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
@@ -13,17 +12,20 @@ namespace GerenciadorRep.Tests.UI
     public class InicioTests
     {
         // Runs acao on the tests' UI thread (Tela answers the message boxes); once the main window
-        // is up, the program is ended as on shutdown. Returns the messages and whether the main window opened.
-        private static Tuple<string[], bool> Executar(Action acao)
+        // is up, it is handed to aberta and the program is ended as on shutdown. Returns the messages
+        // and whether the main window opened.
+        internal static Tuple<string[], bool> Executar(Action acao, Action<frmMainMulti> aberta = null)
         {
             bool janelaPrincipal = false;
             var mensagens = Tela.Executar(() =>
             {
                 EventHandler ocioso = (s, e) =>
                 {
-                    if (!janelaPrincipal && Application.OpenForms.OfType<frmMainMulti>().Any(f => f.Visible))
+                    frmMainMulti principal = Application.OpenForms.OfType<frmMainMulti>().FirstOrDefault(f => f.Visible);
+                    if (!janelaPrincipal && principal != null)
                     {
                         janelaPrincipal = true;
+                        if (aberta != null) aberta(principal);
                         Application.Exit();
                     }
                 };
@@ -34,14 +36,17 @@ namespace GerenciadorRep.Tests.UI
             return Tuple.Create(mensagens.ToArray(), janelaPrincipal);
         }
 
+        /// <summary>Starts the program as its Main does (Inicializador.Inicializar).</summary>
+        internal static void Inicializar()
+        {
+            typeof(frmMainMulti).Assembly.GetType("BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Inicializador").GetMethod("Inicializar").Invoke(null, null);
+        }
+
         [Fact]
         public void SemOperadorOInicializadorAbreAJanelaPrincipal()
         {
             BancoTeste.UsarSqlite();
-            var inicializar = typeof(frmMainMulti).Assembly
-                .GetType("BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Inicializador").GetMethod("Inicializar");
-
-            var resultado = Executar(() => inicializar.Invoke(null, null));
+            var resultado = Executar(Inicializar);
 
             Assert.Empty(resultado.Item1);
             Assert.True(resultado.Item2);
