@@ -20,7 +20,9 @@ namespace GerenciadorRep.Tests
         private static bool confirmar;
 
         /// <param name="confirmarSim">Confirmations are answered Yes (otherwise closing them answers No).</param>
-        public static List<string> Executar(Action acao, bool confirmarSim = false)
+        /// <param name="outraJanela">While acao runs, given every visible window but the message boxes every 50 ms
+        /// (the screen acao opens among them), e.g. to handle the report viewer a screen opens.</param>
+        public static List<string> Executar(Action acao, bool confirmarSim = false, Action<Form> outraJanela = null)
         {
             Iniciar();
             var lidas = new List<string>();
@@ -29,12 +31,28 @@ namespace GerenciadorRep.Tests
             var fim = new ManualResetEventSlim();
             despachante.BeginInvoke((MethodInvoker)(() =>
             {
-                try { acao(); } catch (Exception ex) { erro = ex; } finally { fim.Set(); }
+                try { if (outraJanela == null) acao(); else EntregarJanelas(acao, outraJanela); }
+                catch (Exception ex) { erro = ex; }
+                finally { fim.Set(); }
             }));
             Assert.True(fim.Wait(120000), "screen did not close");
             if (erro != null)
                 throw new Exception("screen failed", erro);
             lock (mensagens) return new List<string>(lidas);
+        }
+
+        private static void EntregarJanelas(Action acao, Action<Form> outraJanela)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmMensagem)).ToList())
+                        outraJanela(f);
+                };
+                timer.Start();
+                acao();
+            }
         }
 
         private static void Iniciar()

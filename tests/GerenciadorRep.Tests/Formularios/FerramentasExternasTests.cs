@@ -47,6 +47,7 @@ namespace GerenciadorRep.Tests.Formularios
                 string[] streams;
                 Warning[] avisos;
                 pdf = Encoding.ASCII.GetString(viewer.LocalReport.Render("PDF", null, out mime, out encoding, out extensao, out streams, out avisos));
+                janela.Close();
             });
 
             Assert.StartsWith("%PDF", pdf);
@@ -159,26 +160,14 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         /// <summary>Opens the form on the screens' thread as the menu does; once shown, runs the steps and closes
-        /// it. Other windows opened meanwhile are handed to outraJanela; message texts are returned.</summary>
+        /// it. Meanwhile the visible windows but message boxes (the form too) are handed to outraJanela; message texts are returned.</summary>
         private static List<string> Abrir(Form form, Action<Form> passos, Action<Form> outraJanela = null, Action<Form> abrir = null)
         {
             return Tela.Executar(() =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !(f is frmMensagem)).ToList())
-                    {
-                        outraJanela(f);
-                        if (f is frmVizualizadorRelatorios) f.Close();
-                    }
-                };
-                if (outraJanela != null)
-                    timer.Start();
                 form.Shown += (s, e) => { passos(form); form.Close(); };
-                try { if (abrir != null) abrir(form); else form.ShowDialog(); }
-                finally { timer.Dispose(); }
-            }, true);
+                if (abrir != null) abrir(form); else form.ShowDialog();
+            }, true, outraJanela);
         }
     }
 }

@@ -33,18 +33,7 @@ namespace GerenciadorRep.Tests.Formularios
         /// </summary>
         private static List<string> Executar(Action acao, Action<Form> outraJanela = null)
         {
-            return Tela.Executar(() =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmMensagem)).ToList())
-                        outraJanela(f);
-                };
-                if (outraJanela != null)
-                    timer.Start();
-                try { acao(); } finally { timer.Dispose(); }
-            }, true);
+            return Tela.Executar(acao, true, outraJanela);
         }
 
         /// <summary>Opens the form modally; once shown, runs the steps and closes it.</summary>
