@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Security.Cryptography.Pkcs;
 using System.Text;
 using System.Windows.Forms;
@@ -17,6 +14,7 @@ using GerenciadorRep.Tests.Cadastro;
 using GerenciadorRep.Tests.Relogios;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using ServidorNuvem = Nuvem.ServidorNuvem;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
@@ -49,6 +47,7 @@ namespace GerenciadorRep.Tests.Formularios
                 string[] streams;
                 Warning[] avisos;
                 pdf = Encoding.ASCII.GetString(viewer.LocalReport.Render("PDF", null, out mime, out encoding, out extensao, out streams, out avisos));
+                janela.Close();
             });
 
             Assert.StartsWith("%PDF", pdf);
@@ -120,15 +119,10 @@ namespace GerenciadorRep.Tests.Formularios
         {
             string pastaAfd = Programas.PastaTemporaria();
             string anterior = Directory.GetCurrentDirectory();
-            var livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            string prefixo = "http://127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port + "/";
-            livre.Stop();
-            var nuvem = new ServidorNuvem(prefixo, Programas.PastaTemporaria());
             using (var b = Bancada.Montar(24))
             {
-                nuvem.Start();
-                ConfigBD_BI.getInstance().UrlAssinador = prefixo;
+                var nuvem = ServidorNuvem.Iniciar(Programas.PastaTemporaria());
+                ConfigBD_BI.getInstance().UrlAssinador = nuvem.Prefixo;
                 b.Dispositivo.Memoria.GravarEmpregador(new EmpregadorRep { TipoIdentificador = 1, Identificador = "11222333000181", Cei = "445566", RazaoSocial = "ACME" });
                 b.Dispositivo.Memoria.GravarEmpregados(new[] { new EmpregadoRep { Pis = "012345678901", Cpf = "52998224725", Nome = "Ana" } });
                 b.Dispositivo.Memoria.Marcar("012345678901");
@@ -166,36 +160,14 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         /// <summary>Opens the form on the screens' thread as the menu does; once shown, runs the steps and closes
-        /// it. Other windows opened meanwhile are handed to outraJanela; message texts are returned.</summary>
+        /// it. Meanwhile the visible windows but message boxes (the form too) are handed to outraJanela; message texts are returned.</summary>
         private static List<string> Abrir(Form form, Action<Form> passos, Action<Form> outraJanela = null, Action<Form> abrir = null)
         {
             return Tela.Executar(() =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !(f is frmMensagem)).ToList())
-                    {
-                        outraJanela(f);
-                        if (f is frmVizualizadorRelatorios) f.Close();
-                    }
-                };
-                if (outraJanela != null)
-                    timer.Start();
                 form.Shown += (s, e) => { passos(form); form.Close(); };
-                try { if (abrir != null) abrir(form); else form.ShowDialog(); }
-                finally { timer.Dispose(); }
-            }, true);
-        }
-
-        private static T Campo<T>(object form, string nome)
-        {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Clicar(object form, string manipulador)
-        {
-            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                if (abrir != null) abrir(form); else form.ShowDialog();
+            }, true, outraJanela);
         }
     }
 }

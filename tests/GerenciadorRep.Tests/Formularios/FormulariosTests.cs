@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.Framework.Core;
@@ -12,7 +11,9 @@ using BrimeNo.GerenciadorRep.Da;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
+using GerenciadorRep.Tests.Cadastro;
 using Xunit;
+using static GerenciadorRep.Tests.Tela;
 using Dom = BrimeNo.GerenciadorRep.Bi.Dominio;
 using Ent = BrimeNo.GerenciadorRep.Bi.Entidade;
 using DaRegistroAFD = BrimeNo.GerenciadorRep.Da.RegistroAFD;
@@ -32,37 +33,7 @@ namespace GerenciadorRep.Tests.Formularios
         /// </summary>
         private static List<string> Executar(Action acao, Action<Form> outraJanela = null)
         {
-            return Tela.Executar(() =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmMensagem)).ToList())
-                        outraJanela(f);
-                };
-                if (outraJanela != null)
-                    timer.Start();
-                try { acao(); } finally { timer.Dispose(); }
-            }, true);
-        }
-
-        private static void Invocar(object form, string metodo, params object[] args)
-        {
-            MethodInfo m = form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                           ?? form.GetType().BaseType.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(form, args.Length == 0 ? new object[] { form, EventArgs.Empty } : args);
-        }
-
-        private static T Campo<T>(object form, string nome)
-        {
-            Type tipo = form.GetType();
-            FieldInfo f = null;
-            while (f == null && tipo != null)
-            {
-                f = tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic);
-                tipo = tipo.BaseType;
-            }
-            return (T)f.GetValue(form);
+            return Tela.Executar(acao, true, outraJanela);
         }
 
         /// <summary>Opens the form modally; once shown, runs the steps and closes it.</summary>
@@ -70,13 +41,6 @@ namespace GerenciadorRep.Tests.Formularios
         {
             form.Shown += (s, e) => { passos(form); form.Close(); };
             if (abrir != null) abrir(form); else form.ShowDialog();
-        }
-
-        private static Ent.Empregador NovoEmpregador(string cnpj)
-        {
-            var empregador = new Ent.Empregador { RazaoSocial = "ACME " + cnpj, EmpregadorDesc = "ACME", Cnpj = cnpj, isCnpj = true, Cei = "00000000000000" };
-            new Dom.Empregador().InserirEmpregador(empregador);
-            return empregador;
         }
 
         private static Ent.Empregado NovoEmpregado(int empregadorId, string nome, string pis, string cpf)
@@ -93,11 +57,11 @@ namespace GerenciadorRep.Tests.Formularios
             string pasta = Programas.PastaTemporaria();
             var textos = Executar(() => Abrir(new frmBkpBaseCadastro(), f =>
             {
-                Invocar(f, "btnBackup_Click");
+                Clicar(f, "btnBackup_Click");
                 Campo<TextBox>(f, "txtCaminho").Text = pasta;
-                Invocar(f, "btnBackup_Click");
+                Clicar(f, "btnBackup_Click");
                 Campo<CheckBox>(f, "chkBackupAoSair").Checked = true;
-                Invocar(f, "btnGravar_Click");
+                Clicar(f, "btnGravar_Click");
             }));
 
             string copia = Directory.GetFiles(pasta, "teste_*.db").Single();
@@ -111,7 +75,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void MigraAccessSqlServer_CopiaABaseLocalEPassaAUsarOServidor()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             NovoEmpregado(empregador.EmpregadorId, "Ana", "012345678901", "52998224725");
             ConfigBD_Entidade config = ConfigBD_BI.getInstance();
             string banco = "gr_teste_" + Guid.NewGuid().ToString("N");
@@ -121,13 +85,7 @@ namespace GerenciadorRep.Tests.Formularios
             }
             finally
             {
-                Npgsql.NpgsqlConnection.ClearAllPools();
-                using (var conexao = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Username=gerenciador;Password=gerenciador;Database=postgres"))
-                {
-                    conexao.Open();
-                    using (var comando = new Npgsql.NpgsqlCommand("DROP DATABASE IF EXISTS \"" + banco + "\" WITH (FORCE)", conexao))
-                        comando.ExecuteNonQuery();
-                }
+                BancoTeste.Apagar(banco);
                 BancoTeste.UsarSqlite();
             }
         }
@@ -140,9 +98,9 @@ namespace GerenciadorRep.Tests.Formularios
                 Campo<TextBox>(f, "txtUsuario").Text = "gerenciador";
                 Campo<TextBox>(f, "txtSenha").Text = "";
                 Campo<TextBox>(f, "txtBanco").Text = banco;
-                Invocar(f, "btnMigrar_Click");
+                Clicar(f, "btnMigrar_Click");
                 Campo<TextBox>(f, "txtSenha").Text = "gerenciador";
-                Invocar(f, "btnMigrar_Click");
+                Clicar(f, "btnMigrar_Click");
             }, m => ((frmMigraAccessSqlServer)m).ShowDialog(config)));
 
             Assert.Equal("Preencha o servidor, o usuário e a senha do banco de dados.", textos[0]);
@@ -151,7 +109,7 @@ namespace GerenciadorRep.Tests.Formularios
             BancoDados.Descartar();
             Assert.Equal("Ana", new Dom.Empregado().PesquisarEmpregadosPorEmpregador(empregador.EmpregadorId)[0].Nome);
             // A new employer on the server gets the next key after the copied ones.
-            Assert.True(NovoEmpregador("45.997.418/0001-53").EmpregadorId > empregador.EmpregadorId);
+            Assert.True(EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000").EmpregadorId > empregador.EmpregadorId);
         }
 
         [Fact]
@@ -163,18 +121,18 @@ namespace GerenciadorRep.Tests.Formularios
                 var form = new frmArqCustomizado();
                 form.Shown += (s, e) =>
                 {
-                    Invocar(form, "btnGravar_Click");
+                    Clicar(form, "btnGravar_Click");
                     var campo = Campo<ComboBox>(form, "cboCampo");
                     campo.SelectedIndex = 0;                       // Dia
-                    Invocar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnInserirCampo_Click");
                     Campo<TextBox>(form, "txtTexto").Text = "a;b";
-                    Invocar(form, "btnInserirTexto_Click");
+                    Clicar(form, "btnInserirTexto_Click");
                     Campo<TextBox>(form, "txtTexto").Text = "/";
-                    Invocar(form, "btnInserirTexto_Click");
+                    Clicar(form, "btnInserirTexto_Click");
                     campo.SelectedIndex = 6;                       // NSR, 9 digits by default
                     Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
-                    Invocar(form, "btnInserirCampo_Click");
-                    Invocar(form, "btnGravar_Click");
+                    Clicar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnGravar_Click");
                 };
                 formato = form.ShowDialog(new Ent.ArquivoBilhete(), true);
             });
@@ -197,15 +155,15 @@ namespace GerenciadorRep.Tests.Formularios
                     textoLivre = Campo<TextBox>(form, "txtTexto").Visible;
                     Campo<ComboBox>(form, "cboCampo").SelectedIndex = 0;   // PIS
                     Campo<NumericUpDown>(form, "nudDigitos").Value = 6;
-                    Invocar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnInserirCampo_Click");
                     Campo<ComboBox>(form, "cboCampo").SelectedIndex = 1;   // NSR, 9 digits by default
-                    Invocar(form, "btnInserirCampo_Click");
-                    Invocar(form, "btnGravar_Click");
+                    Clicar(form, "btnInserirCampo_Click");
+                    Clicar(form, "btnGravar_Click");
                 };
                 formato = form.ShowDialog(new Ent.ArquivoBilhete(), new Ent.RepBase { TerminalId = 13 });
 
                 var outro = new frmFormatarArqCustomizado();
-                outro.Shown += (s, e) => { Invocar(outro, "btnLimpar_Click"); Invocar(outro, "btnCancelar_Click"); };
+                outro.Shown += (s, e) => { Clicar(outro, "btnLimpar_Click"); Clicar(outro, "btnCancelar_Click"); };
                 cancelado = outro.ShowDialog(new Ent.ArquivoBilhete { Formato = "{##########};" }, new Ent.RepBase { TerminalId = 13 });
             });
 
@@ -233,11 +191,11 @@ namespace GerenciadorRep.Tests.Formularios
                     {
                         Campo<TextBox>(f, "txtSenhaAtual").Text = "9999";
                         Campo<TextBox>(f, "txtNovaSenha").Text = "4321";
-                        Invocar(f, "btnGravar_Click");
+                        Clicar(f, "btnGravar_Click");
                         Campo<TextBox>(f, "txtConfSenha").Text = "4321";
-                        Invocar(f, "btnGravar_Click");
+                        Clicar(f, "btnGravar_Click");
                         Campo<TextBox>(f, "txtSenhaAtual").Text = "1234";
-                        Invocar(f, "btnGravar_Click");
+                        Clicar(f, "btnGravar_Click");
                     });
                 }
                 finally
@@ -255,8 +213,8 @@ namespace GerenciadorRep.Tests.Formularios
         public void EmpregadorEnhanced_ListaEExcluiOEmpregadorSemRep()
         {
             BancoTeste.UsarSqlite();
-            var primeiro = NovoEmpregador("11.222.333/0001-81");
-            var segundo = NovoEmpregador("45.997.418/0001-53");
+            var primeiro = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var segundo = EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000");
             NovoEmpregado(segundo.EmpregadorId, "Rui", "012345678901", "52998224725");
             DialogResult resultado = DialogResult.None;
             int linhas = 0;
@@ -270,7 +228,7 @@ namespace GerenciadorRep.Tests.Formularios
                     linhas = grade.Rows.Count;
                     int coluna = Campo<DataGridViewColumn>(form, "colExcluir").Index;
                     int linha = grade.Rows.Cast<DataGridViewRow>().First(r => ((Ent.Empregador)r.DataBoundItem).EmpregadorId == segundo.EmpregadorId).Index;
-                    Invocar(form, "dgvEmpregador_CellClick", form, new DataGridViewCellEventArgs(coluna, linha));
+                    Clicar(form, "dgvEmpregador_CellClick", new DataGridViewCellEventArgs(coluna, linha));
                     form.Close();
                 };
                 resultado = form.ShowDialog(true, null);
@@ -287,7 +245,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void PesquisaEmpregado_FiltraPorNomeOuDocumento()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             NovoEmpregado(empregador.EmpregadorId, "Maria Souza", "012345678901", "52998224725");
             NovoEmpregado(empregador.EmpregadorId, "João Lima", "098765432109", "11144477735");
             var achados = new List<int>();
@@ -297,10 +255,10 @@ namespace GerenciadorRep.Tests.Formularios
                 var grade = Campo<DataGridView>(f, "dgvEmpregado");
                 achados.Add(grade.Rows.Count);
                 Campo<TextBox>(f, "txtPesquisa").Text = "mar";
-                Invocar(f, "btnPesquisar_Click");
+                Clicar(f, "btnPesquisar_Click");
                 achados.Add(grade.Rows.Count);
                 Campo<TextBox>(f, "txtPesquisa").Text = "111.444";
-                Invocar(f, "btnPesquisar_Click");
+                Clicar(f, "btnPesquisar_Click");
                 achados.Add(grade.Rows.Count);
             }));
 
@@ -311,7 +269,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void AssociacaoEmpregadoGrupo_GravaOGrupoEPendenciasDosRepsDele()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             var ana = NovoEmpregado(empregador.EmpregadorId, "Ana", "012345678901", "52998224725");
             NovoEmpregado(empregador.EmpregadorId, "Rui", "098765432109", "11144477735");
             var grupo = new Ent.GrupoRep { nomeGrupo = "PORTARIA", descGrupo = "Portaria", empregadorId = empregador.EmpregadorId };
@@ -324,7 +282,7 @@ namespace GerenciadorRep.Tests.Formularios
             {
                 var lista = Campo<CheckedListBox>(f, "clbEmpregados");
                 lista.SetItemChecked(lista.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("Ana")), true);
-                Invocar(f, "btnGravar_Click");
+                Clicar(f, "btnGravar_Click");
             }, m => ((frmAssociacaoEmpregadoGrupo)m).ShowDialog(empregador.EmpregadorId)));
 
             Assert.Equal("Associações gravadas com sucesso.", textos.Single());
@@ -337,8 +295,8 @@ namespace GerenciadorRep.Tests.Formularios
         public void SelRelatoriosEmpregados_AbreOVisualizadorComOsEmpregadosDoEmpregador()
         {
             BancoTeste.UsarSqlite();
-            var primeiro = NovoEmpregador("11.222.333/0001-81");
-            var segundo = NovoEmpregador("45.997.418/0001-53");
+            var primeiro = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var segundo = EmpregadorTests.NovoEmpregador("45.997.418/0001-53", "00000000000000");
             NovoEmpregado(primeiro.EmpregadorId, "Ana", "012345678901", "52998224725");
             NovoEmpregado(segundo.EmpregadorId, "Rui", "098765432109", "11144477735");
             var linhas = new List<Ent.RelatorioEmpregados>();
@@ -347,7 +305,7 @@ namespace GerenciadorRep.Tests.Formularios
             {
                 var combo = Campo<ComboBox>(f, "cboEmpregador");
                 combo.SelectedItem = combo.Items.OfType<Ent.Empregador>().First(e => e.EmpregadorId == segundo.EmpregadorId);
-                Invocar(f, "btnVisualizar_Click");
+                Clicar(f, "btnVisualizar_Click");
             }), janela =>
             {
                 if (janela is frmVizualizadorRelatorios)
@@ -365,7 +323,7 @@ namespace GerenciadorRep.Tests.Formularios
         public void ExportarArquivoCustomizado_GravaAsMarcacoesDosRepsDoArquivoNaMascara()
         {
             BancoTeste.UsarSqlite();
-            var empregador = NovoEmpregador("11.222.333/0001-81");
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             var rep = new Ent.RepBase { EmpregadorId = empregador.EmpregadorId, Desc = "Entrada", Ip = "127.0.0.1", Porta = 51000, TerminalId = 13, Numero = 7 };
             new Dom.TipoTerminal().InserirRep(rep);
             new Dom.TipoTerminal().InserirConfiguracoesRep(rep);
@@ -389,13 +347,13 @@ namespace GerenciadorRep.Tests.Formularios
                 Campo<CheckBox>(f, "chkPeriodo").Checked = true;
                 Campo<DateTimePicker>(f, "dtpDe").Value = new DateTime(2024, 3, 16);
                 Campo<DateTimePicker>(f, "dtpAte").Value = new DateTime(2024, 3, 15);
-                Invocar(f, "btnExportar_Click");
+                Clicar(f, "btnExportar_Click");
                 Campo<DateTimePicker>(f, "dtpDe").Value = new DateTime(2024, 3, 15);
-                Invocar(f, "btnExportar_Click");
+                Clicar(f, "btnExportar_Click");
                 doPeriodo = File.ReadAllLines(caminho);
                 Campo<DateTimePicker>(f, "dtpAte").Value = new DateTime(2024, 3, 16);
                 Campo<CheckBox>(f, "chkPeriodo").Checked = false;
-                Invocar(f, "btnExportar_Click");
+                Clicar(f, "btnExportar_Click");
             }));
 
             Assert.Equal("Data inválida.", textos[0]);
