@@ -10,8 +10,8 @@ using Xunit;
 namespace GerenciadorRep.Tests
 {
     /// <summary>
-    /// Runs screens on one STA thread kept for the whole run (Mono sends BackgroundWorker results to
-    /// the first UI thread of the process); each message box is closed as it opens and its text returned.
+    /// Runs screens on one STA thread kept for the whole run, which also gets the BackgroundWorker results;
+    /// each message box is closed as it opens and its text returned.
     /// </summary>
     internal static class Tela
     {
@@ -64,6 +64,10 @@ namespace GerenciadorRep.Tests
             {
                 despachante = new Control();
                 despachante.CreateControl();
+                // Mono posts every WindowsFormsSynchronizationContext callback (BackgroundWorker results among them) to
+                // one control, made on the first thread that built a control: a test that built its form first would
+                // leave them on a thread that never pumps.
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, despachante);
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using Xunit;
@@ -27,6 +28,13 @@ namespace GerenciadorRep.Tests.UI
                         janelaPrincipal = true;
                         if (aberta != null) aberta(principal);
                         Application.Exit();
+                        // The process would end here: the window's pool timers do not go on into the next tests' databases.
+                        foreach (var campo in typeof(frmMainMulti).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                        {
+                            object valor = campo.GetValue(principal);
+                            if (valor is System.Timers.Timer || valor is System.Threading.Timer)
+                                ((IDisposable)valor).Dispose();
+                        }
                     }
                 };
                 Application.Idle += ocioso;
