@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -89,9 +88,7 @@ namespace GerenciadorRep.Tests.Nuvem
                 Thread.Sleep(200);
 
             Assert.Equal(0, NaoEnviados(rep));
-            // Any failure of the first send is retried once after a new token (004's own rule), so under a
-            // dropped connection the stand-in may hold a batch twice.
-            Assert.Equal(Linhas, File.ReadAllLines(servidor.ArquivoMarcacoes(rep.Serial)).Distinct());
+            Assert.Equal(Linhas, File.ReadAllLines(servidor.ArquivoMarcacoes(rep.Serial)));
             // Login, CNPJ and the CEI padded to 14 with its leading "00" dropped.
             Assert.EndsWith(";empresa/ana;12345678000195;123456789000;2",
                 File.ReadAllText(Path.ChangeExtension(servidor.ArquivoMarcacoes(rep.Serial), ".lotes.txt")).Trim());
