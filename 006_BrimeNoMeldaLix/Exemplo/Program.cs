@@ -8,9 +8,10 @@ namespace BrimeNo.MeldaLix.Exemplo
 {
     /// <summary>
     /// Liga o gerenciador ao driver Senior como um programa hospedeiro faria: lê a configuração do
-    /// banco (ConfigBD.ini ao lado do programa), ou grava a dos argumentos, conecta, pede os
-    /// dispositivos e as pessoas, envia as marcações pendentes, as configurações dos REPs não
-    /// sincronizados e um aviso de falta de papel.
+    /// banco (ConfigBD.ini ao lado do programa), ou grava a dos argumentos, conecta, envia as
+    /// configurações dos REPs não sincronizados, pede os dispositivos e as pessoas, envia as
+    /// marcações pendentes e um aviso de falta de papel por REP, e fica conectado até o Enter,
+    /// mostrando o que o gerenciador avisa (pessoas incluídas, alteradas ou excluídas no driver).
     /// Uso: MeldaLixExemplo [&lt;ip&gt; &lt;porta&gt; &lt;driverId&gt; &lt;certificado&gt;]
     /// </summary>
     public static class Program
@@ -47,6 +48,9 @@ namespace BrimeNo.MeldaLix.Exemplo
             if (!_aviso.WaitOne(10000) || _conexao != ResourceSenior.msgDRIVER_CONECTADO_COM_SUCESSO)
                 return 1;
 
+            MeldaLix.ManterAtualizacoes();
+            Esperar(() => MeldaLix.EnviandoConfiguracoesReps, "Configurações dos REPs enviadas.");
+
             gerenciador.RequestDeviceData();
             _aviso.WaitOne(10000);
             Console.WriteLine("REPs do driver: " + GerenciadorMeldaLix.LstRepsDriver.Count + ", empregadores: " + GerenciadorMeldaLix.LstEmpregadorDriver.Count);
@@ -58,8 +62,6 @@ namespace BrimeNo.MeldaLix.Exemplo
             MeldaLix.ManterConexao();
             MeldaLix.ManterNotificacoes();
             Esperar(() => MeldaLix.EnviandoAccessEvents, "Marcações pendentes enviadas.");
-            MeldaLix.ManterAtualizacoes();
-            Esperar(() => MeldaLix.EnviandoConfiguracoesReps, "Configurações dos REPs enviadas.");
 
             foreach (var rep in GerenciadorMeldaLix.LstRepsDriver)
             {
@@ -74,6 +76,8 @@ namespace BrimeNo.MeldaLix.Exemplo
             MeldaLix.NotificarEventoPapel();
             Esperar(() => MeldaLix.EnviandoResourceStatus, "Avisos de papel enviados.");
 
+            Console.WriteLine("Conectado ao driver; Enter encerra.");
+            Console.ReadLine();
             gerenciador.ClientSenior.Desconectar();
             return 0;
         }

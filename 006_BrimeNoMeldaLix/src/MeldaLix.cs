@@ -303,6 +303,7 @@ namespace BrimeNo.MeldaLix
             if (_lstResourceEvent.Count > 0)
             {
                 LogManager.GravarLog("bi", ResourceSenior.BI_REP_SEM_PAPEL + _lstResourceEvent[0].DeviceId);
+                _enviandoResourceStatus = true;
                 GerenciadorMeldaLix.EnviandoResourceStatus = true;
                 GerenciadorMeldaLix.GetInstance().NotificarResourceEvent(_lstResourceEvent[0]);
             }

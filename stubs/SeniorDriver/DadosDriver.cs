@@ -150,26 +150,49 @@ namespace SeniorDriver
             EscreverInt32(corpo, _pessoas.Count);
             foreach (Dictionary<string, string> pessoa in _pessoas)
             {
-                byte[] id = Encoding.Default.GetBytes(Texto(pessoa, "id").PadRight(23));
-                corpo.Write(id, 0, 23);
-                EscreverTexto(corpo, Texto(pessoa, "pis"));
-                EscreverTexto(corpo, Texto(pessoa, "nome"));
-
-                List<ulong> cartoes = new List<ulong>();
-                foreach (string cartao in Texto(pessoa, "cartoes").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    cartoes.Add(ulong.Parse(cartao.Trim()));
-                }
-                corpo.WriteByte((byte)cartoes.Count);
-                foreach (ulong cartao in cartoes)
-                {
-                    for (int deslocamento = 56; deslocamento >= 0; deslocamento -= 8)
-                    {
-                        corpo.WriteByte((byte)(cartao >> deslocamento));
-                    }
-                }
+                EscreverPessoa(corpo, pessoa);
             }
             return corpo.ToArray();
+        }
+
+        /// <summary>
+        /// Registro de cada pessoa pelo seu id, como a inclusão/alteração (M05_12) o leva: o da
+        /// lista de pessoas seguido da senha (chave senha, texto com tamanho). O começo do registro
+        /// (id em 23 bytes e PIS com tamanho) é o corpo da exclusão (M05_14).
+        /// </summary>
+        public Dictionary<string, byte[]> RegistrosPessoas()
+        {
+            Dictionary<string, byte[]> registros = new Dictionary<string, byte[]>();
+            foreach (Dictionary<string, string> pessoa in _pessoas)
+            {
+                MemoryStream registro = new MemoryStream();
+                EscreverPessoa(registro, pessoa);
+                EscreverTexto(registro, Texto(pessoa, "senha"));
+                registros[Texto(pessoa, "id")] = registro.ToArray();
+            }
+            return registros;
+        }
+
+        private static void EscreverPessoa(Stream corpo, Dictionary<string, string> pessoa)
+        {
+            byte[] id = Encoding.Default.GetBytes(Texto(pessoa, "id").PadRight(23));
+            corpo.Write(id, 0, 23);
+            EscreverTexto(corpo, Texto(pessoa, "pis"));
+            EscreverTexto(corpo, Texto(pessoa, "nome"));
+
+            List<ulong> cartoes = new List<ulong>();
+            foreach (string cartao in Texto(pessoa, "cartoes").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                cartoes.Add(ulong.Parse(cartao.Trim()));
+            }
+            corpo.WriteByte((byte)cartoes.Count);
+            foreach (ulong cartao in cartoes)
+            {
+                for (int deslocamento = 56; deslocamento >= 0; deslocamento -= 8)
+                {
+                    corpo.WriteByte((byte)(cartao >> deslocamento));
+                }
+            }
         }
 
         private string Caminho(string caminho)

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -16,7 +17,8 @@ namespace SeniorDriver
     /// Responde à autenticação, aos pedidos de dados de dispositivos (M01_02) e de lista de pessoas
     /// (M05_23) a partir do arquivo de dados, confirma com ACK os eventos de acesso (M02_01) e de
     /// recurso (M03_05) e os acrescenta ao arquivo de registro, envia o keep-alive (tipo 4, id 6)
-    /// e registra a resposta R00_07.
+    /// e registra a resposta R00_07. A cada keep-alive envia ao cliente uma pessoa incluída ou
+    /// alterada no arquivo de dados desde a sua autenticação (M05_12) ou uma excluída (M05_14).
     /// </summary>
     public class ServidorSenior : IDisposable
     {
@@ -68,7 +70,8 @@ namespace SeniorDriver
         }
 
         /// <summary>
-        /// Envia agora o keep-alive a todos os clientes autenticados.
+        /// Envia agora o keep-alive a todos os clientes autenticados, cada um seguido da próxima
+        /// mudança nas pessoas.
         /// </summary>
         public void EnviarKeepAlive()
         {
@@ -77,6 +80,49 @@ namespace SeniorDriver
                 if (conexao.Autenticada)
                 {
                     conexao.Enviar(Montar(conexao.ProximoNumero(), 4, 6, null));
+                    EnviarMudancaPessoa(conexao);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Compara as pessoas do arquivo de dados com as que o cliente já tem e envia uma só
+        /// mudança: a primeira pessoa incluída ou alterada (M05_12, quantidade 1 e o registro) ou,
+        /// não havendo, a primeira excluída (M05_14, id e PIS). Uma por keep-alive porque o cliente
+        /// trata cada leitura do socket como uma mensagem só e grava no banco antes de ler outra.
+        /// </summary>
+        private void EnviarMudancaPessoa(Conexao conexao)
+        {
+            Dictionary<string, byte[]> atuais;
+            try
+            {
+                atuais = DadosDriver.Carregar(_arquivoDados).RegistrosPessoas();
+            }
+            catch (Exception)
+            {
+                // Arquivo de dados inválido (sendo editado): fica para o próximo keep-alive.
+                return;
+            }
+            foreach (KeyValuePair<string, byte[]> pessoa in atuais)
+            {
+                byte[] anterior;
+                if (!conexao.Pessoas.TryGetValue(pessoa.Key, out anterior) || !anterior.SequenceEqual(pessoa.Value))
+                {
+                    conexao.Pessoas[pessoa.Key] = pessoa.Value;
+                    MemoryStream corpo = new MemoryStream();
+                    DadosDriver.EscreverInt32(corpo, 1);
+                    corpo.Write(pessoa.Value, 0, pessoa.Value.Length);
+                    conexao.Enviar(Montar(conexao.ProximoNumero(), 5, 12, corpo.ToArray()));
+                    return;
+                }
+            }
+            foreach (KeyValuePair<string, byte[]> pessoa in conexao.Pessoas)
+            {
+                if (!atuais.ContainsKey(pessoa.Key))
+                {
+                    conexao.Pessoas.Remove(pessoa.Key);
+                    conexao.Enviar(Montar(conexao.ProximoNumero(), 5, 14, pessoa.Value.Take(24 + pessoa.Value[23]).ToArray()));
+                    return;
                 }
             }
         }
@@ -243,6 +289,7 @@ namespace SeniorDriver
                 aceita = driverId == dados.DriverId && certificado == Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(dados.Certificado));
             }
 
+            conexao.Pessoas = dados.RegistrosPessoas();
             conexao.Autenticada = aceita;
             conexao.Enviar(Montar(numero, (byte)(aceita ? 1 : 0), 1, null));
             return aceita;
@@ -344,6 +391,11 @@ namespace SeniorDriver
             }
 
             public volatile bool Autenticada;
+
+            /// <summary>
+            /// Registros das pessoas que o cliente já tem, pelo id (os do arquivo na autenticação).
+            /// </summary>
+            public Dictionary<string, byte[]> Pessoas;
 
             public byte ProximoNumero()
             {

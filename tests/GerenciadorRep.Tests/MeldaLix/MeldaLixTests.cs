@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
 using BrimeNo.Rep;
@@ -75,6 +76,28 @@ namespace GerenciadorRep.Tests.MeldaLix
                 Assert.Equal(2, empregados.Count);
                 var jose = empregados.Find(e => e.PersonId == "P0001");
                 Assert.Equal(new object[] { "012345678901", "Jose da Silva", 1234UL }, new object[] { jose.Pis, jose.Nome, jose.Cartao });
+            }
+        }
+
+        [Fact]
+        public void PessoaIncluidaEExcluidaNoDriver_ChegaNoKeepAlive_EIncluiEExcluiOEmpregado()
+        {
+            using (var driver = new DriverSenior())
+            {
+                driver.Conectar(300);
+                driver.Atualizar(driver.Gerenciador.RequestDeviceData);
+                string dados = Path.Combine(Path.GetDirectoryName(driver.Certificado), "senior.ini");
+                string original = File.ReadAllText(dados);
+                var ana = new BrimeNo.GerenciadorRep.Bi.Entidade.Empregado { PersonId = "P0003" };
+
+                File.AppendAllText(dados, "\n[pessoa]\nid=P0003\npis=011122233344\nnome=Ana Lima\ncartoes=3456");
+                driver.Atualizar(driver.Servidor.EnviarKeepAlive);
+                var incluido = new Empregado().PesquisarEmpregadoPorPersonId(ana);
+                Assert.Equal(new object[] { "011122233344", "Ana Lima", 3456UL }, new object[] { incluido.Pis, incluido.Nome, incluido.Cartao });
+
+                File.WriteAllText(dados, original);
+                driver.Atualizar(driver.Servidor.EnviarKeepAlive);
+                Assert.Equal(0, new Empregado().PesquisarEmpregadoPorPersonId(ana).EmpregadoId);
             }
         }
 
