@@ -178,7 +178,7 @@ CREATE TABLE TemplatesNitgen (
     EmpregadoID INTEGER NOT NULL,
     EmpregadorID INTEGER NOT NULL,
     IdBiometrico BIGINT NOT NULL,
-    Senha VARCHAR(20) NOT NULL,
+    Senha VARCHAR(50) NOT NULL,
     Template1 TEXT NOT NULL,
     Template2 TEXT NOT NULL,
     TipoTemplate INTEGER NOT NULL
@@ -189,7 +189,7 @@ CREATE TABLE TemplatesCama (
     EmpregadoID INTEGER NOT NULL,
     EmpregadorID INTEGER NOT NULL,
     IdBiometrico BIGINT NOT NULL,
-    Senha VARCHAR(20) NOT NULL,
+    Senha VARCHAR(50) NOT NULL,
     Template1 TEXT NOT NULL,
     Template2 TEXT NOT NULL,
     TipoTemplate INTEGER NOT NULL
@@ -200,7 +200,7 @@ CREATE TABLE TemplatesSagem (
     EmpregadoID INTEGER NOT NULL,
     EmpregadorID INTEGER NOT NULL,
     IdBiometrico BIGINT NOT NULL,
-    Senha VARCHAR(20) NOT NULL,
+    Senha VARCHAR(50) NOT NULL,
     Template1 TEXT NOT NULL,
     Template2 TEXT NOT NULL,
     TipoTemplate INTEGER NOT NULL

@@ -55,10 +55,12 @@ namespace GerenciadorRep.Tests.Formularios
             Assert.Contains("Empregado 098765432109", pdf);
         }
 
-        [Fact]
-        public void CadastroHamster_DuasDigitaisGravadasComOEmpregadoIncluido()
+        [Theory]
+        [InlineData("sqlite")]
+        [InlineData("postgresql")]
+        public void CadastroHamster_DuasDigitaisGravadasComOEmpregadoIncluido(string banco)
         {
-            BancoTeste.UsarSqlite();
+            BancoTeste.Usar(banco);
             var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
             string pasta = Programas.PastaTemporaria();
             string a = Dedo(pasta, "a.png", 40), b = Dedo(pasta, "b.png", 200);
