@@ -6,7 +6,8 @@ using BrimeNo.Rep;
 namespace BrimeNo.GerenciadorRep.Bi.Dominio
 {
     /// <summary>
-    /// Envia ao REP clássico as configurações gerais (número, local, modelo, formatos de cartão, duas
+    /// Envia ao REP clássico as configurações gerais (número, local, modelo, formatos de cartão com a
+    /// máscara e os dígitos do formato de barras gravados na configuração do REP, duas
     /// digitais, Wiegand decimal, validação de PIS) e o horário de verão da configuração do REP; ao
     /// terminar, marca o REP como sincronizado com o cadastro.
     /// </summary>
@@ -35,6 +36,9 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio
             valores["tipoTerminal"] = cadastro.TerminalId.ToString(CultureInfo.InvariantCulture);
             valores["formatoCartao"] = cadastro.FormatoCartaoId.ToString(CultureInfo.InvariantCulture);
             valores["formatoCartaoProx"] = cadastro.FormatoCartaoProxId.ToString(CultureInfo.InvariantCulture);
+            Entidade.FormatoCartao formato = FormatoCartao.PesquisarLstFormatosCartao(cadastro.FormatoCartaoId, cadastro.ConfiguracaoId);
+            valores["mascaraCartao"] = formato.formatoCartao;
+            valores["digitosCartao"] = formato.numDigitosFixos.ToString(CultureInfo.InvariantCulture);
             valores["duasDigitais"] = gerais.DuasDigitais ? "1" : "0";
             valores["formatoWiegandDec"] = gerais.FormatoWiegandDec ? "1" : "0";
             valores["validaPis"] = gerais.ValidaPis ? "1" : "0";

@@ -111,6 +111,22 @@ namespace GerenciadorRep.Tests.Relogios
         }
 
         [Fact]
+        public void FormatoCartao_MascaraEDigitosDaConfiguracaoFicamNaMemoriaDoRep()
+        {
+            using (var b = Bancada.Montar(19))
+            {
+                FormatoCartao.AtualizarFormatoPadraoLivreRepPlus("--XXXXXX--", 0, 6, b.Cadastro.ConfiguracaoId);
+                Assert.Equal("Enviado com sucesso.", Bancada.Executar(GerenciadorConfigFormatoCartaoREPRepPlus.getInstance(b.Rep)).Msg);
+                var formatos = b.Dispositivo.Memoria.LerConfiguracoes(BrimeNo.Rep.SecaoConfiguracao.FormatoCartao);
+                Assert.Equal(new[] { "--XXXXXX--", "6" }, new[] { formatos["mascaraBarras"], formatos["digitosBarras"] });
+
+                // The classic REPs take the bar-code mask with their general settings.
+                Bancada.Executar(GerenciadorConfigGeraisREP.getInstance(b.Rep));
+                Assert.Equal("--XXXXXX--", b.Dispositivo.Memoria.LerConfiguracoes(BrimeNo.Rep.SecaoConfiguracao.Gerais)["mascaraCartao"]);
+            }
+        }
+
+        [Fact]
         public void Papel_StatusLidoEGuardado()
         {
             using (var b = Bancada.Montar(19))
