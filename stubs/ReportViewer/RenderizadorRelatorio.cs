@@ -1,7 +1,8 @@
-// Stands for the PDF and image renderers of Microsoft.Reporting.WinForms: writes the text pages as PDF, images or EMF.
+// Stands for the PDF and image renderers of Microsoft.Reporting.WinForms: writes the text pages as PDF, images or EMF (vector).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Globalization;
@@ -170,6 +171,12 @@ namespace Microsoft.Reporting.WinForms
             string extensao, mime;
             FormatoImagem(config.FormatoSaida, out extensao, out mime);
 
+            if (extensao == "emf")
+            {
+                EscreverEmf(saida, paginas, pagina, config);
+                return;
+            }
+
             using (Bitmap imagem = DesenharPagina(paginas, pagina, config, DPI_TELA))
             {
                 switch (extensao)
@@ -179,76 +186,84 @@ namespace Microsoft.Reporting.WinForms
                     case "jpg": imagem.Save(saida, ImageFormat.Jpeg); break;
                     case "gif": imagem.Save(saida, ImageFormat.Gif); break;
                     case "tif": imagem.Save(saida, ImageFormat.Tiff); break;
-                    case "emf": EscreverEmf(saida, imagem, DPI_TELA); break;
                 }
             }
         }
 
         /// <summary>
-        /// Metarquivo EMF com a página inteira num registro EMR_STRETCHDIBITS (bitmap de 24 bits):
-        /// cabeçalho, imagem e fim de arquivo.
+        /// Metarquivo EMF com o texto da página (as linhas de DesenharPagina) em contornos vetoriais, em unidades de
+        /// 1/600 pol: cabeçalho, pincel preto, um caminho (MOVETOEX, LINETO e CLOSEFIGURE por contorno),
+        /// FILLPATH e fim de arquivo. Só formas, sem texto nem bitmap: é o que o leitor de EMF do Mono (libgdiplus)
+        /// desenha, e o que o Graphics de uma impressão recebe com Graphics.DrawImage.
         /// </summary>
-        private static void EscreverEmf(Stream saida, Bitmap imagem, float dpi)
+        private static void EscreverEmf(Stream saida, PaginasRelatorio paginas, int pagina, ConfiguracaoPagina config)
         {
-            int largura = imagem.Width, altura = imagem.Height;
-            int bytesLinha = (largura * 3 + 3) & ~3;
-            int bytesImagem = bytesLinha * altura;
+            const float DPI_EMF = 600f;
+            const int EMR_HEADER = 1, EMR_EOF = 14, EMR_MOVETOEX = 27, EMR_SELECTOBJECT = 37, EMR_LINETO = 54;
+            const int EMR_BEGINPATH = 59, EMR_ENDPATH = 60, EMR_CLOSEFIGURE = 61, EMR_FILLPATH = 62;
+            const int TAM_CABECALHO = 88, PINCEL_PRETO = unchecked((int)0x80000004);
 
-            const int EMR_HEADER = 1, EMR_EOF = 14, EMR_STRETCHDIBITS = 81;
-            const int TAM_CABECALHO = 88, TAM_STRETCHDIBITS = 80, TAM_BITMAPINFO = 40, TAM_EOF = 20;
-            int tamImagem = TAM_STRETCHDIBITS + TAM_BITMAPINFO + bytesImagem;
-            int total = TAM_CABECALHO + tamImagem + TAM_EOF;
+            float fonte, entrelinha;
+            Medidas(paginas, config, out fonte, out entrelinha);
+            float escala = DPI_EMF / 72f;
+            int largura = (int)Math.Ceiling(config.Largura * escala), altura = (int)Math.Ceiling(config.Altura * escala);
 
-            BinaryWriter w = new BinaryWriter(saida);
-
-            // EMR_HEADER: limites em pixels, moldura em centésimos de mm, assinatura " EMF", versão, tamanho,
-            // registros, objetos, descrição, paleta, dispositivo de referência em pixels e em mm
-            Inteiros(w, EMR_HEADER, TAM_CABECALHO, 0, 0, largura - 1, altura - 1,
-                0, 0, (int)(largura * 2540 / dpi) - 1, (int)(altura * 2540 / dpi) - 1,
-                0x464D4520, 0x10000, total, 3);
-            w.Write((short)1);
-            w.Write((short)0);
-            Inteiros(w, 0, 0, 0, largura, altura, (int)(largura * 25.4f / dpi), (int)(altura * 25.4f / dpi));
-
-            // EMR_STRETCHDIBITS: limites, destino, origem, posição e tamanho do BITMAPINFO e dos bits,
-            // DIB_RGB_COLORS, SRCCOPY, tamanho do destino
-            Inteiros(w, EMR_STRETCHDIBITS, tamImagem, 0, 0, largura - 1, altura - 1,
-                0, 0, 0, 0, largura, altura,
-                TAM_STRETCHDIBITS, TAM_BITMAPINFO, TAM_STRETCHDIBITS + TAM_BITMAPINFO, bytesImagem,
-                0, 0x00CC0020, largura, altura);
-
-            // BITMAPINFOHEADER, linhas de baixo para cima
-            int pixelsPorMetro = (int)(dpi / 0.0254f);
-            Inteiros(w, TAM_BITMAPINFO, largura, altura);
-            w.Write((short)1);
-            w.Write((short)24);
-            Inteiros(w, 0, bytesImagem, pixelsPorMetro, pixelsPorMetro, 0, 0);
-
-            BitmapData dados = imagem.LockBits(new Rectangle(0, 0, largura, altura), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            try
+            PointF[] pontos;
+            byte[] tipos;
+            using (GraphicsPath caminho = new GraphicsPath())
             {
-                byte[] origem = new byte[largura * 4];
-                byte[] linha = new byte[bytesLinha];
-                for (int y = altura - 1; y >= 0; y--)
+                List<string> linhas = paginas.TextoPagina(pagina);
+                linhas.Add(paginas.Rodape(pagina));
+                for (int i = 0; i < linhas.Count; i++)
                 {
-                    System.Runtime.InteropServices.Marshal.Copy(new IntPtr(dados.Scan0.ToInt64() + (long)y * dados.Stride), origem, 0, origem.Length);
-                    for (int x = 0; x < largura; x++)
-                    {
-                        linha[x * 3] = origem[x * 4];
-                        linha[x * 3 + 1] = origem[x * 4 + 1];
-                        linha[x * 3 + 2] = origem[x * 4 + 2];
-                    }
-                    w.Write(linha);
+                    // o rodapé (a última linha) fica no pé da página, como em DesenharPagina
+                    float y = i < linhas.Count - 1 ? config.MargemSuperior + entrelinha * i : config.Altura - config.MargemInferior - entrelinha;
+                    if (linhas[i].Length > 0)
+                        caminho.AddString(linhas[i], FontFamily.GenericMonospace, (int)FontStyle.Regular, fonte * escala,
+                            new PointF(config.MargemEsquerda * escala, y * escala), StringFormat.GenericTypographic);
+                }
+                caminho.Flatten();
+                pontos = caminho.PointCount > 0 ? caminho.PathPoints : new PointF[0];
+                tipos = caminho.PointCount > 0 ? caminho.PathTypes : new byte[0];
+            }
+
+            MemoryStream corpo = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(corpo);
+            int registros = 2; // cabeçalho e fim de arquivo
+
+            Inteiros(w, EMR_SELECTOBJECT, 12, PINCEL_PRETO);
+            Inteiros(w, EMR_BEGINPATH, 8);
+            registros += 2;
+            for (int i = 0; i < pontos.Length; i++)
+            {
+                // tipo 0 começa um contorno; depois de Flatten os outros pontos são retas
+                bool inicio = (tipos[i] & (byte)PathPointType.PathTypeMask) == (byte)PathPointType.Start;
+                Inteiros(w, inicio ? EMR_MOVETOEX : EMR_LINETO, 16, (int)Math.Round(pontos[i].X), (int)Math.Round(pontos[i].Y));
+                registros++;
+                if (i == pontos.Length - 1 || (tipos[i + 1] & (byte)PathPointType.PathTypeMask) == (byte)PathPointType.Start)
+                {
+                    Inteiros(w, EMR_CLOSEFIGURE, 8);
+                    registros++;
                 }
             }
-            finally
-            {
-                imagem.UnlockBits(dados);
-            }
-
+            Inteiros(w, EMR_ENDPATH, 8);
+            Inteiros(w, EMR_FILLPATH, 24, 0, 0, largura - 1, altura - 1);
+            registros += 2;
             // EMR_EOF sem paleta
-            Inteiros(w, EMR_EOF, TAM_EOF, 0, 16, TAM_EOF);
+            Inteiros(w, EMR_EOF, 20, 0, 16, 20);
             w.Flush();
+
+            // EMR_HEADER: limites em unidades do arquivo, moldura em centésimos de mm, assinatura " EMF", versão,
+            // tamanho, registros, objetos, descrição, paleta, dispositivo de referência em unidades e em mm
+            BinaryWriter cabecalho = new BinaryWriter(saida);
+            Inteiros(cabecalho, EMR_HEADER, TAM_CABECALHO, 0, 0, largura - 1, altura - 1,
+                0, 0, (int)(largura * 2540 / DPI_EMF) - 1, (int)(altura * 2540 / DPI_EMF) - 1,
+                0x464D4520, 0x10000, TAM_CABECALHO + (int)corpo.Length, registros);
+            cabecalho.Write((short)1);
+            cabecalho.Write((short)0);
+            Inteiros(cabecalho, 0, 0, 0, largura, altura, (int)Math.Round(largura * 25.4f / DPI_EMF), (int)Math.Round(altura * 25.4f / DPI_EMF));
+            cabecalho.Flush();
+            corpo.WriteTo(saida);
         }
 
         private static void Inteiros(BinaryWriter w, params int[] valores)

@@ -125,7 +125,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
         private void frmVizualizadorRelatorios_Load(object sender, EventArgs e)
         {
             _mensagem = new Mensagem();
-            rptVizualizadorRelatorio = new ReportViewer();
             rptVizualizadorRelatorio.RefreshReport();
         }
 
@@ -215,7 +214,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 
         private Stream CreateStream(string name, string fileNameExtension, Encoding encoding, string mimeType, bool willSeek)
         {
-            string rootFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6) + "\\";
+            string rootFolder = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\";
             stream = new FileStream(rootFolder + name + "." + fileNameExtension, FileMode.Create);
             m_streams.Add(stream);
             return stream;
@@ -364,7 +363,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
         private static void DeleteImagens()
         {
 #if !DEBUG
-            string rootFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6);
+            string rootFolder = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             DirectoryInfo di = new DirectoryInfo(rootFolder);
 
             foreach (FileInfo file in di.GetFiles())
