@@ -48,11 +48,10 @@ namespace GerenciadorRep.Tests.Cadastro
             Assert.Equal(0, tpl.PesquisarTemplatesSemEmpregado(empregado).Id);
         }
 
-        [Fact]
-        public void ImportacaoDeOutroProduto_DigitalJaGravadaNaoEntra()
+        /// <summary>The other product's database (a local database file) with two LFD templates, ids 10 and 11.</summary>
+        internal static string BaseProduto()
         {
-            BancoTeste.UsarSqlite();
-            string baseProduto = Path.Combine(Programas.PastaTemporaria(), "INNER5.db");
+            string baseProduto = Path.Combine(Programas.PastaTemporaria(), "INNER5.mdb");
             using (var conexao = new SqliteConnection("Data Source=" + baseProduto + ";Version=3"))
             {
                 conexao.Open();
@@ -63,6 +62,14 @@ namespace GerenciadorRep.Tests.Cadastro
                     comando.ExecuteNonQuery();
                 }
             }
+            return baseProduto;
+        }
+
+        [Fact]
+        public void ImportacaoDeOutroProduto_DigitalJaGravadaNaoEntra()
+        {
+            BancoTeste.UsarSqlite();
+            string baseProduto = BaseProduto();
             new TemplateBio().InserirTemplatesBio(new List<Ent.TemplatesBio> { Digital(0, 11, 2) });
 
             var lidas = TemplateBio.RecuperarTemplatesBIO(baseProduto, Ent.Constantes.PRODUTO.INNER_50, 1);

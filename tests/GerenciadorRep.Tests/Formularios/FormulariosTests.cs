@@ -320,6 +320,32 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         [Fact]
+        public void ImportacaoDigitais_AsDuasDigitaisDaBaseDoProdutoGravadasNoEmpregador()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            string baseProduto = TemplateBioTests.BaseProduto();
+            var status = new List<object>();
+
+            var textos = Executar(() => Abrir(new frmImportacaoDigitais(), f =>
+            {
+                // The file the Localizar dialog hands the form.
+                typeof(frmImportacaoDigitais).GetField("_caminhoDB", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, baseProduto);
+                Clicar(f, "btnCarregar_Click");
+                Clicar(f, "selecionarTodosToolStripMenuItem1_Click");
+                Clicar(f, "btnImportar_Click");
+                status.AddRange(Campo<DataGridView>(f, "dgvDigBaseProduto").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["status"].Value));
+            }, m => ((frmImportacaoDigitais)m).ShowDialog(empregador)));
+
+            Assert.Equal(new[] { "Importação das digitais finalizada." }, textos);
+            Assert.Equal(new object[] { "Digital importada", "Digital importada" }, status);
+            // Stored under the employer with no employee yet: the employee whose card is the id takes it.
+            var gravadas = new Dom.TemplateBio().PesquisarTemplatesPorEmpregador(empregador, 2, CommandType.Text);
+            Assert.Equal(new long[] { 10, 11 }, gravadas.Select(t => t.IdBiometria));
+            Assert.All(gravadas, t => Assert.Equal(0, t.EmpregadoId));
+        }
+
+        [Fact]
         public void ExportarArquivoCustomizado_GravaAsMarcacoesDosRepsDoArquivoNaMascara()
         {
             BancoTeste.UsarSqlite();
