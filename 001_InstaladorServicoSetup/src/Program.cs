@@ -87,7 +87,10 @@ namespace InstaladorServicoSetup
                         }
 
                         // apagar o executavel
-                        File.Delete(Path + "InnerRepService.exe");
+                        if (File.Exists(Path + @"\tmp\InnerRepService.exe"))
+                        {
+                            File.Delete(Path + "InnerRepService.exe");
+                        }
                         //copiar
                         File.Copy(Path + @"\tmp\InnerRepService.exe", Path + @"\InnerRepService.exe", true);
 
