@@ -18,8 +18,8 @@ namespace InnerRepCopy
                         //kopiert die datei
                         File.Copy(args[0].Replace('#', ' '), args[1].Replace('#', ' '), true);
                     }
-                    catch (Exception) { }
-                    // Runs even when the copy failed, so a failed copy can still lose the source
+                    catch (Exception) { return; }
+                    // Runs only when the copy succeeded, so a failed copy keeps the source
                     // file.
                     try
                     {
