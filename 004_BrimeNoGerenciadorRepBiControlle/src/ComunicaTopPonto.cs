@@ -46,8 +46,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Controller
         #region Envio/Recebimento AFD
         public bool EnviarAFDTopPonto()
         {
-            // Only one device batch is sent per call, because the break after a send leaves the
-            // inner loop and the outer loop then moves to the next employer.
+            // Every device of each employer with unsent records gets its batch sent in this call.
             foreach (Empregador empregador in _listaEmpregador)
             {
                 foreach (RepBase rep in _lstRepsComunicacao)
@@ -97,7 +96,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Controller
                                         //Quando não foi possivel comunicar com serviço.
                                         return false;
                                     }
-                                    break;
+                                    continue;
                                 }
                                 catch (Exception ex)
                                 {
