@@ -34,8 +34,10 @@ namespace BrimeNo.GerenciadorRep.Bi.Controller
             catch (WebException ex)
             {
                 // Reports an HTTP error as a normal response so the status can be read. If there
-                // is no response, such as on a timeout, webResponse is null and this throws.
+                // is no response, such as on a timeout, the original exception is rethrown.
                 var webResponse = ex.Response as HttpWebResponse;
+                if (webResponse == null)
+                    throw;
                 ResponseStatusCode = new HttpStatusCode?(webResponse.StatusCode);
                 response = webResponse;
             }
