@@ -41,8 +41,10 @@ namespace BrimeNo.GerenciadorRep.Bi.Controller
             catch (WebException ex)
             {
                 // On an HTTP error the response is returned instead of the exception. Without a
-                // response this throws NullReferenceException.
+                // response the exception is rethrown.
                 var webResponse = ex.Response as HttpWebResponse;
+                if (webResponse == null)
+                    throw;
                 ResponseStatusCode = new HttpStatusCode?(webResponse.StatusCode);
                 response = webResponse;
 
