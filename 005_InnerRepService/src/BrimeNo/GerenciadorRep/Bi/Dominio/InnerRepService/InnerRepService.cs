@@ -60,9 +60,23 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio.InnerRepService
 		{
 			try
 			{
+				// The start sequence runs on a background thread so OnStart returns at once.
+				Thread inicio = new Thread(new ThreadStart(IniciarEmSegundoPlano));
+				inicio.IsBackground = true;
+				inicio.Start();
+			}
+			catch (Exception ex)
+			{
+				LogService.getInstance().GravarLog("EXCEPTION - OnStart: " + ex.Message);
+			}
+		}
+
+		private void IniciarEmSegundoPlano()
+		{
+			try
+			{
 				// Order matters. Settings load first, then TestarBanco blocks until the database
-				// answers, and only then can the send table be cleared. OnStart does not return
-				// before that.
+				// answers, and only then can the send table be cleared.
 				CarregadoValoresSingleton();
 				TestarBanco();
 				LogService.getInstance().GravarLog("Iniciando Servico: " + Assembly.GetEntryAssembly().GetName().Version.ToString());
@@ -143,8 +157,8 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio.InnerRepService
             try
             {
                 LogService.getInstance().GravarLog("Base carregada ");
-                // A background thread lets OnStart return and does not keep the process alive on
-                // its own.
+                // A background thread lets the start sequence end and does not keep the process
+                // alive on its own.
                 Thread processo = new Thread(new ThreadStart(ExcecutarProcesso));
                 processo.IsBackground = true;
                 processo.Start();
