@@ -211,9 +211,9 @@ namespace BrimeNo.MeldaLix
                 byteData = theSockId.dataBuffer;
                 // The copy is one byte longer than what was read, so a zero-byte read yields the
                 // single-byte buffer { 0 } checked below, and a 20-byte read yields 21 bytes with
-                // the last one left over from the receive buffer.
+                // the last one left as zero.
                 dadosBuffer = new Byte[qtdBytesToRead + 1];
-                Array.Copy(byteData, 0, dadosBuffer, 0, dadosBuffer.Length);
+                Array.Copy(byteData, 0, dadosBuffer, 0, qtdBytesToRead);
                 byteData = dadosBuffer;
                 
                 // After disconnecting, the buffer is still analysed and a new receive is
