@@ -75,10 +75,10 @@ namespace BrimeNo.MeldaLix
             {
                 List<EnvelopeSenior> envelopeLst;
 
-                // Returns the live list, not a copy; the lock covers only reading the reference,
-                // so callers enumerating it are not protected from concurrent adds.
+                // Returns a copy taken under the lock, so callers may enumerate it
+                // while envelopes are added concurrently.
                 lock (_envelopeRecebidoLst)
-                    envelopeLst = _envelopeRecebidoLst;
+                    envelopeLst = new List<EnvelopeSenior>(_envelopeRecebidoLst);
 
                 return envelopeLst;
 
