@@ -1092,7 +1092,7 @@ namespace BrimeNo.MeldaLix
 
                 EnvelopeSenior envelope = new EnvelopeSenior();
                 LogManager.GravarLog("comunic", ResourceSenior.COMUNIC_SND_REQUEST_DEVICE_DATA + (_clientSenior.MsgNumber + 1).ToString());
-                // The 4 zero bytes are passed as the device id argument of the request.
+                // The 4 zero bytes are passed as the date of the request.
                 envelope.MsgAplicacao = new MsgTCP_M01_02_Request_Device_Data(new byte[4], ++(_clientSenior).MsgNumber);
                 _clientSenior.Enviar(envelope, false);
             }

@@ -40,13 +40,13 @@ namespace BrimeNo.MeldaLix.MsgTcp
             InitConfigAutenticacao();
         }
         /// <summary>
-        /// The data argument is not stored, so _date stays at its four zero bytes and the length is
-        /// always 9 + 4 = 13.
+        /// The data argument is stored as the date, and the length is 9 + the date length.
         /// </summary>
         public MsgTCP_M01_02_Request_Device_Data(byte[] data, byte msgNumber)
         {
             InitConfigAutenticacao();
             _msgNumber = msgNumber;
+            _date = data;
             
             _msgLength = BitConverter.GetBytes(9 + _date.Length);
 
