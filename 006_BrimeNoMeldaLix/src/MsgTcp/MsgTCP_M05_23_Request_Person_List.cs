@@ -42,7 +42,7 @@ namespace BrimeNo.MeldaLix.MsgTcp
         public byte[] CardReaderDeviceCount
         {
             get { return _cardReaderDeviceCount; }
-            set { _cardReaderDeviceCount = value; }
+            set { _cardReaderDeviceCount = value; AtualizaMsgLen(); }
         }
         public List<byte[]> LstCardReaderDeviceID
         {
@@ -52,7 +52,7 @@ namespace BrimeNo.MeldaLix.MsgTcp
         public byte[] PersonCount
         {
             get { return _personCount; }
-            set { _personCount = value; }
+            set { _personCount = value; AtualizaMsgLen(); }
         }
         public List<byte[]> LstPerson
         {
@@ -62,7 +62,7 @@ namespace BrimeNo.MeldaLix.MsgTcp
         public byte[] CardCount
         {
             get { return _cardCount; }
-            set { _cardCount = value; }
+            set { _cardCount = value; AtualizaMsgLen(); }
         }
         public List<byte[]> LstCardID
         {
@@ -80,8 +80,8 @@ namespace BrimeNo.MeldaLix.MsgTcp
         }
 
         /// <summary>
-        /// The default counts are zero, so the length is 9+4+2+4+4 = 23 bytes. Any change to the
-        /// counts or lists later needs AtualizaMsgLen to be called again.
+        /// The default counts are zero, so the length is 9+4+2+4+4 = 23 bytes. The length is
+        /// recomputed from the counts each time a count is set.
         /// </summary>
         public MsgTCP_M05_23_Request_Person_List(byte msgNumber)
         {
