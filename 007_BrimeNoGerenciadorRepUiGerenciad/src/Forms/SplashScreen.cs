@@ -122,6 +122,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.Forms
                     formMessageBox.StartPosition = FormStartPosition.CenterScreen;
                     formMessageBox.ShowDialog(messageBox, null);
                     Application.Exit();
+                    return;
                 }
 
                 // Only connection type 1 needs server, user and password; any other value skips
