@@ -109,6 +109,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
          // bckFusoHorario
          // 
          this.bckFusoHorario.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bckFusoHorario_DoWork);
+         this.bckFusoHorario.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bckFusoHorario_RunWorkerCompleted);
          // 
          // FrmEnvioFusoHorario
          // 
@@ -310,6 +311,22 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
       private void bckFusoHorario_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
       {
          EnviarFusoHorario();
+      }
+
+      private void bckFusoHorario_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+      {
+         if (e.Error == null || IsDisposed)
+            return;
+
+         btnCancelar.Enabled = true;
+         Cursor = Cursors.Default;
+         lblStatus.Text = String.Format(Resources.errACONTECEU_ERRO_COMUNIC_UI_1, e.Error.Message);
+         lblStatus.ForeColor = Color.Red;
+         prbConfiguracoes.Visible = false;
+         if (_gerenciadorConfigFusoHorario != null)
+         {
+            _gerenciadorConfigFusoHorario.EncerrarConexao();
+         }
       }
 
       private void EnviarFusoHorario()
