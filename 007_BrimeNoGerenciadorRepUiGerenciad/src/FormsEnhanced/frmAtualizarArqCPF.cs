@@ -336,9 +336,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
                 }
                 catch (Exception er)
                 {                    
-                    // Errors here are logged but not added to qtRejeitados, so the closing message
-                    // names the log file only when some check rejected a line. The loop then moves
-                    // on to the next line.
+                    // Errors here are logged and counted in qtRejeitados, so the closing message
+                    // names the log file. The loop then moves on to the next line.
+                    qtRejeitados++;
                     gravarLog("Linha " + linha.ToString() + " , " + er.ToString());
                 }
             }
