@@ -82,6 +82,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
 
             try
             {
+                if (!this.ValidaDados())
+                {
+                    return;
+                }
+
                 ConsistirConfiguracoesGerais(_ConfigGerEnt);
 
                 result = _ConfigGerBi.AtualizarConfiguracoesGerais(_ConfigGerEnt);
@@ -120,11 +125,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
                         _objColetaAuto.NomeMaquina = "";
                         _objColetaAuto.Servidor = false;
                     }
-                    Close();
                 }
 
-                // These three values are copied on every save, whether or not ValidaDados passed
-                // above. Servidor is assigned here again from the check box.
+                // These three values are copied on every save. Servidor is assigned here again
+                // from the check box.
                 _objColetaAuto.VerificarStatusPapel = this.chkVerificarStatusPapel.Checked;
                 _objColetaAuto.Servidor = this.chkServidor.Checked;
                 _objColetaAuto.GerarLog = this.chkHabilitaLog.Checked;
