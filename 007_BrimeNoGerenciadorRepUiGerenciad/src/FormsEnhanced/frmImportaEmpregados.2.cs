@@ -59,7 +59,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
             _idEmpregador = Empregador.EmpregadorId;
             _razaoSocial = Empregador.RazaoSocial;
             InicializarClasses();
-            ShowDialog();
+            _result = ShowDialog();
             return _result;
         }
 
@@ -184,6 +184,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
             
             if (retorno.Status == TipoResposta.Compativel)
             {
+                DialogResult = DialogResult.OK;
                 // Invalid worker IDs take priority over the zero-count and total messages, even
                 // when the status is Compativel.
                 if (retorno.LstPisInvalidos!=null && retorno.LstPisInvalidos.Count>0 )
