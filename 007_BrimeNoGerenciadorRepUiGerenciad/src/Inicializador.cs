@@ -65,7 +65,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     Application.SetCompatibleTextRenderingDefault(false);
 
                     // Anything escaping this block, including a rethrow from the policy check
-                    // below, ends in the empty catch, and startup finishes with no message.
+                    // below, is passed on to the outer catch, which reports it.
                     try
                     {
                         Forms.SplashScreen frmSplash = new Forms.SplashScreen();
@@ -130,8 +130,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     catch (Exception)
                     {
-                        //Caso ocorra algum erro ao carregar a tela de SPLASH, devemos apenas ignorar isso e prosseguir 
-                        //para a tela principal da aplicação de maneira natural...
+                        //Caso ocorra algum erro ao carregar a tela de SPLASH, o erro é repassado 
+                        //ao tratamento externo, que exibe a mensagem ao usuário...
+                        throw;
                     }
                 }
             }
