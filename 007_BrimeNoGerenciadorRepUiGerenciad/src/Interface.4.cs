@@ -96,9 +96,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 			            	}
 			            }
 
-			            // Every TextBox directly inside a panel needs a name of at least five
-			            // characters, because Substring(0, 5) throws on shorter names.
-			            if (c2 is TextBox && c2.Name.Substring(0, 5).Equals("linha"))
+			            // Every TextBox directly inside a panel whose name starts with "linha"
+			            // gets the line background.
+			            if (c2 is TextBox && c2.Name.Length >= 5 && c2.Name.Substring(0, 5).Equals("linha"))
 			            {
 			                c2.BackColor = Properties.Azul.Default.corFundoLinha;
 			            }
@@ -287,9 +287,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 							    	c2.ForeColor = Properties.Azul.Default.corFonteExtra;
 				            	}
 		                    }
-		                    // Same rule as for panels on the form: a TextBox here needs a name of
-		                    // at least five characters.
-		                    if (c2 is TextBox && c2.Name.Substring(0, 5).Equals("linha"))
+		                    // Same rule as for panels on the form: a TextBox here whose name starts
+		                    // with "linha" gets the line background.
+		                    if (c2 is TextBox && c2.Name.Length >= 5 && c2.Name.Substring(0, 5).Equals("linha"))
 		                    {
 		                        c2.BackColor = Properties.Azul.Default.corFundoLinha;
 		                    }
