@@ -205,7 +205,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             lControlInterno.ForeColor = Branco.Default.corFonteDefault;
 
                             //seta os atributos de cor em várias Groupbox componentes
-                            foreach (Control GBoxInterna in lControl.Controls)
+                            foreach (Control GBoxInterna in lControlInterno.Controls)
                             {
                                 #region DATAGRIDVIEW
                                 // Grid cells and row headers use the system ControlLight colour.
