@@ -164,7 +164,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             c.Font = Properties.Branco.Default.fonteGroupBoxVerdanaNegritoBis;
                             c.ForeColor = Properties.Branco.Default.corFonteDefault;
 
-                            foreach (Control cx in controle.Controls)
+                            foreach (Control cx in c.Controls)
                             {
                                 // Column header colours and font only show when the grid's
                                 // EnableHeadersVisualStyles is false; with visual styles on,
