@@ -26,7 +26,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
                     // matched.
                     if(split[split.Length - 1] == "dll")
                     {
-                        File.SetAttributes(files[i], File.GetAttributes(files[i]) | FileAttributes.Normal);
+                        File.SetAttributes(files[i], FileAttributes.Normal);
                         try
                         {
                             // A failed delete, such as a locked file, is ignored so startup still
