@@ -338,6 +338,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
             catch (Exception ex)
             {
+                _caminhoArquivoCFG = string.Empty;
                 string msgErroCarregarArq = Properties.Resources.msgERRO_CARREGAR_ARQUIVO_CFG;
                 frmMensagem frmMensagem = new frmMensagem();
 
