@@ -77,7 +77,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 case TipoBotao.Consultar:
                     btnEvento.Visible = false;
-                    break;
+                    goto case TipoBotao.Alterar;
 
                 case TipoBotao.Alterar:
                     btnEvento.Text = Properties.Resources.btnALTERAR;
@@ -590,6 +590,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         
         private void btnEvento_Click(object sender, EventArgs e)
         {
+            if (cboRep.SelectedIndex < 0)
+            {
+                cboRep.Focus();
+                return;
+            }
+
             SetarCampos();
 
             // Fields are copied to the entity before validation, so the entity holds the form
