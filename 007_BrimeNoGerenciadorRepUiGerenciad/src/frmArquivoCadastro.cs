@@ -91,7 +91,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     
                 case TipoBotao.Consultar:
                     this.btnEvento.Visible = false;
-                    break;
+                    goto case TipoBotao.Alterar;
 
                 case TipoBotao.Alterar:
                     this.btnEvento.Text = Ui.GerenciadorRepWin.Properties.Resources.btnALTERAR;
@@ -634,6 +634,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void btnEvento_Click(object sender, EventArgs e)
         {
+            if (this.cboRep.SelectedIndex < 0)
+            {
+                return;
+            }
+
             // SetarCampos must run before ChecarCampos, because the checks and ExisteArquivo read
             // _arquivoEnt rather than the controls. It also writes the stripped URL back to the
             // text box, even when validation then fails.
