@@ -272,6 +272,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                break;
             case TipoBotao.Consultar:
                btnEvento.Visible = false;
+               txbNome.Text = grupoRepEnt.nomeGrupo;
+               txtDescricao.Text = grupoRepEnt.descGrupo;
                break;
             case TipoBotao.Alterar:
                _grupoEnt = grupoRepEnt;
