@@ -73,6 +73,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             PreencherCampos();
 
+            _lstTemplateEnt = new List<TemplatesBio>(_empregadoEnt.Templates);
+
             // Blocks until Close; Load runs Inicializar before the form shows, and the handlers
             // set _lstTemplateEnt before closing.
             base.ShowDialog();
