@@ -210,7 +210,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
 
         private void btnEvento_Click(object sender, EventArgs e) {
             // Checks the communication key before any lookup or wait dialog.
-            if (ValidarChaveComunicacao() == false) {
+            if (cboRep.SelectedIndex < 0 || ValidarChaveComunicacao() == false) {
                 return;
             }
 
