@@ -205,7 +205,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // RemoveAt(26) assumes the 27-item designer list and must run only once per load, or
             // it throws. It runs after the selection above is set. A connection type other than 0,
-            // 1 or 2 keeps the item.
+            // 1 or 2 keeps the item. A saved interval the list no longer holds shows as 10 minutes
+            // (combo 1), the interval ColetaAutoIntervaloS runs for an index outside the list.
             switch (_config.tipoConexao)
             {
                 case 0://embarcado
@@ -220,6 +221,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         cboIntervaloColetaAuto.Items.RemoveAt(26);
                     break;
             }
+            if (cboIntervaloColetaAuto.SelectedIndex < 0)
+                cboIntervaloColetaAuto.SelectedIndex = 1;
             
         }
      
