@@ -117,6 +117,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 _gerenciadorColeta.EncerrarConexao();
             }
+            if (_gerenciadorColeta != null)
+            {
+                _gerenciadorColeta.OnNotificarParaUsuario -= new EventHandler<NotificarParaUsuarioEventArgs>(gerenciadorColeta_OnNotificarParaUsuario);
+                _gerenciadorColeta.OnNotificarBilhetesProcessadosParaUsuario -= new EventHandler<NotificarTotBilhetesParaUsuarioEventArgs>(gerenciadorColeta_OnNotificarBilhetesProcessadosParaUsuario);
+            }
             // Discards the message object. The link handler reuses _mensagem, so it relies on this
             // running only at close.
             _mensagem = null;
