@@ -37,6 +37,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private string _msgErro;
         // recupera ultimo NSR antes de coletar
         private uint _ultimoNsr;
+        // Indica se a ultima pesquisa do NSR foi concluida
+        private bool _ultimoNsrRecuperado;
         // Flag que indica se a coleta foi realizada, diferente de Aberto
         private bool _coletaRealizada;
         // propriedade
@@ -128,11 +130,15 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 if (_estaColetando)
                     _gerenciadorColeta.EncerrarConexao();                
+                _gerenciadorColeta.OnNotificarParaUsuario -= new EventHandler<NotificarParaUsuarioEventArgs>(gerenciadorColeta_OnNotificarParaUsuario);
+                _gerenciadorColeta.OnNotificarBilhetesProcessadosParaUsuario -= new EventHandler<NotificarTotBilhetesParaUsuarioEventArgs>(gerenciadorColeta_OnNotificarBilhetesProcessadosParaUsuario);
             }
             if (_gerenciadorColetaRepPlus != null)
             {
                 if (_estaColetando)
                     _gerenciadorColetaRepPlus.EncerrarConexao();
+                _gerenciadorColetaRepPlus.OnNotificarParaUsuario -= new EventHandler<NotificarParaUsuarioEventArgs>(gerenciadorColeta_OnNotificarParaUsuario);
+                _gerenciadorColetaRepPlus.OnNotificarBilhetesProcessadosParaUsuario -= new EventHandler<NotificarTotBilhetesParaUsuarioEventArgs>(gerenciadorColeta_OnNotificarBilhetesProcessadosParaUsuario);
             }
             _mensagem = null;
             _fechandoTela = true;
@@ -145,6 +151,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // Every collection, manual or batch, goes through the in-use wait in
             // bckValidarProcessos first.
+            if (bckValidarProcessos.IsBusy)
+                return;
             bckValidarProcessos.RunWorkerAsync();            
         }
 
@@ -200,9 +208,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void RecuperarUltimoNsr()
         {
             Marcacao marcacao = _rep.Marcacao;
+            _ultimoNsrRecuperado = false;
             try
             {
                 _ultimoNsr = marcacao.PesquisarUltimoNsrBilheteDeUmRep(_rep.RepId);
+                _ultimoNsrRecuperado = true;
             }
             catch (AppBrimenoException exc)
             {
@@ -399,13 +409,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// </summary>
         private void Coletar()
         {
+            // This runs before the device is flagged as in use. If the lookup fails, a message is
+            // shown and the collection does not start.
+            RecuperarUltimoNsr();
+            if (!_ultimoNsrRecuperado)
+                return;
+
             // seta o rep em uso
             EnvironmentHelper.SetarRepEmUso(_rep.RepId);
-
-            // This runs after the device is flagged as in use. If the lookup fails, a message is
-            // shown, but the collection still starts with the previous _ultimoNsr, which is 0 on
-            // the first run.
-            RecuperarUltimoNsr();
 
             //Inicializar as variáveis de interface
             lblStatus.ForeColor = grbMonitor.ForeColor;
@@ -661,6 +672,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {            
             // RunWorkerCompleted is raised on the UI thread, so Coletar can touch controls
             // directly. It runs after the in-use wait in both the button path and the batch path.
+            if (_fechandoTela)
+                return;
             Coletar();
         }
 
