@@ -296,15 +296,21 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 // Exportar o AFD do Rep
                 try
                 {
-                    // Any exception from the lookup or the export is ignored, and the form still
-                    // closes.
+                    // Any exception from the lookup or the export is shown to the user, and the form
+                    // still closes.
                     Bi.Entidade.RepBase repBiEnt = _rep.PesquisarRepPorID(_rep.RepId, System.Data.CommandType.Text);
 
                     ArquivoAFD.ExportarAFDporREP(repBiEnt);
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    string msgExportacao = Resources.errACONTECU_UM_ERRO_INESPERADO;
+                    string msgdetalhadaExportacao = string.Format(Resources.errACONTECEU_ERRO_UI, ex.Message.ToString());
+
+                    frmMensagem frmMensagemExportacao = new frmMensagem();
+                    SetarMensagem(this.Text, msgExportacao, TipoMensagem.Erro, msgdetalhadaExportacao);
+                    frmMensagemExportacao.ShowDialog(_mensagem, this);
                 }
 
                 // Paints the final status first, because the one-second Sleep holds the UI thread
