@@ -117,6 +117,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         
         private void btnColetar_Click(object sender, EventArgs e)
         {
+            if (this.bckValidarProcessos.IsBusy || !this.ValidarChaveComunicacao())
+            {
+                return;
+            }
             this.bckValidarProcessos.RunWorkerAsync();
         }
 
@@ -678,7 +682,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // RunWorkerCompleted runs on the UI thread that started the worker, so Coletar can
             // touch controls directly. It runs even when the wait ended because the form is
-            // closing.
+            // closing, in which case no collection is started.
+            if (_fechandoTela || this.IsDisposed)
+            {
+                return;
+            }
             this.Coletar();
         }
 
