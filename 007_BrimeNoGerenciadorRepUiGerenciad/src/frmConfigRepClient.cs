@@ -373,6 +373,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // RunWorkerCompleted is raised on the UI thread that started the worker, so the send
             // can touch controls directly once the wait is over.
+            if (_fechandoTela || this.IsDisposed)
+                return;
             EnviarTesteConexao();
         }
 
@@ -437,6 +439,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             catch (SocketException ex)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                if (!ExiteTarefaAndamento(_rep))
+                    EnvironmentHelper.LiberarRep(_rep.RepId);
                 lblResultado.ForeColor = System.Drawing.Color.Red;
                 lblResultado.Text = Resources.msgFALHA_COMUNICACAO;
 
@@ -466,6 +470,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             catch (AppBrimenoException ex)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                btnEvento.Enabled = true;
+                if (!ExiteTarefaAndamento(_rep))
+                    EnvironmentHelper.LiberarRep(_rep.RepId);
 
                 lblResultado.ForeColor = System.Drawing.Color.Red;
                 lblResultado.Text = Resources.msgFALHA_COMUNICACAO;
@@ -486,6 +493,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             catch (Exception ex)
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                btnEvento.Enabled = true;
+                if (!ExiteTarefaAndamento(_rep))
+                    EnvironmentHelper.LiberarRep(_rep.RepId);
 
                 lblResultado.ForeColor = System.Drawing.Color.Red;
                 lblResultado.Text = Resources.msgFALHA_COMUNICACAO;
