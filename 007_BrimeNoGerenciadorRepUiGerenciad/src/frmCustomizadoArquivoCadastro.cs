@@ -546,7 +546,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // This runs first so the formatter dialog always receives a non-empty layout.
             ArquivoCustomizado();
             Forms.frmFormatarArqCustomizado a = new Forms.frmFormatarArqCustomizado();
-            _arquivoEnt.Formato = a.ShowDialog(_arquivoEnt, (Bi.Entidade.RepBase)cboRep.Items[cboRep.SelectedIndex]);
+            _arquivoEnt.Formato = a.ShowDialog(_arquivoEnt, (Bi.Entidade.RepBase)cboRep.SelectedItem);
             // The returned layout becomes Formato directly, and the text box shows it without
             // separators.
             txtMascara.Text = _arquivoEnt.Formato.Replace(";", "");
@@ -672,14 +672,15 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             frmMensagem frmMensagem = new frmMensagem();
 
-            var msgAviso = string.Format("Deseja excluir o Rep {0} do arquivo {1}?", RepsSelecionados.Rows[linha][1], txtCaminho.Text);
+            DataRow linhaTabela = ((DataRowView)dgvReps.Rows[linha].DataBoundItem).Row;
+            var msgAviso = string.Format("Deseja excluir o Rep {0} do arquivo {1}?", linhaTabela[1], txtCaminho.Text);
             SetarMensagem(Text, msgAviso, TipoMensagem.Confirmacao, null);
             
             DialogResult retorno = frmMensagem.ShowDialog(_mensagem, this);
             // The row is removed only on Yes. Because the grid is bound to this table, the removal
             // shows without calling AtualizarGrid.
             if (retorno.Equals(DialogResult.Yes))
-                ((DataTable)RepsSelecionados).Rows.Remove(RepsSelecionados.Rows[linha]);
+                ((DataTable)RepsSelecionados).Rows.Remove(linhaTabela);
         }
 
         private void dgvReps_CellClick(object sender, DataGridViewCellEventArgs e)
