@@ -439,8 +439,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void TratarTipoEvento(TipoBotao evento, Empregado empregadoEnt)
         {
             // Inserir starts a new empty entity, and Alterar loads the given employee with its
-            // stored templates and fills the fields. Consultar only hides the action button, and
-            // Excluir does nothing.
+            // stored templates and fills the fields. Consultar does the same but hides the action
+            // button, and Excluir does nothing.
             TemplateBio _templateBio = new TemplateBio();
             _evento = evento;
             switch (evento)
@@ -452,6 +452,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 case TipoBotao.Consultar:
                     btnEvento.Visible = false;
+                    empregadoEnt.Templates = _templateBio.PesquisarTemplatesPorEmpregado(empregadoEnt);
+                    _empregadoEnt = empregadoEnt;
+                    PreencherCampos();
                     break;
 
                 case TipoBotao.Alterar:
