@@ -57,7 +57,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     this.AtualizarEmpregador();
                 }
             }
-            _result = System.Windows.Forms.DialogResult.OK;
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -203,7 +202,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             base.ShowDialog();
 
             // Returns _result, not the base dialog result. It starts as Cancel, and only
-            // btnEvento_Click sets it to OK.
+            // a successful save sets it to OK.
             return _result;
             
         }
@@ -525,6 +524,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     SetarMensagem(this.Text, mensagemStatus, TipoMensagem.Concluido, null);
                     frmMensagem.ShowDialog(_mensagem, this);
 
+                    _result = System.Windows.Forms.DialogResult.OK;
                     this.Close();
                 }
             }
@@ -582,6 +582,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     SetarMensagem(this.Text, mensagemStatus, TipoMensagem.Concluido, null);
                     frmMensagem.ShowDialog(_mensagem, this);
 
+                    _result = System.Windows.Forms.DialogResult.OK;
                     this.Close();
                 }
             }
@@ -814,7 +815,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private System.Windows.Forms.ImageList imgBotao;
         private System.Windows.Forms.Button btnEvento;
         /// <summary>
-        /// Stays Cancel until btnEvento is clicked; ShowDialog returns this value.
+        /// Stays Cancel until a save succeeds; ShowDialog returns this value.
         /// </summary>
         private System.Windows.Forms.DialogResult _result = System.Windows.Forms.DialogResult.Cancel;
         private System.Windows.Forms.GroupBox grbEmpregador;
