@@ -78,8 +78,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     AtualizarEmpregador();
                 }
             }
-
-            _result = System.Windows.Forms.DialogResult.OK;
         }
 
         /// <summary>
@@ -209,9 +207,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             TratarTipoEnvento(evento, empregadorEnt);
             ShowDialog();
 
-            // _result starts as Cancel. A Close inside btnEvento_Click only ends the modal loop
-            // after the handler returns, so the assignment at the end of that handler still runs
-            // first.
+            // _result starts as Cancel and becomes OK only after a save succeeds.
             return _result;
         }
 
@@ -558,6 +554,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     frmMensagem objFormMensagem = new frmMensagem();
                     SetarMensagem(this.Text, strMensagem, TipoMensagem.Concluido, null);
                     objFormMensagem.ShowDialog(_mensagem, this);
+                    _result = System.Windows.Forms.DialogResult.OK;
                     Close();
                 }
             }
@@ -608,6 +605,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     frmMensagem objFormMensagem = new frmMensagem();
                     SetarMensagem(this.Text, strMensagem, TipoMensagem.Concluido, null);
                     objFormMensagem.ShowDialog(_mensagem, this);
+                    _result = System.Windows.Forms.DialogResult.OK;
                     Close();
                 }
             }
