@@ -284,6 +284,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     _msgErro = Resources.msgERRO_CONEXAO_NAO_AVALIADA;
                 }
 
+                Invoke((MethodInvoker)delegate
+                {
                 btnEnviar.Enabled = true;
                 lblCodErro.Visible = true;
                 lblCodErro.Text = Resources.msgCOD_ERRO + " " + _msgErro;
@@ -304,6 +306,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 // false, so ShowDialog returns Cancel for MultiRep.
                 if (_fecharAuto)
                     Close();
+                });
                 #endregion
             }
             catch (AppBrimenoException err)
@@ -816,6 +819,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// </summary>
         private void bckProcessamento_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_fechandoTela)
+                return;
             bckConfiguracoes.RunWorkerAsync();
         }
     }
