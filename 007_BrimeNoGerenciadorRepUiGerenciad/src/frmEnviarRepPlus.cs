@@ -393,9 +393,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             btnCancelar.Enabled = false;
             _envioRealizado = false;
-            // Invoke is used because this method also runs on the background worker. When called
-            // from the Enviar button it is already on the UI thread, and Invoke then runs
-            // synchronously.
+            // This runs on the UI thread, from the Enviar button or handed over by the background
+            // worker through Invoke, so these Invoke calls run synchronously.
             this.Invoke(new AtualizaLabels(AtualizaText), new object[] { lblStatus, Resources.msgABRINDO_CONEXAO });
             _msgErro = "";
             this.Invoke(new AtualizarCursor(AtualizaCursor), new object[] { this.Cursor });
@@ -1608,6 +1607,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // In employees-only mode the same opening as EnviarConfiguracoesREP is repeated, then
             // only the employee step runs. Its completion ends the sequence in
             // OnUpdateLblEmpregados.
+            this.Invoke((MethodInvoker)delegate
+            {
             if (_EmpregadoAlteracoes)
             {
                 btnCancelar.Enabled = false;
@@ -1621,6 +1622,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 EnviarConfiguracoesREP();
             }
+            });
         }
 
         /// <summary>
@@ -1729,7 +1731,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void bckProcessamento_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // The actual send starts only after the wait above has returned.
-            bckConfiguracoes.RunWorkerAsync(); 
+            if (!_fechandoTela)
+                bckConfiguracoes.RunWorkerAsync(); 
         }
 
         #endregion
