@@ -113,13 +113,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void bckValidarProcessos_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Set before Close so ShowDialog sees it once the modal loop ends.
-            _liberouRepEmUso = true;
+            _liberouRepEmUso = e.Error == null;
             Close();
         }
 
         /// <summary>
-        /// Returns 1 when the worker ended the wait, 2 when the form was closed any other way
-        /// (Sair, title bar).
+        /// Returns 1 when the worker ended the wait without an error, 2 when the service check
+        /// failed or the form was closed any other way (Sair, title bar).
         /// </summary>
         public int ShowDialog(RepBase rep)
         {
