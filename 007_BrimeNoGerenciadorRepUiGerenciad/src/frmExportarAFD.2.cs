@@ -1339,6 +1339,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 arqBilheteEnt.Formato = _exportArqEnt.formato;
             }
 
+            if (cboRep.SelectedIndex < 0)
+            {
+                SetarMensagem(this.Text, Resources.msgINFORME_REP, TipoMensagem.Aviso, null);
+                new frmMensagem().ShowDialog(_mensagem, this);
+                return;
+            }
+
             frmArqCustomizado f = new frmArqCustomizado();
             // Needs a device selected in cboRep. The returned format replaces the one held in
             // _exportArqEnt and is saved with the other settings on the next export.
