@@ -410,6 +410,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             SortableBindingList < BrimeNo.GerenciadorRep.Bi.Entidade.RepBase > lstRepBase = objRepBase.PesquisarRepsPlusPorEmpregador(((Empregador)(cboMainEmpregador.Items[
                                                         cboMainEmpregador.SelectedIndex])).EmpregadorId);
             cboRep.Items.Clear();
+            if (_tipoOperacao == 2)
+                NumeroRep = "";
 
             // Index 0 is always a text placeholder: "Qualquer Rep" in export, "Selecionar..." in
             // import. RepBase items start at index 1, which is why casts elsewhere test for an
@@ -604,7 +606,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                             #region Verifica limite de empregados.
                             BrimeNo.GerenciadorRep.Bi.Dominio.Empregado empregadoBI = new Bi.Dominio.Empregado();
-                            int cpfEmBranco = new Bi.Dominio.Empregado().VerificarSeExisteCpfEmBrancoPorEmpregador(_idEmpregador);
+                            int idEmpregadorSelecionado = ((Empregador)cboMainEmpregador.Items[cboMainEmpregador.SelectedIndex]).EmpregadorId;
+                            int cpfEmBranco = new Bi.Dominio.Empregado().VerificarSeExisteCpfEmBrancoPorEmpregador(idEmpregadorSelecionado);
                             // These are warnings only. The export goes on after the dialog closes.
                             if (cpfEmBranco > 0)
                             {
@@ -623,7 +626,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             }
                             // Exceeding the employee limit also only warns. The message text
                             // depends on the EQUIPAMENTO_BRIMENO registry flag.
-                            if (empregadoBI.LimiteDeEmpregadosUltrapassado(0, _idEmpregador, true))
+                            if (empregadoBI.LimiteDeEmpregadosUltrapassado(0, idEmpregadorSelecionado, true))
                             {
                                 string msgExcedeu = null;
 
