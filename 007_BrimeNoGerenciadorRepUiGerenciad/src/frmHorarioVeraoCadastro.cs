@@ -203,7 +203,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 _relogioEnt.FimHorVerao = data;
             }
 
-            if (mskDataInicioHorVerao.Text.Equals("  /  /") && mskInicioHorVerao.Text.Equals("  :") && !mskDataFimHorVerao.Text.Equals("  /  /") && !mskFimHorVerao.Text.Equals("  :"))
+            if (mskDataInicioHorVerao.Text.Equals("  /  /") && mskInicioHorVerao.Text.Equals("00:00") && !(mskDataFimHorVerao.Text.Equals("  /  /") && mskFimHorVerao.Text.Equals("00:00")))
             {
                 string mensagemErro = Resources.msgAVISO_HORARIO_PREENCHIDOS;
                 var frmMensagem = new frmMensagem();
