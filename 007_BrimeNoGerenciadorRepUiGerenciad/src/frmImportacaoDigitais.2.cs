@@ -263,7 +263,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 DataGridViewCell cell = dgvDigBaseProduto.Rows[i].Cells[0];
                 DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)cell;
-                checkCell.Value = !((bool)checkCell.Value);
+                checkCell.Value = !((checkCell.Value != null) && ((bool)checkCell.Value));
                 dgvDigBaseProduto.RefreshEdit();
             }
 
