@@ -98,6 +98,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // This handler writes each template's status into the grid and updates the running
             // count while an import runs.
             BrimeNo.GerenciadorRep.Bi.Dominio.TemplateBio.OnNotificarImportacaoTemplate += new EventHandler<Framework.Core.EventArgsCustomizados.NotificarImportacaoTemplate>(TemplateBio_OnNotificarImportacaoTemplate);
+            this.FormClosed += (s, a) => BrimeNo.GerenciadorRep.Bi.Dominio.TemplateBio.OnNotificarImportacaoTemplate -= new EventHandler<Framework.Core.EventArgsCustomizados.NotificarImportacaoTemplate>(TemplateBio_OnNotificarImportacaoTemplate);
         }
 
         private void btnLocalizarBase_Click(object sender, System.EventArgs e)
