@@ -750,7 +750,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     // The alert depends on the exact display text "Sem Papel", not on the numeric
                     // codes.
-                    if ((linha.Cells[2].Value.ToString() == "Sem Papel") || (linha.Cells[3].Value.ToString() == "Sem Papel"))
+                    if ((linha.Cells[2].Value.ToString() == "Sem Papel") || (Convert.ToString(linha.Cells[3].Value) == "Sem Papel"))
                     {
                         falta = true;
                     }
