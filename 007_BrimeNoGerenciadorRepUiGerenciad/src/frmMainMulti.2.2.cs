@@ -285,10 +285,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             HabilitarTimersFrmMain(false);
 
             if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.empregados))
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             if(ExcedeuLimiteEmpregado())
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             if (GerenciarPrivilegioIncluir((int)Funcionalidades.Radar))
             {
@@ -308,7 +314,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     DialogResult dr =  mensagem.ShowDialog(_mensagem, this);
 
                     if(!dr.Equals(DialogResult.Yes))
+                    {
+                        HabilitarTimersFrmMain(true);
                         return;
+                    }
 
                 }
 
@@ -421,7 +430,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // A clock cannot be added without an employer.
             if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.rep))
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             if (GerenciarPrivilegioIncluir((int)Funcionalidades.Radar))
             {
@@ -440,7 +452,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     DialogResult dr = mensagem.ShowDialog(_mensagem, this);
 
                     if (!dr.Equals(DialogResult.Yes))
+                    {
+                        HabilitarTimersFrmMain(true);
                         return;
+                    }
 
                 }
 
@@ -606,11 +621,17 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             HabilitarTimersFrmMain(false);
 
             if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.arquivo))
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             //Verifica se existe pelo menos um REP cadastrado
             if (!VerificarPelosMenosUmRepCadastrado())
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             if (GerenciarPrivilegioIncluir((int)Funcionalidades.Radar))
             {
@@ -868,7 +889,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // Daylight-saving setup needs at least one registered clock.
             if (!VerificarPelosMenosUmRepCadastrado())
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             if (GerenciarPrivilegioEditar((int)Funcionalidades.Radar))
             {
@@ -885,7 +909,10 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // Security level setup requires this check to pass before the privilege is tested.
             if (!VerificarPelosMenosUmRepBioCadastrado())
+            {
+                HabilitarTimersFrmMain(true);
                 return;
+            }
 
             if (GerenciarPrivilegioEditar((int)Funcionalidades.Radar))
             {
