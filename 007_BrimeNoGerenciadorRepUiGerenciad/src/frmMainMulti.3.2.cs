@@ -397,13 +397,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// </summary>
         private void AtualizaGridEmpregadoComCallback()
         {
-            // The employee list query runs on the calling thread. Only the grid fill is posted to
-            // the UI thread.
+            // The employee list query and the grid fill are both posted to the UI thread, in that
+            // order.
             if (dgvListaAcesso.InvokeRequired)
             {
-                this.AtualizarListaEmpregado();
                 try
                 {
+                    this.BeginInvoke(new MethodInvoker(this.AtualizarListaEmpregado));
                     this.BeginInvoke(new AtualizaGridCallback(this.PreencherGridEmpregados), new object[] { });
                 }
                 catch (Exception)
