@@ -309,6 +309,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 var fMens = new frmMensagem();
                 SetarMensagem(Text, mensagemStatus, TipoMensagem.Aviso, null);
                 fMens.ShowDialog(_mensagem, this);
+                HabilitarTimersFrmMain(true);
                 return;
             }
 
@@ -465,7 +466,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             HabilitarTimersFrmMain(false);
 
-            if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.grupoRep)) return;
+            if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.grupoRep)) { HabilitarTimersFrmMain(true); return; }
             if (GerenciarPrivilegioAcessoMenu(ReceberUsuario.PermitirConfigurarBackupBD))
             {
                 var frmPapel = new frmCadastroGrupoRep();
@@ -478,9 +479,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             HabilitarTimersFrmMain(false);
             
-            if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.grupoRepXempregado)) return;
+            if (NaoExisteEmpregadorCadastrado(AssociadoEmpregador.grupoRepXempregado)) { HabilitarTimersFrmMain(true); return; }
 
-            if (NaoExisteGrupoCadastrado(_empregadorId)) return;
+            if (NaoExisteGrupoCadastrado(_empregadorId)) { HabilitarTimersFrmMain(true); return; }
             if (GerenciarPrivilegioAcessoMenu(ReceberUsuario.PermitirConfigurarBackupBD))
             {
                 var frmAssocGrupo = new frmAssociacaoEmpregadoGrupo();
