@@ -56,7 +56,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                         dataSource.Add(repp);
 
-                        if (rep.Serial != null && rep.Serial.Length > 10 && rep.Serial != "" && rep.Serial.Length > 10)
+                        if (rep.Serial != null && rep.Serial.Length > 10 && rep.Serial != "" && rep.Serial.Length >= 7 + 10)
                         {
                             // Only the grid copy is shortened to the ten characters starting at
                             // index 7; the matching item in _listaRep keeps its full serial.
