@@ -464,9 +464,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private void dgvRep_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             //se a coleta estiver sendo realizada via "Serial", altera para o nome da impressora
-            if ((int)dgvRep.Rows[e.RowIndex].Cells[8].Value == (int)CTipoConexao.ConexaoUSB)
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
             {
-                dgvRep.Rows[e.RowIndex].Cells[2].Value = dgvRep.Rows[e.RowIndex].Cells[9].Value;
+                object tipoConexao = dgvRep.Rows[i].Cells[8].Value;
+                if (tipoConexao != null && tipoConexao != DBNull.Value && (int)tipoConexao == (int)CTipoConexao.ConexaoUSB)
+                {
+                    dgvRep.Rows[i].Cells[2].Value = dgvRep.Rows[i].Cells[9].Value;
+                }
             }
         }
 
