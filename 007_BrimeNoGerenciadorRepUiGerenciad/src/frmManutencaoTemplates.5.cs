@@ -400,7 +400,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     else
                     {
-                        tem.ExcluirTemplateIdBiometricoDuplicado(usu.EmpregadoId);
+                        tem.ExcluirTemplateIdBiometricoDuplicado(usu.IdBiometria);
                     }
                 }
 
