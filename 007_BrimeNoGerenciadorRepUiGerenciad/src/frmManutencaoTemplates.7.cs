@@ -77,9 +77,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             progBar.Value = 0;
                             this.Refresh();
 
-                            // Every row is parsed, checked or not, so an empty or non-numeric cell
-                            // in any row throws here. Unchecked rows are still added to
-                            // listaUsuariosSelecionados, with Selecionado left false.
+                            // Only checked rows are parsed. Unchecked rows are still added to
+                            // listaUsuariosSelecionados, with Selecionado left false. An empty or
+                            // non-numeric cell in a checked row restores the screen and stops.
+                            try
+                            {
                             for (int i = 0; i < dgvTemplatesNoBd.Rows.Count; i++)
                             {
                                 UsuarioBio usuario = new UsuarioBio();
@@ -95,6 +97,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                                 DataGridViewTextBoxCell celulaTemplateEmpregadoID = dgvTemplatesNoBd[9, i] as DataGridViewTextBoxCell;
 
                                 DataGridViewTextBoxCell celulaTemplateID = dgvTemplatesNoBd[10, i] as DataGridViewTextBoxCell;
+                                if (!celula.EditedFormattedValue.Equals(true))
+                                {
+                                    listaUsuariosSelecionados.Add(usuario);
+                                    continue;
+                                }
                                 usuario = new UsuarioBio();
                                 usuario.EmpregadorID = int.Parse(celulaEmp.Value.ToString());
                                 usuario.IdBiometria = ulong.Parse(celulaIdBiometria.Value.ToString());
@@ -138,6 +145,24 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                                     Application.DoEvents();
                                 }
                                 listaUsuariosSelecionados.Add(usuario);
+                            }
+                            }
+                            catch (Exception ex)
+                            {
+                                HabilitarBotoes(true);
+                                this.Cursor = Cursors.Arrow;
+                                progBar.Visible = false;
+                                lblStatus.Visible = false;
+                                bool rethrow = ExceptionPolicy.HandleException(ex, "Politica Ui");
+                                if (rethrow)
+                                {
+                                    throw;
+                                }
+                                string msgFalha = Resources.errACONTECU_UM_ERRO_INESPERADO;
+                                frmMensagem frmFalha = new frmMensagem();
+                                SetarMensagem(this.Text, msgFalha, TipoMensagem.Erro, ex.Message);
+                                frmFalha.ShowDialog(_mensagem, this);
+                                return;
                             }
                             // Nothing was queued when no row is checked, because inserts happen
                             // only inside the checked branch. The screen is restored and the
