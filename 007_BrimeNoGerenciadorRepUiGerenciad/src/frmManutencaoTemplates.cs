@@ -259,8 +259,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             
                         }
                         
-                        HabilitarBotoes(true);
-                        Cursor = Cursors.Arrow;
+                        if (_tipoProcessoTemplates == ProcessoTemplates.Inativo)
+                        {
+                            HabilitarBotoes(true);
+                            Cursor = Cursors.Arrow;
+                        }
                         break;
                     case ProcessoTemplates.ExcluirUsuarios:
                         if (e.EstadoResultadoProcesso == EnumEstadoResultadoFinalProcesso.Sucesso)
