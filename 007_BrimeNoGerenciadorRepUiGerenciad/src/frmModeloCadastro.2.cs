@@ -130,16 +130,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 achouMascara = false;
                 if (netInterface.NetworkInterfaceType != NetworkInterfaceType.Loopback && netInterface.OperationalStatus == OperationalStatus.Up)
                 {
-                    if (netInterface.GetIPProperties().UnicastAddresses.Count > 0)
+                    foreach (UnicastIPAddressInformation unicast in netInterface.GetIPProperties().UnicastAddresses)
                     {
-                        _repEnt.ipServidor = netInterface.GetIPProperties().UnicastAddresses[0].Address.ToString();
-                        achouIP = true;
-                    }
-
-                    if (netInterface.GetIPProperties().UnicastAddresses.Count > 0)
-                    {
-                        _repEnt.mascaraRede = netInterface.GetIPProperties().UnicastAddresses[0].IPv4Mask.ToString();
-                        achouMascara = true;
+                        if (unicast.Address.AddressFamily == AddressFamily.InterNetwork)
+                        {
+                            _repEnt.ipServidor = unicast.Address.ToString();
+                            achouIP = true;
+                            _repEnt.mascaraRede = unicast.IPv4Mask.ToString();
+                            achouMascara = true;
+                            break;
+                        }
                     }
 
                     if (netInterface.GetIPProperties().GatewayAddresses.Count > 0)
@@ -1370,7 +1370,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         this.CarregarImagemTerminal(tipoTerminalId);
                         // Setting the index raises cboModelo_SelectedIndexChanged, which reloads
                         // the image and bio field for the item at that position.
-                        this.cboModelo.SelectedIndex = tipoTerminalId;
+                        for (int i = 0; i < this.cboModelo.Items.Count; i++)
+                        {
+                            if (((TipoTerminalEntity)this.cboModelo.Items[i]).TerminalId == tipoTerminalId)
+                            {
+                                this.cboModelo.SelectedIndex = i;
+                                break;
+                            }
+                        }
                         this.MostrarSenhaBio(tipoTerminalId);
                         _identificacaoAutomatica = true;
                     }
