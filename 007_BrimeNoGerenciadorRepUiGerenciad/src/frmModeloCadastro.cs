@@ -2558,6 +2558,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                 }
 
+                if (_result != DialogResult.OK)
+                {
+                    return;
+                }
+
                 GerenciadorRep.Bi.Dominio.RepBase rep = new GerenciadorRep.Bi.Dominio.RepBase();
                 int configId;
                 if (btnEvento.Text.Equals(Properties.Resources.btnINCLUIR))
