@@ -1486,7 +1486,14 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         CarregarImagemTerminal(terminalId);
 
                         //Passa o terminalId para mostrar o modelo correto no combo
-                        cboModelo.SelectedIndex = terminalId; //Isso foi necessário porque no array ele começa do zero, e o id da tabela do Terminal começa do 1
+                        for (int i = 0; i < cboModelo.Items.Count; i++)
+                        {
+                            if (((TipoTerminal)cboModelo.Items[i]).TerminalId == terminalId)
+                            {
+                                cboModelo.SelectedIndex = i; //Seleciona a posição do item cujo id da tabela do Terminal é o identificado
+                                break;
+                            }
+                        }
 
                         MostrarSenhaBio(terminalId);
 
