@@ -88,7 +88,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     if (dlgr.Equals(DialogResult.Yes))
                     {
-                        btnExportar.Enabled = true;
+                        Recuperar();
                     }
             }
         }
