@@ -76,8 +76,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         //Botão Enviar para atualizar relógio
         private void btnEvento_Click(object sender, EventArgs e)
         {
-            // Disabled so a second send cannot start while one is running. It is re-enabled only
-            // by a success or error notification.
+            // Disabled so a second send cannot start while one is running. It is re-enabled by a
+            // success or error notification, or when the connection fails with a socket error.
             btnEvento.Enabled = false;
             this.AtualizarRelogio();
         }
@@ -277,6 +277,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             catch (SocketException ex)
             {
                 this.Cursor = Cursors.Default;
+                btnEvento.Enabled = true;
                 this.lblMsg.ForeColor = Color.Red;
                 this.lblCodErro.Visible = true;
 
