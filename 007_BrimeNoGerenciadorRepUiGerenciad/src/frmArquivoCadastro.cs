@@ -711,6 +711,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void btnCustom_Click(object sender, EventArgs e)
         {
+            if (this.cboRep.SelectedIndex < 0)
+            {
+                return;
+            }
+
             frmArqCustomizado dlg = new frmArqCustomizado();
             // The dialog result replaces the stored mask, and the display drops the ";"
             // separators.
