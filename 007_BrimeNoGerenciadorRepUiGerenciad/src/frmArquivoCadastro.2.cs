@@ -667,6 +667,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void btnCustom_Click(object sender, EventArgs e)
         {
+            if (cboRep.SelectedIndex < 0)
+            {
+                return;
+            }
+
             frmArqCustomizado frm = new frmArqCustomizado();
             // The chosen clock is passed along with the entity, and the returned mask replaces
             // Formato.
