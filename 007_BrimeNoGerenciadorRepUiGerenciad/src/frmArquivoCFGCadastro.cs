@@ -482,6 +482,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 // Any failure while selecting, reading or parsing the file ends here as a warning,
                 // and the dialog stays open.
+                _caminhoArquivoCFG = String.Empty;
                 string msgErr = Resources.msgERRO_CARREGAR_ARQUIVO_CFG;
                 frmMensagem frmMsgErro = new frmMensagem();
 
