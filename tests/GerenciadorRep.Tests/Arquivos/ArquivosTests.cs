@@ -77,6 +77,30 @@ namespace GerenciadorRep.Tests.Arquivos
         }
 
         [Fact]
+        public void ArquivoCadastro_EmpregadorSemRepNaoQuebraOsBotoes()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = new Ent.Empregador { RazaoSocial = "ACME", EmpregadorDesc = "ACME", Cnpj = "11.222.333/0001-81", isCnpj = true, Cei = "00000000000000" };
+            new Dom.Empregador().InserirEmpregador(empregador);
+
+            var textos = Tela.Executar(() =>
+            {
+                var form = new frmArquivoCadastro();
+                form.Shown += (s, e) =>
+                {
+                    Campo<TextBox>(form, "txtCaminho").Text = Programas.PastaTemporaria();
+                    Clicar(form, "btnEvento_Click");
+                    Campo<RadioButton>(form, "rbCustom").Checked = true;
+                    Clicar(form, "btnCustom_Click");
+                    form.Close();
+                };
+                form.ShowDialog(TipoBotao.Inserir, null, null, empregador.EmpregadorId, "ACME");
+            });
+
+            Assert.Empty(textos);
+        }
+
+        [Fact]
         public void TextosDasTelas_VisiveisNoLayout()
         {
             BancoTeste.UsarSqlite();

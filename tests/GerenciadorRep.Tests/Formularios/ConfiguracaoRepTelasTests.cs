@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -88,6 +89,41 @@ namespace GerenciadorRep.Tests.Formularios
             Assert.True(new Dom.ConfiguracoesGerais().PesquisarConfigGerais().ValidaPis);
             // With no REP registered the collection settings are saved too.
             Assert.True(Dom.ColetaAutomatica.PesquisarColetaAutomatica().GerarLog);
+        }
+
+        [Fact]
+        public void ConfiguracoesGerais_ServicoEmOutraMaquinaSemNomeNaoGrava()
+        {
+            BancoTeste.UsarSqlite();
+            var registro = Ent.RegistrySingleton.GetInstance();
+            bool marca = registro.EQUIPAMENTO_BRIMENO, validaPis = registro.VALIDA_PIS;
+            // The service options show only with this flag on.
+            registro.EQUIPAMENTO_BRIMENO = true;
+            List<string> textos;
+            try
+            {
+                textos = Tela.Executar(() =>
+                {
+                    var form = new frmConfiguracoesGeraisCadastro();
+                    form.Shown += (s, e) =>
+                    {
+                        Campo<CheckBox>(form, "chkValidarPis").Checked = true;
+                        Campo<CheckBox>(form, "chkServidor").Checked = true;
+                        Campo<RadioButton>(form, "rbOutraMaq").Checked = true;
+                        Clicar(form, "btnEvento_Click");
+                        form.Close();
+                    };
+                    form.ShowDialog();
+                });
+            }
+            finally
+            {
+                registro.EQUIPAMENTO_BRIMENO = marca;
+                registro.VALIDA_PIS = validaPis;
+            }
+            Assert.Equal(new[] { "É obrigatório preencher o nome da máquina." }, textos);
+            Assert.False(new Dom.ConfiguracoesGerais().PesquisarConfigGerais().ValidaPis);
+            Assert.False(Dom.ColetaAutomatica.PesquisarColetaAutomatica().Servidor);
         }
     }
 }

@@ -101,6 +101,32 @@ namespace GerenciadorRep.Tests.Formularios
             }
         }
 
+        [Fact]
+        public void CadastroHamster_FechadoPelaJanelaDevolveAsDigitaisGravadas()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var ana = EmpregadoTests.NovoEmpregado(empregador.EmpregadorId, "012345678901", "52998224725");
+            new Dom.TemplateBio().InserirTemplatesBio(new List<Ent.TemplatesBio>
+            {
+                new Ent.TemplatesBio { EmpregadoID = ana.EmpregadoId, EmpregadorID = empregador.EmpregadorId, IdBiometrico = 1, TipoTemplate = (int)TipoLeitor.Real, Template1 = "0a", Template2 = "0b" }
+            });
+            Environment.SetEnvironmentVariable("NBioLeitor", "Hamster");
+            List<Ent.TemplatesBio> devolvidas = null;
+            List<string> textos;
+            try
+            {
+                // Closed as by the title bar's close button, not by Cancelar.
+                textos = Abrir(new frmCadastroHamster(), f => { }, abrir: f => devolvidas = ((frmCadastroHamster)f).ShowDialog(ana, TipoBotao.Alterar));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("NBioLeitor", null);
+            }
+            Assert.Empty(textos);
+            Assert.Equal("0a", Assert.Single(devolvidas).Template1);
+        }
+
         private static string Dedo(string pasta, string nome, int cinza)
         {
             string caminho = Path.Combine(pasta, nome);
