@@ -106,7 +106,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     break;
                 case TipoBotao.Consultar:
                     btnEvento.Visible = false;
-                    break;
+                    goto case TipoBotao.Alterar;
             }
         }
         private void PreencherCampos()
