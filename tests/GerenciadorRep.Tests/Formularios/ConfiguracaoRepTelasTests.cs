@@ -125,5 +125,25 @@ namespace GerenciadorRep.Tests.Formularios
             Assert.False(new Dom.ConfiguracoesGerais().PesquisarConfigGerais().ValidaPis);
             Assert.False(Dom.ColetaAutomatica.PesquisarColetaAutomatica().Servidor);
         }
+
+        [Fact]
+        public void ColetaCadastro_InstantaneaForaDaConexaoEmbarcadaGravaUmIntervaloDaLista()
+        {
+            BancoTeste.UsarSqlite();
+            // Instant collection (25) was saved, but the embedded connection does not offer it.
+            var coleta = Dom.ColetaAutomatica.PesquisarColetaAutomatica();
+            coleta.ColetaAutoIntervaloIndex = 25;
+            Dom.ColetaAutomatica.AlterarColetaAutomatica(coleta);
+            var textos = Tela.Executar(() =>
+            {
+                var form = new frmColetaCadastro();
+                form.Shown += (s, e) => { Clicar(form, "btnGravar_Click"); form.Close(); };
+                form.ShowDialog(null);
+            }, true);
+
+            Assert.Equal(2, textos.Count);
+            // 0 is the 10-minute interval, the one an index outside the list runs as.
+            Assert.Equal(0, Dom.ColetaAutomatica.PesquisarColetaAutomatica().ColetaAutoIntervaloIndex);
+        }
     }
 }
