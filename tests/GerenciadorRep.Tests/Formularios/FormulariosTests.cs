@@ -388,6 +388,47 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         [Fact]
+        public void CustomizadoArquivoCadastro_LeiauteSemRepEExclusaoDaLinhaClicadaNaGradeOrdenada()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            Func<Form, object> abrir = f => ((frmCustomizadoArquivoCadastro)f).ShowDialog(TipoBotao.Inserir, null, null, empregador.EmpregadorId, empregador.RazaoSocial);
+
+            // No REP registered: the layout, the same for every REP, still opens for editing.
+            bool formatador = false;
+            Executar(() => Abrir(new frmCustomizadoArquivoCadastro(), f => Clicar(f, "btnCustom_Click"), abrir),
+                f => { if (f is frmFormatarArqCustomizado) { formatador = true; f.Close(); } });
+            Assert.True(formatador);
+
+            foreach (var rep in new[] { new Ent.RepBase { Desc = "Saida", Numero = 7 }, new Ent.RepBase { Desc = "Entrada", Numero = 8 } })
+            {
+                rep.EmpregadorId = empregador.EmpregadorId;
+                rep.Ip = "127.0.0.1";
+                rep.Porta = 51000;
+                rep.TerminalId = 13;
+                new Dom.TipoTerminal().InserirRep(rep);
+                new Dom.TipoTerminal().InserirConfiguracoesRep(rep);
+            }
+            DataTable reps = null;
+            var textos = Executar(() => Abrir(new frmCustomizadoArquivoCadastro(), f =>
+            {
+                var combo = Campo<ComboBox>(f, "cboRep");
+                combo.SelectedIndex = 0;
+                Clicar(f, "btnAdicionarRep_Click");
+                combo.SelectedIndex = 1;
+                Clicar(f, "btnAdicionarRep_Click");
+                // Sorted by description the grid shows Entrada first, while the table holds Saida first.
+                var grade = Campo<DataGridView>(f, "dgvReps");
+                grade.Sort(grade.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+                Clicar(f, "dgvReps_CellClick", new DataGridViewCellEventArgs(3, 0));
+                reps = Campo<DataTable>(f, "RepsSelecionados");
+            }, abrir));
+
+            Assert.StartsWith("Deseja excluir o Rep Entrada ", textos.Last());
+            Assert.Equal(new object[] { "Saida" }, reps.Rows.Cast<DataRow>().Select(r => r[1]));
+        }
+
+        [Fact]
         public void LeiautesDasTelasLocalizaveis_PosicionamOsControles()
         {
             Executar(() =>
