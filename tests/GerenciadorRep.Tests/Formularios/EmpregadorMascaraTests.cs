@@ -19,14 +19,15 @@ namespace GerenciadorRep.Tests.Formularios
         public void EmPtBrOCnpjDigitadoEGravadoEORepetidoRecusado()
         {
             BancoTeste.UsarSqlite();
+            var resultados = new DialogResult[2];
             var textos = Tela.Executar(() =>
             {
                 CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
                 try
                 {
-                    Incluir("ALFA");
-                    Incluir("BETA");
+                    resultados[0] = Incluir("ALFA");
+                    resultados[1] = Incluir("BETA");
                 }
                 finally
                 {
@@ -36,9 +37,11 @@ namespace GerenciadorRep.Tests.Formularios
 
             Assert.Equal(new[] { "Inclusão realizada com sucesso.", "O CNPJ já está sendo utilizado." }, textos);
             Assert.Equal("11.222.333/0001-81", BancoDados.Escalar("SELECT Cnpj FROM Empregador"));
+            // Only the saved one reports OK to the employer list.
+            Assert.Equal(new[] { DialogResult.OK, DialogResult.Cancel }, resultados);
         }
 
-        private static void Incluir(string nome)
+        private static DialogResult Incluir(string nome)
         {
             var form = new frmEmpregadorCadastroEnhanced();
             form.Shown += (s, e) =>
@@ -49,7 +52,7 @@ namespace GerenciadorRep.Tests.Formularios
                 Clicar(form, "btnEvento_Click");
                 form.Close();
             };
-            form.ShowDialog(TipoBotao.Inserir, null);
+            return form.ShowDialog(TipoBotao.Inserir, null);
         }
     }
 }
