@@ -151,7 +151,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // Every collection, manual or batch, goes through the in-use wait in
             // bckValidarProcessos first.
-            if (bckValidarProcessos.IsBusy)
+            if (bckValidarProcessos.IsBusy || !ValidarChaveComunicacao())
                 return;
             bckValidarProcessos.RunWorkerAsync();            
         }
