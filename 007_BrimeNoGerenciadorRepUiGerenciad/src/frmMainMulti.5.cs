@@ -516,15 +516,15 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void AtualizaGridEmpregadoComCallback()
         {
-            // Off the UI thread, the list and the pending notices are reloaded on the calling
-            // thread and only the grid fill is marshalled. On the UI thread the grid is refilled
-            // from the current list without reloading it.
+            // Off the UI thread, the list reload and then the grid fill are queued to the UI
+            // thread, and the pending notices are reloaded on the calling thread. On the UI
+            // thread the grid is refilled from the current list without reloading it.
             if (dgvListaAcesso.InvokeRequired)
             {
-                AtualizarListaEmpregado();
                 informarPendenciasExistente();
                 try
                 {
+                    this.BeginInvoke(new MethodInvoker(AtualizarListaEmpregado));
                     this.BeginInvoke(new AtualizaGridCallback(PreencherGridEmpregados), new object[] { });
                 }
                 catch { }
@@ -537,8 +537,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void AtualizaGridRepComCallback()
         {
-            // Same split as for employees: reload on the calling thread, fill the grid on the UI
-            // thread.
+            // Reload on the calling thread, fill the grid on the UI thread.
             if (dgvRep.InvokeRequired)
             {
                 AtualizarListaRep();
