@@ -180,8 +180,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                             dgvTemplatesNoRep.Rows.Clear();
                             CarregarGridUsuariosDoBancoDados();
                         }
-                        HabilitarBotoes(true);
-                        this.Cursor = Cursors.Default;
+                        if (_tipoProcessoTemplates == ProcessoTemplates.nenhum)
+                        {
+                            HabilitarBotoes(true);
+                            this.Cursor = Cursors.Default;
+                        }
                         break;
                     #endregion
                     #region Excluir
