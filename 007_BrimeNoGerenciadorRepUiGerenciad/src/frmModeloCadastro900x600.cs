@@ -150,16 +150,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     bool gateway = false;
                     bool mascara = false;
 
-                    if (ni.GetIPProperties().UnicastAddresses.Count > 0)
+                    foreach (UnicastIPAddressInformation unicast in ni.GetIPProperties().UnicastAddresses)
                     {
-                        _repEnt.ipServidor = ni.GetIPProperties().UnicastAddresses[0].Address.ToString();
-                        ip = true;
-                    }
-
-                    if (ni.GetIPProperties().UnicastAddresses.Count > 0)
-                    {
-                        _repEnt.mascaraRede = ni.GetIPProperties().UnicastAddresses[0].IPv4Mask.ToString();
-                        mascara = true;
+                        if (unicast.Address.AddressFamily == AddressFamily.InterNetwork)
+                        {
+                            _repEnt.ipServidor = unicast.Address.ToString();
+                            ip = true;
+                            _repEnt.mascaraRede = unicast.IPv4Mask.ToString();
+                            mascara = true;
+                            break;
+                        }
                     }
 
                     if (ni.GetIPProperties().GatewayAddresses.Count > 0)
