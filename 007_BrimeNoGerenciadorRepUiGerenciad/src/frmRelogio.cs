@@ -180,8 +180,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         ///</summary>
         private void btnEvento_Click(object sender, EventArgs e)
         {
-            // Stays disabled until a Sucesso or Falha notification re-enables it, so a second
-            // click cannot call RunWorkerAsync while the worker is still busy.
+            // Stays disabled until a Sucesso or Falha notification, or a socket error on
+            // connecting, re-enables it, so a second click cannot call RunWorkerAsync while the
+            // worker is still busy.
             btnEvento.Enabled = false;
             bckValidarProcesso.RunWorkerAsync();          
         }
@@ -516,6 +517,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             catch (SocketException soc)
             {
                 this.Cursor = Cursors.Default;
+                btnEvento.Enabled = true;
                 lblMsg.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
 
