@@ -429,6 +429,51 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         [Fact]
+        public void GeraBaseEmpregados_OutroEmpregadorEscolhidoExportaComOsDadosDele()
+        {
+            BancoTeste.UsarSqlite();
+            string pasta = Programas.PastaTemporaria();
+            var comRep = EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            NovoEmpregado(comRep.EmpregadorId, "Ana", "012345678901", "");
+            var rep = RepCadastroTests.Incluir(comRep.EmpregadorId, "Portaria", "127.0.0.1");
+            rep.Serial = "00004000010000123";
+            new Dom.TipoTerminal().AtualizarRep(rep);
+            var semRep = EmpregadorTests.NovoEmpregador("99.888.777/0001-66", "00000000000000");
+            NovoEmpregado(semRep.EmpregadorId, "Bia", "000000002222", "52998224725");
+
+            var textos = Executar(() => Abrir(new frmGeraBaseEmpregados(), f =>
+            {
+                Campo<ComboBox>(f, "cboRep").SelectedIndex = 1;
+                var empregadores = Campo<ComboBox>(f, "cboMainEmpregador");
+                empregadores.SelectedItem = empregadores.Items.Cast<Ent.Empregador>().Single(e => e.EmpregadorId == semRep.EmpregadorId);
+                Campo<TextBox>(f, "txtCaminho").Text = pasta;
+                Campo<ComboBox>(f, "cboTipoArquivo").SelectedIndex = 2;
+                Clicar(f, "btnEvento_Click");
+            }, m => { ((frmGeraBaseEmpregados)m).ShowDialog(TipoBotao.Inserir, null, 2, comRep.EmpregadorId); return null; }));
+
+            // No warning of the first employer's employee without CPF, and no serial of its Rep in the name.
+            Assert.DoesNotContain(textos, t => t.Contains("sem CPF"));
+            Assert.Equal(new[] { "BASE_IMPORTA_EMPREGADOS_REP.RB1" }, Directory.GetFiles(pasta, "*.RB1").Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void HorarioVeraoCadastro_SoOFimPreenchidoPedeOsDoisHorariosENaoGrava()
+        {
+            BancoTeste.UsarSqlite();
+            RepCadastroTests.Incluir(1, "Portaria", "127.0.0.1");
+
+            var textos = Executar(() => Abrir(new frmHorarioVeraoCadastro(), f =>
+            {
+                Campo<MaskedTextBox>(f, "mskDataInicioHorVerao").Text = "";
+                Campo<MaskedTextBox>(f, "mskDataFimHorVerao").Text = "15/02/2026";
+                Clicar(f, "btnGravarHorVerao_Click");
+            }));
+
+            Assert.Equal(new[] { "Os horários devem ser preenchidos." }, textos);
+            Assert.Equal(new DateTime(1900, 1, 1, 1, 1, 1), new Dom.Relogio().PesquisarHorVeraoMulti().FimHorVerao);
+        }
+
+        [Fact]
         public void LeiautesDasTelasLocalizaveis_PosicionamOsControles()
         {
             Executar(() =>

@@ -61,6 +61,22 @@ namespace GerenciadorRep.Tests.UI
         }
 
         [Fact]
+        public void RepComSerieCurtaApareceNaGradeDaJanelaPrincipal()
+        {
+            BancoTeste.UsarSqlite();
+            var empregador = Cadastro.EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
+            var rep = Cadastro.RepCadastroTests.Incluir(empregador.EmpregadorId, "Portaria", "127.0.0.1");
+            rep.Serial = "000040000123";
+            new Dom.TipoTerminal().AtualizarRep(rep);
+
+            object serialNaGrade = null;
+            var resultado = Executar(Inicializar, principal => serialNaGrade = Tela.Campo<DataGridView>(principal, "dgvRep").Rows[0].Cells["serial"].Value);
+
+            Assert.Empty(resultado.Item1);
+            Assert.Equal("000040000123", serialNaGrade);
+        }
+
+        [Fact]
         public void LoginRecusaSenhaErradaEComACertaAbreAJanelaPrincipal()
         {
             BancoTeste.UsarSqlite();
