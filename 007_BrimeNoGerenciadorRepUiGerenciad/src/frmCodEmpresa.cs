@@ -96,7 +96,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 if (rdbIgnorar.Checked)
                 {
-                    repBarrasEnt.CodEmpresa = -1;
+                    repBarrasEnt.CodEmpresa = CodigoEmpresa.DEFAULT;
                 }
                 else
                 {
@@ -176,7 +176,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 // The designer already checks rdbIgnorar, so setting it again raises no
                 // CheckedChanged. That is why the box is disabled here by hand.
-                if (intCodigo == -1)
+                if (intCodigo == CodigoEmpresa.DEFAULT)
                 {
                     rdbIgnorar.Checked = true;
                     mskCodEmpresa.Enabled = false;
@@ -267,13 +267,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // Empty input becomes 1 and anything above 99 becomes 99. Each assignment to Text can
             // re-enter this handler, and it settles once the value is within range.
-            if ((mskCodEmpresa.Text.Equals("")) || (Convert.ToInt32(mskCodEmpresa.Text) < 1))
+            if ((mskCodEmpresa.Text.Equals("")) || (Convert.ToInt32(mskCodEmpresa.Text) < Limite.CODIGO_EMPRESA_MINIMO))
             {
-                mskCodEmpresa.Text = ((int)1).ToString();
+                mskCodEmpresa.Text = Limite.CODIGO_EMPRESA_MINIMO.ToString();
             }
-            if ((Convert.ToInt32(mskCodEmpresa.Text) > 99))
+            if ((Convert.ToInt32(mskCodEmpresa.Text) > Limite.CODIGO_EMPRESA_MAXIMO))
             {
-                mskCodEmpresa.Text = ((int)99).ToString();
+                mskCodEmpresa.Text = Limite.CODIGO_EMPRESA_MAXIMO.ToString();
             }
         }
 
