@@ -63,7 +63,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     }
                     ListViewItem item = new ListViewItem(repEnt.Desc);
                     item.SubItems.Add(repEnt.Local);
-                    item.SubItems.Add(repEnt.TipoConexao == 2 ? repEnt.Host : repEnt.Ip);
+                    item.SubItems.Add(repEnt.TipoConexao == (int)TipoConexaoIpHost.HOST ? repEnt.Host : repEnt.Ip);
                     item.Tag = repEnt;
                     lvwRep.Items.Add(item);
                 }
@@ -171,7 +171,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 repEntidade.ChaveComunicacao,
                 new Bi.Dominio.Empregador { EmpregadorId = repEntidade.EmpregadorId },
                 repEntidade.Local,
-                repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip),
+                repEntidade.Desc + " - " + (repEntidade.TipoConexao == (int)TipoConexaoIpHost.HOST ? repEntidade.Host : repEntidade.Ip),
                 repEntidade.SenhaRelogio,
                 repEntidade.SenhaComunic,
                 repEntidade.SenhaBio,
@@ -184,7 +184,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             repDominio.RepId = repEntidade.RepId;
             repDominio.Sincronizado = repEntidade.Sincronizado;
             repDominio.PesquisarRepPorID(repEntidade.RepId);
-            repDominio.Desc = repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip);
+            repDominio.Desc = repEntidade.Desc + " - " + (repEntidade.TipoConexao == (int)TipoConexaoIpHost.HOST ? repEntidade.Host : repEntidade.Ip);
             return repDominio;
         }
 

@@ -173,7 +173,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                         repEntidade.ChaveComunicacao,
                         null,
                         repEntidade.Local,
-                        repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip),
+                        repEntidade.Desc + " - " + (repEntidade.TipoConexao == (int)TipoConexaoIpHost.HOST ? repEntidade.Host : repEntidade.Ip),
                         repEntidade.SenhaRelogio,
                         repEntidade.SenhaComunic,
                         repEntidade.SenhaBio,
@@ -189,7 +189,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     repDominio.PesquisarRepPorID(repEntidade.RepId);
                     // Set again after PesquisarRepPorID so the list holds the combined label even
                     // if the lookup replaces Desc.
-                    repDominio.Desc = repEntidade.Desc + " - " + (repEntidade.TipoConexao == 2 ? repEntidade.Host : repEntidade.Ip);
+                    repDominio.Desc = repEntidade.Desc + " - " + (repEntidade.TipoConexao == (int)TipoConexaoIpHost.HOST ? repEntidade.Host : repEntidade.Ip);
                     lstRepsDominio.Add(repDominio);
                 }
             }

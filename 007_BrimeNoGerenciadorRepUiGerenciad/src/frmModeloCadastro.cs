@@ -77,7 +77,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     rdbIp.Checked = true;
                     txtIpHost.Text = repEnt.Ip;
                 }
-                else if (repEnt.TipoConexao != 0)
+                else if (repEnt.TipoConexao != (int)TipoConexaoIpHost.NENHUM)
                 {
                     // A rep saved with an IP or host connection forces IP/host mode in the loaded
                     // configuration, so PreencherCampos shows grbIpHost instead of grbIP.
@@ -269,7 +269,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 grbIpHost.Visible = true;
                 grbIP.Visible = false;
-                if (_repEnt.TipoConexao == 1 || _repEnt.TipoConexao == 0)
+                if (_repEnt.TipoConexao == (int)TipoConexaoIpHost.IP || _repEnt.TipoConexao == (int)TipoConexaoIpHost.NENHUM)
                 {
                     // The radio is set before the text for the same reason: a change of rdbIp
                     // clears both boxes.
@@ -966,11 +966,11 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     if (rdbIp.Checked)
                     {
-                        _repEnt.TipoConexao = 1;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.IP;
                     }
                     else
                     {
-                        _repEnt.TipoConexao = 2;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.HOST;
                     }
                 }
                 else
@@ -1151,12 +1151,12 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                     if (rdbIp.Checked)
                     {
-                        _repEnt.TipoConexao = 1;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.IP;
                         _repEnt.Ip = this.FormatarIpAddressSemZero(txtIpHost.Text);
                     }
                     else
                     {
-                        _repEnt.TipoConexao = 2;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.HOST;
                         _repEnt.Ip = "";
                     }
                 }
@@ -1164,7 +1164,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 {
                     _repEnt.Ip = this.FormatarIpAddressSemZero(txtIP.Text);
                     // Legacy mode always saves TipoConexao 0.
-                    _repEnt.TipoConexao = 0;
+                    _repEnt.TipoConexao = (int)TipoConexaoIpHost.NENHUM;
                 }
 
                 _repEnt.Desc = txtDescricao.Text.Trim();
@@ -1293,16 +1293,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 {
                     if (rdbIp.Checked)
                     {
-                        _repEnt.TipoConexao = 1;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.IP;
                     }
                     else
                     {
-                        _repEnt.TipoConexao = 2;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.HOST;
                     }
                 }
                 else
                 {
-                    _repEnt.TipoConexao = 0;
+                    _repEnt.TipoConexao = (int)TipoConexaoIpHost.NENHUM;
                 }
 
                 // The bio password is kept only for this model list and stored as "" for every
@@ -2374,7 +2374,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
                 // A rep saved with IP or host connection is validated in IP/host mode even when
                 // the configuration is not.
-                if (_repEnt.TipoConexao != 0 || _configEnt.TipoConexaoIpHost == 1)
+                if (_repEnt.TipoConexao != (int)TipoConexaoIpHost.NENHUM || _configEnt.TipoConexaoIpHost == 1)
                 {
                     if (rdbIp.Checked)
                     {
@@ -3086,7 +3086,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             String ip = "";
             // Uses the same mode rules as saving. The chosen connection type and host are written
             // into _repEnt even though nothing is saved.
-            if (_repEnt.TipoConexao != 0 || _configEnt.TipoConexaoIpHost == 1)
+            if (_repEnt.TipoConexao != (int)TipoConexaoIpHost.NENHUM || _configEnt.TipoConexaoIpHost == 1)
             {
                 if (rdbIp.Checked)
                 {
@@ -3097,7 +3097,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     else
                     {
                         ip = txtIpHost.Text;
-                        _repEnt.TipoConexao = 1;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.IP;
                     }
                 }
                 else
@@ -3114,7 +3114,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     else
                     {
                         _repEnt.Host = txtHost.Text;
-                        _repEnt.TipoConexao = 2;
+                        _repEnt.TipoConexao = (int)TipoConexaoIpHost.HOST;
                     }
                 }
             }
@@ -3127,7 +3127,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 else
                 {
                     ip = txtIP.Text;
-                    _repEnt.TipoConexao = 0;
+                    _repEnt.TipoConexao = (int)TipoConexaoIpHost.NENHUM;
                 }
             }
 

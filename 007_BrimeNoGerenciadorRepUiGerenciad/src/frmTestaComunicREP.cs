@@ -45,7 +45,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             Interface.RecuperarLayout(this);
             _mensagem = new Mensagem();
-            lblTxtRep.Text = _rep.TipoConexao == 2 ? _rep.Host : _rep.IpAddress;
+            lblTxtRep.Text = _rep.TipoConexao == (int)TipoConexaoIpHost.HOST ? _rep.Host : _rep.IpAddress;
             Testar();
         }
 
