@@ -245,7 +245,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 if(empregado.LimiteDeEmpregadosUltrapassado(0,_rep.Empregador.EmpregadorId,true))
                 {
                     this.Cursor = Cursors.Default;
-                    lblStatus.Text = string.Format(Resources.msgEMPREGADOS_ACIMA_LIMITE, 10000);
+                    lblStatus.Text = string.Format(Resources.msgEMPREGADOS_ACIMA_LIMITE, Limite.EMPREGADOS_REP_PLUS);
                     lblStatus.ForeColor = Color.Red;
                     return;
                 }

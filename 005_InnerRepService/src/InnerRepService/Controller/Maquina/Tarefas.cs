@@ -1635,9 +1635,9 @@ namespace InnerRepService.Controller.Maquina
                 // The Plus family has a single limit of 10,000 users. Above it the task is
                 // finalized and the send row for record type 4 gets a message with the count and
                 // the limit, such as "Foram selecionados 10500 ...".
-                if (_totRegistrosTemplates > 10000)
+                if (_totRegistrosTemplates > BrimeNo.GerenciadorRep.Bi.Dominio.Empregado.LimiteEmpregadosRepPlus)
                 {
-                    string _msg = string.Format("Foram selecionados {0} usuários para o envio.{2}O limite de usuários deste modelo de equipamento é {1} usuários", _totRegistrosTemplates, 10000, Environment.NewLine);
+                    string _msg = string.Format("Foram selecionados {0} usuários para o envio.{2}O limite de usuários deste modelo de equipamento é {1} usuários", _totRegistrosTemplates, BrimeNo.GerenciadorRep.Bi.Dominio.Empregado.LimiteEmpregadosRepPlus, Environment.NewLine);
                     FinalizarTarefa(e.RepId, _msg);
                     AtualizarEnvioREP(e.RepId, 4, _msg);
                 }
