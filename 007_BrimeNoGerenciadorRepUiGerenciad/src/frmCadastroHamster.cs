@@ -167,7 +167,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 //Inicializa variaveis
                 m_NBioAPI = new NBioAPI();
                 m_Export = new NBioAPI.Export(m_NBioAPI);
-                m_OpenedDeviceID = (short)0;
+                m_OpenedDeviceID = 0;
                 m_hNewFIR = null;
 
                 NBioAPI.Type.VERSION nVersion = new NBioAPI.Type.VERSION();
@@ -194,7 +194,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     return false;
 
                 // Selects the fixed entry, not the first enumerated device.
-                comboDevice.SelectedIndex = (int)0;
+                comboDevice.SelectedIndex = 0;
             }
             catch (Exception)
             {

@@ -65,7 +65,7 @@ namespace BrimeNo.MeldaLix.MsgTcp
             _headerLength = new byte[2];
             _headerLength[1] = (byte)9;
             // The total length equals the 9-byte header because the message has no payload.
-            _msgLength = BitConverter.GetBytes(Convert.ToInt32((byte)9));
+            _msgLength = BitConverter.GetBytes(9);
         }
 
         #endregion
