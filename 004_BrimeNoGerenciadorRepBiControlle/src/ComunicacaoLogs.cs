@@ -214,7 +214,7 @@ namespace BrimeNo.GerenciadorRep.Bi.Controller
                     }
                     else
                     {
-                        File.Move(caminho.Replace(".txt", "_" + ((int)(i - 1)) + ".txt"), caminho.Replace(".txt", "_" + i + ".txt"));
+                        File.Move(caminho.Replace(".txt", "_" + (i - 1) + ".txt"), caminho.Replace(".txt", "_" + i + ".txt"));
                     }
                 }
                 stw.Stop();

@@ -24,16 +24,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
                 switch (tipoMensagem)
                 {
                     case TipoMensagem.Aviso:
-                        pic.Image = (Bitmap)Resources.exclamacao_branco;
+                        pic.Image = Resources.exclamacao_branco;
                         break;
                     case TipoMensagem.Concluido:
-                        pic.Image = (Bitmap)Resources.ok_branco;
+                        pic.Image = Resources.ok_branco;
                         break;
                     case TipoMensagem.Confirmacao:
-                        pic.Image = (Bitmap)Resources.duvida_branco;
+                        pic.Image = Resources.duvida_branco;
                         break;
                     case TipoMensagem.Erro:
-                        pic.Image = (Bitmap)Resources.exclamacao_branco;
+                        pic.Image = Resources.exclamacao_branco;
                         break;
                 }
             }
@@ -43,16 +43,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
                 switch (tipoMensagem)
                 {
                     case TipoMensagem.Aviso:
-                        pic.Image = (Bitmap)Resources.exclamacao_preto;
+                        pic.Image = Resources.exclamacao_preto;
                         break;
                     case TipoMensagem.Concluido:
-                        pic.Image = (Bitmap)Resources.ok_preto;
+                        pic.Image = Resources.ok_preto;
                         break;
                     case TipoMensagem.Confirmacao:
-                        pic.Image = (Bitmap)Resources.duvida_preto;
+                        pic.Image = Resources.duvida_preto;
                         break;
                     case TipoMensagem.Erro:
-                        pic.Image = (Bitmap)Resources.exclamacao_preto;
+                        pic.Image = Resources.exclamacao_preto;
                         break;
                 }
             }
@@ -62,16 +62,16 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin {
                 switch (tipoMensagem)
                 {
                     case TipoMensagem.Aviso:
-                        pic.Image = (Bitmap)Resources.exclamacao_azul;
+                        pic.Image = Resources.exclamacao_azul;
                         break;
                     case TipoMensagem.Concluido:
-                        pic.Image = (Bitmap)Resources.ok_azul;
+                        pic.Image = Resources.ok_azul;
                         break;
                     case TipoMensagem.Confirmacao:
-                        pic.Image = (Bitmap)Resources.duvida_azul;
+                        pic.Image = Resources.duvida_azul;
                         break;
                     case TipoMensagem.Erro:
-                        pic.Image = (Bitmap)Resources.exclamacao_azul;
+                        pic.Image = Resources.exclamacao_azul;
                         break;
                 }
             }

@@ -260,7 +260,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // preview below is built from.
             ret = m_NBioAPI.Capture(NBioAPI.Type.FIR_PURPOSE.VERIFY, out hCapturedFIR, 30000, hNewFIR, windowOption);
             
-            if (ret != (uint)NBioAPI.Error.NONE)
+            if (ret != NBioAPI.Error.NONE)
             {
                 frmMensagem frmMsg = new frmMensagem();
                 string statusMSG = Resources.msgFALHA_AO_CAPTURAR_A_DIGITAL;
@@ -273,7 +273,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             // A failed image export only skips the preview. Capture and matching still go on.
             ret = m_Export.NBioBSPToImage(hNewFIR, out expAudit);
-            if (ret == (uint)NBioAPI.Error.NONE)
+            if (ret == NBioAPI.Error.NONE)
             {
                 
                 // Only the first image of the first audit entry is shown. The export's own width
@@ -293,7 +293,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             #region [DIGITAL 2]
 
             ret = m_NBioAPI.Capture(NBioAPI.Type.FIR_PURPOSE.VERIFY, out hCapturedFIR2, 30000, hNewFIR2, windowOption);
-            if (ret != (uint)NBioAPI.Error.NONE)
+            if (ret != NBioAPI.Error.NONE)
             {
                 frmMensagem frmMsg = new frmMensagem();
                 string statusMSG = Resources.msgFALHA_AO_CAPTURAR_A_DIGITAL;
@@ -305,7 +305,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
 
             ret = m_Export.NBioBSPToImage(hNewFIR2, out expAudit);
-            if (ret == (uint)NBioAPI.Error.NONE)
+            if (ret == NBioAPI.Error.NONE)
             {
                 
                 bmpSample2 = expAudit.AuditData[0].Image[0].Data;
@@ -349,7 +349,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             // Exports in the ANSI minutiae format, the standard form kept in TemplatesBio.
             ret = m_Export.NBioBSPToFDx(hInitFIR, out expData, NBioAPI.Type.MINCONV_DATA_TYPE.ANSI);
 
-            if (ret != (uint)NBioAPI.Error.NONE)
+            if (ret != NBioAPI.Error.NONE)
             {
                 MessageBox.Show("Failed to export data.");
                 
@@ -402,7 +402,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             ret = m_NBioAPI.Capture(NBioAPI.Type.FIR_PURPOSE.VERIFY, out hCapturedFIR, 30000, hNewFIR, windowOption);
             
-            if (ret != (uint)NBioAPI.Error.NONE)
+            if (ret != NBioAPI.Error.NONE)
             {
                 frmMensagem frmMsg = new frmMensagem();
                 string statusMSG = Resources.msgFALHA_AO_CAPTURAR_A_DIGITAL;
@@ -414,7 +414,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
 
             ret = m_Export.NBioBSPToImage(hNewFIR, out expAudit);
-            if (ret == (uint)NBioAPI.Error.NONE)
+            if (ret == NBioAPI.Error.NONE)
             {
                 
                 bmpSample = expAudit.AuditData[0].Image[0].Data;
@@ -430,7 +430,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             #region [DIGITAL 2]
 
             ret = m_NBioAPI.Capture(NBioAPI.Type.FIR_PURPOSE.VERIFY, out hCapturedFIR2, 30000, hNewFIR2, windowOption);
-            if (ret != (uint)NBioAPI.Error.NONE)
+            if (ret != NBioAPI.Error.NONE)
             {
                 frmMensagem frmMsg = new frmMensagem();
                 string statusMSG = Resources.msgFALHA_AO_CAPTURAR_A_DIGITAL;
@@ -442,7 +442,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             }
 
             ret = m_Export.NBioBSPToImage(hNewFIR2, out expAudit);
-            if (ret == (uint)NBioAPI.Error.NONE)
+            if (ret == NBioAPI.Error.NONE)
             {
                 
                 bmpSample2 = expAudit.AuditData[0].Image[0].Data;
@@ -482,7 +482,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             ret = m_Export.NBioBSPToFDx(hInitFIR, out expData, NBioAPI.Type.MINCONV_DATA_TYPE.ANSI);
 
-            if (ret == (uint)NBioAPI.Error.NONE)
+            if (ret == NBioAPI.Error.NONE)
             {
                 // Same hex encoding as finger 1, written into the same template2030 object as its
                 // second template.
@@ -580,7 +580,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
            ret = m_NBioAPI.CreateTemplate(hCapturedFIR4, hInitFIR, out hInitFIR, null);
 
             //Stop on template error
-           if (ret != (uint)NBioAPI.Error.NONE)
+           if (ret != NBioAPI.Error.NONE)
                return;
 
             m_NBioAPI.CloseDevice((short)0xFF);
@@ -588,7 +588,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             ret = m_Export.NBioBSPToFDx(hInitFIR, out expData, NBioAPI.Type.MINCONV_DATA_TYPE.ANSI);
 
             //Display Alert on export error.
-            if (ret != (uint)NBioAPI.Error.NONE)
+            if (ret != NBioAPI.Error.NONE)
             {
                 MessageBox.Show("Failed to export data.");
                 

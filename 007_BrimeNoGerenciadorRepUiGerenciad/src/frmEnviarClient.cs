@@ -390,7 +390,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                     _envioRealizado = false;
 
                     //exclui todos os registros referente a esse rep.
-                    this._rep.EnvioRep.ExcluirEnvioREPPorREP((int)this._EnvioRepEnt.Rep);
+                    this._rep.EnvioRep.ExcluirEnvioREPPorREP(this._EnvioRepEnt.Rep);
                     if (this._EnvioRepEnt.TipoRegistro == 4)
                         _rep.EnvioRep.ExcluirTemplatesEnviados(this._EnvioRepEnt);
 

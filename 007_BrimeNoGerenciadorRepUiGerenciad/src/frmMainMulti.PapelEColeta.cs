@@ -573,8 +573,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             foreach (EnvioRep envioRep in enviosRep)
             {
-                _envioRep.ExcluirEnvioREPPorREP((int)envioRep.Rep);
-                EnvironmentHelper.LiberarRep((int)envioRep.Rep);
+                _envioRep.ExcluirEnvioREPPorREP(envioRep.Rep);
+                EnvironmentHelper.LiberarRep(envioRep.Rep);
                 // Each deletion is followed by a 50 ms pause, so 20 rows take about a second.
                 System.Threading.Thread.Sleep(50);
             }

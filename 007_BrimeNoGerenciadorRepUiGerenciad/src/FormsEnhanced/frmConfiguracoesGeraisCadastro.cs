@@ -544,8 +544,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
             foreach (Entidade.EnvioRep _envioRep in _envioReps)
             {
                 // Each queued REP has its entries deleted and is released one by one.
-                _EnvioRepBi.ExcluirEnvioREPPorREP((int)_envioRep.Rep);
-                EnvironmentHelper.LiberarRep((int)_envioRep.Rep);
+                _EnvioRepBi.ExcluirEnvioREPPorREP(_envioRep.Rep);
+                EnvironmentHelper.LiberarRep(_envioRep.Rep);
             }
 
             // After the loop, the call without arguments releases the rest as well.

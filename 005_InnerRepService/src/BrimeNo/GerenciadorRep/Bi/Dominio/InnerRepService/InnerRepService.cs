@@ -220,8 +220,8 @@ namespace BrimeNo.GerenciadorRep.Bi.Dominio.InnerRepService
 				ListaRep = EnvioRepDa.PesquisarEnvioREPGeral();
 				foreach (EnvioRep rep in ListaRep)
 				{
-					EnvioRepDa.ExcluirEnvioREPPorREP((int)rep.Rep);
-					EnvironmentHelper.LiberarRep((int)rep.Rep);
+					EnvioRepDa.ExcluirEnvioREPPorREP(rep.Rep);
+					EnvironmentHelper.LiberarRep(rep.Rep);
 					Thread.Sleep(50); // espera para terminar a comunicação com a base //
 				}
 				EnvironmentHelper.LiberarRep(); // Finalmente libera todos//
