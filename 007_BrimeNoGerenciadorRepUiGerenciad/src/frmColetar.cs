@@ -37,8 +37,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         private string _msgErro;
         // recupera ultimo NSR antes de coletar
         private uint _ultimoNsr;
-        // Indica se a ultima pesquisa do NSR foi concluida
-        private bool _ultimoNsrRecuperado;
         // Flag que indica se a coleta foi realizada, diferente de Aberto
         private bool _coletaRealizada;
         // propriedade
@@ -205,14 +203,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         /// <summary>
         /// Recupera último bloco do NSR de acordo com determinado tipo do bloco NSR
         /// </summary>
-        private void RecuperarUltimoNsr()
+        private bool RecuperarUltimoNsr()
         {
             Marcacao marcacao = _rep.Marcacao;
-            _ultimoNsrRecuperado = false;
             try
             {
                 _ultimoNsr = marcacao.PesquisarUltimoNsrBilheteDeUmRep(_rep.RepId);
-                _ultimoNsrRecuperado = true;
+                return true;
             }
             catch (AppBrimenoException exc)
             {
@@ -240,6 +237,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
                 frm.ShowDialog(_mensagem, this);
                 btnColetar.Enabled = false;
             }
+            return false;
         }
 
         /// <summary>
@@ -411,8 +409,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
         {
             // This runs before the device is flagged as in use. If the lookup fails, a message is
             // shown and the collection does not start.
-            RecuperarUltimoNsr();
-            if (!_ultimoNsrRecuperado)
+            if (!RecuperarUltimoNsr())
                 return;
 
             // seta o rep em uso
