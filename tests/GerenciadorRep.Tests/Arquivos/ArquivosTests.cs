@@ -80,8 +80,7 @@ namespace GerenciadorRep.Tests.Arquivos
         public void ArquivoCadastro_EmpregadorSemRepNaoQuebraOsBotoes()
         {
             BancoTeste.UsarSqlite();
-            var empregador = new Ent.Empregador { RazaoSocial = "ACME", EmpregadorDesc = "ACME", Cnpj = "11.222.333/0001-81", isCnpj = true, Cei = "00000000000000" };
-            new Dom.Empregador().InserirEmpregador(empregador);
+            var empregador = Cadastro.EmpregadorTests.NovoEmpregador("11.222.333/0001-81", "00000000000000");
 
             var textos = Tela.Executar(() =>
             {
