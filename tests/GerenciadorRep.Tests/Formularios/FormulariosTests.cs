@@ -400,15 +400,8 @@ namespace GerenciadorRep.Tests.Formularios
                 f => { if (f is frmFormatarArqCustomizado) { formatador = true; f.Close(); } });
             Assert.True(formatador);
 
-            foreach (var rep in new[] { new Ent.RepBase { Desc = "Saida", Numero = 7 }, new Ent.RepBase { Desc = "Entrada", Numero = 8 } })
-            {
-                rep.EmpregadorId = empregador.EmpregadorId;
-                rep.Ip = "127.0.0.1";
-                rep.Porta = 51000;
-                rep.TerminalId = 13;
-                new Dom.TipoTerminal().InserirRep(rep);
-                new Dom.TipoTerminal().InserirConfiguracoesRep(rep);
-            }
+            RepCadastroTests.Incluir(empregador.EmpregadorId, "Saida", "127.0.0.1");
+            RepCadastroTests.Incluir(empregador.EmpregadorId, "Entrada", "127.0.0.1");
             DataTable reps = null;
             var textos = Executar(() => Abrir(new frmCustomizadoArquivoCadastro(), f =>
             {
