@@ -384,6 +384,7 @@ namespace BrimeNo.MeldaLix
                         if (_enviandoResourceStatus)
                         {
                             _enviandoResourceStatus = false;
+                            GerenciadorMeldaLix.GetInstance().TimerResourceEvents.Stop();
                             EventArgs args = new EventArgs();
                             if (OnFinalizouEnvioResourceEvent != null)
                             {
@@ -1331,6 +1332,8 @@ namespace BrimeNo.MeldaLix
                 else
                 {
                     registroAFDDa.FecharConexao();
+                    _enviandoAccessEvents = false;
+                    _timerAccessEventes.Stop();
                     EventArgs args = new EventArgs();
                     if (OnFinalizouEnvioAccessEvents != null)
                     {

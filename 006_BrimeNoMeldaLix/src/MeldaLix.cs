@@ -259,8 +259,8 @@ namespace BrimeNo.MeldaLix
         private static void EnviarNotificacoesRepAFD(BrimeNo.GerenciadorRep.Bi.Entidade.RepAFD repAFD)
         {
             List<AccessEvent> LstAccessEvent = RegistroAFD.PesquisarAccessEventsNaoProcessados(repAFD);
-            GerenciadorMeldaLix.GetInstance().EnviarAccessEvents(LstAccessEvent);
             GerenciadorMeldaLix.EnviandoAccessEvents = true;
+            GerenciadorMeldaLix.GetInstance().EnviarAccessEvents(LstAccessEvent);
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Threading;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
 using BrimeNo.Rep;
@@ -114,12 +116,54 @@ namespace GerenciadorRep.Tests.MeldaLix
                     new RegistroAFDEntidade { NSR = 5, tipoRegistro = 3, dadosRegistro = "0000000053150120260815012345678901" }
                 });
 
-                BrimeNo.MeldaLix.MeldaLix.ManterNotificacoes();
-                DriverSenior.Esperar(() => RegistroAFD.PesquisarAccessEventsNaoProcessados(repAFD).Count == 0);
+                driver.Gerenciador.TimerAccessEvents.Interval = 500;
+                int fins = Contar(h => GerenciadorMeldaLix.OnFinalizouEnvioAccessEvents += h, h => GerenciadorMeldaLix.OnFinalizouEnvioAccessEvents -= h, () =>
+                {
+                    BrimeNo.MeldaLix.MeldaLix.ManterNotificacoes();
+                    DriverSenior.Esperar(() => RegistroAFD.PesquisarAccessEventsNaoProcessados(repAFD).Count == 0);
+                    DriverSenior.Esperar(() => !GerenciadorMeldaLix.EnviandoAccessEvents);
+                });
 
+                Assert.Equal(1, fins);
                 Assert.Contains("leitora=100 data=2026-01-15T08:15:00", driver.Registro());
                 Assert.Contains("nsr=000000005 pis=012345678901", driver.Registro());
             }
+        }
+
+        [Fact]
+        public void AvisoDePapel_ConfirmadoPeloDriver_EncerraOEnvioUmaVez()
+        {
+            using (var driver = new DriverSenior())
+            {
+                driver.Conectar(300);
+                driver.Gerenciador.TimerResourceEvents.Interval = 500;
+                int fins = Contar(h => GerenciadorMeldaLix.OnFinalizouEnvioResourceEvent += h, h => GerenciadorMeldaLix.OnFinalizouEnvioResourceEvent -= h, () =>
+                {
+                    BrimeNo.MeldaLix.MeldaLix.AdicionarResourceEvent(new ResourceEvent { DeviceId = new byte[] { 0, 0, 0, 100 }, Online = 1, ResourceType = 1 });
+                    BrimeNo.MeldaLix.MeldaLix.NotificarEventoPapel();
+                    DriverSenior.Esperar(() => !BrimeNo.MeldaLix.MeldaLix.EnviandoResourceStatus);
+                });
+
+                Assert.Equal(1, fins);
+            }
+        }
+
+        /// <summary>Counts the completion events raised while the action runs and in the second after it.</summary>
+        private static int Contar(Action<EventHandler<EventArgs>> assinar, Action<EventHandler<EventArgs>> cancelar, Action acao)
+        {
+            int fins = 0;
+            EventHandler<EventArgs> contar = (s, e) => Interlocked.Increment(ref fins);
+            assinar(contar);
+            try
+            {
+                acao();
+                Thread.Sleep(1000);
+            }
+            finally
+            {
+                cancelar(contar);
+            }
+            return fins;
         }
 
         [Fact]
