@@ -227,6 +227,11 @@ namespace BrimeNo.MeldaLix
             _timerResourceEvents.AutoReset = true;
             _timerConfigReps.AutoReset = true;
 
+            // The timers belong to the instance and outlive each client, so every reconnection
+            // removes their handlers before adding them, leaving one handler per timer.
+            _timerAccessEventes.Elapsed -= new ElapsedEventHandler(_timerAccessEventes_Elapsed);
+            _timerResourceEvents.Elapsed -= new ElapsedEventHandler(_timerResourceEvents_Elapsed);
+            _timerConfigReps.Elapsed -= new ElapsedEventHandler(_timerConfigReps_Elapsed);
             _timerAccessEventes.Elapsed += new ElapsedEventHandler(_timerAccessEventes_Elapsed);
             _timerResourceEvents.Elapsed += new ElapsedEventHandler(_timerResourceEvents_Elapsed);
             _timerConfigReps.Elapsed += new ElapsedEventHandler(_timerConfigReps_Elapsed);

@@ -148,6 +148,21 @@ namespace GerenciadorRep.Tests.MeldaLix
             }
         }
 
+        [Fact]
+        public void Reconexao_PrazoDoEnvioEsgotado_AvisaOFimUmaVez()
+        {
+            using (var driver = new DriverSenior())
+            {
+                driver.Conectar(300);
+                driver.Gerenciador.ClientSenior.Desconectar();
+                driver.Conectar(300);
+                driver.Gerenciador.TimerAccessEvents.Interval = 200;
+
+                Assert.Equal(1, Contar(h => GerenciadorMeldaLix.OnFinalizouEnvioAccessEvents += h, h => GerenciadorMeldaLix.OnFinalizouEnvioAccessEvents -= h,
+                    driver.Gerenciador.TimerAccessEvents.Start));
+            }
+        }
+
         /// <summary>Counts the completion events raised while the action runs and in the second after it.</summary>
         private static int Contar(Action<EventHandler<EventArgs>> assinar, Action<EventHandler<EventArgs>> cancelar, Action acao)
         {
