@@ -773,7 +773,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.Invoke(new AtualizaTamanhoLabels(AtualizaTamanhoLabel), lblMsg, 50);
 
             // Waits until the service no longer reports this rep as in use, or until the form
-            // starts closing. Either way RunWorkerCompleted then calls AtualizarRelogio.
+            // starts closing. RunWorkerCompleted then calls AtualizarRelogio unless it is closing.
             while (EnvironmentHelper.VerificarRepEmUsoServico(_rep.RepId) && !_fechandoTela)
             {
                 Thread.Sleep(1);
@@ -789,7 +789,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void bckValidarProcesso_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            AtualizarRelogio();
+            if (!_fechandoTela)
+                AtualizarRelogio();
         }
 
         private void AtualizaText(Label lbl, string valor)

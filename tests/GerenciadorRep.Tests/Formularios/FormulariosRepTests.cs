@@ -66,6 +66,33 @@ namespace GerenciadorRep.Tests.Formularios
             }
         }
 
+        [Fact]
+        public void Relogio_FechadaEsperandoOServicoNaoAtualiza()
+        {
+            using (var b = Bancada.Montar(19))
+            {
+                b.Cadastro.ChaveComunicacao = "chave-de-16-caracteres";
+                new TipoTerminal().AtualizarRep(b.Cadastro);
+                b.Rep.PesquisarRepPorID(b.Cadastro.RepId);
+                EnvironmentHelper.SetarRepEmUso(b.Rep.RepId);
+                BrimeNo.GerenciadorRep.Da.BancoDados.Executar("UPDATE RepComunicacao SET Processo = @p0", -1);
+                Tela.Executar(() =>
+                {
+                    var form = new frmRelogio();
+                    form.Shown += (s, e) =>
+                    {
+                        Clicar(form, "btnEvento_Click");
+                        Tela.Esperar(() => Campo<Label>(form, "lblMsg").Text != "");
+                        form.Close();
+                    };
+                    form.ShowDialog(b.Rep);
+                    Tela.Esperar(() => !Campo<System.ComponentModel.BackgroundWorker>(form, "bckValidarProcesso").IsBusy);
+                    Application.DoEvents();
+                });
+                Assert.True(EnvironmentHelper.VerificarRepEmUsoServico(b.Rep.RepId));
+            }
+        }
+
         private static void Abrir(SortableBindingList<Ent.RepBase> lista, Action<frmComunicRep> acao,
                                   TipoComunicacao tipo = TipoComunicacao.Relogio, string cpfOperador = null)
         {
