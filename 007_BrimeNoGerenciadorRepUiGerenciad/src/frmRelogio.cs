@@ -751,7 +751,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 string msgErro = Resources.msg_CHAVE_COMUNIC_INVALIDA;
 
-                btnEvento.Enabled = true;
+                btnEvento.Enabled = false;
                 lblMsg.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
 

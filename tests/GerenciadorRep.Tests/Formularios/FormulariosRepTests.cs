@@ -67,6 +67,22 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         [Fact]
+        public void Relogio_ChaveCurtaNaoEnvia()
+        {
+            using (var b = Bancada.Montar(19))
+            {
+                bool botao = true;
+                Tela.Executar(() =>
+                {
+                    var form = new frmRelogio();
+                    form.Shown += (s, e) => { botao = form.btnEvento.Enabled; form.Close(); };
+                    form.ShowDialog(b.Rep);
+                });
+                Assert.False(botao);
+            }
+        }
+
+        [Fact]
         public void Relogio_FechadaEsperandoOServicoNaoAtualiza()
         {
             using (var b = Bancada.Montar(19))
