@@ -202,9 +202,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             InicializarTimer();           
 
             // An invalid key returns before the title change and the MultiRep auto-start, so a
-            // batch run never starts on that rep.
+            // batch run never starts on that rep; with fecharAuto the dialog closes.
             if (!ValidarChaveComunicacao())
+            {
+                if (_fecharAuto)
+                    Close();
                 return;
+            }
 
             if (_HorarioVerao)
             {

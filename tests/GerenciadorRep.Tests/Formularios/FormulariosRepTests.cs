@@ -67,18 +67,27 @@ namespace GerenciadorRep.Tests.Formularios
         }
 
         [Fact]
-        public void Relogio_ChaveCurtaNaoEnvia()
+        public void Relogio_ChaveCurtaNaoEnviaEEmLoteFecha()
         {
             using (var b = Bancada.Montar(19))
             {
-                bool botao = true;
+                bool botao = true, ficouAberta = false;
                 Tela.Executar(() =>
                 {
                     var form = new frmRelogio();
                     form.Shown += (s, e) => { botao = form.btnEvento.Enabled; form.Close(); };
                     form.ShowDialog(b.Rep);
+
+                    var lote = new frmRelogio { MultiRep = true };
+                    using (var limite = new System.Windows.Forms.Timer { Interval = 5000 })
+                    {
+                        limite.Tick += (s, e) => { limite.Stop(); ficouAberta = true; lote.Close(); };
+                        limite.Start();
+                        Assert.Equal(2, lote.ShowDialog(b.Rep, false, true));
+                    }
                 });
                 Assert.False(botao);
+                Assert.False(ficouAberta);
             }
         }
 
