@@ -202,9 +202,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             InicializarTimer();           
 
             // An invalid key returns before the title change and the MultiRep auto-start, so a
-            // batch run never starts on that rep.
+            // batch run never starts on that rep; with fecharAuto the dialog closes.
             if (!ValidarChaveComunicacao())
+            {
+                if (_fecharAuto)
+                    Close();
                 return;
+            }
 
             if (_HorarioVerao)
             {
@@ -751,7 +755,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             {
                 string msgErro = Resources.msg_CHAVE_COMUNIC_INVALIDA;
 
-                btnEvento.Enabled = true;
+                btnEvento.Enabled = false;
                 lblMsg.ForeColor = Color.Red;
                 lblCodErro.Visible = true;
 
@@ -773,7 +777,7 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
             this.Invoke(new AtualizaTamanhoLabels(AtualizaTamanhoLabel), lblMsg, 50);
 
             // Waits until the service no longer reports this rep as in use, or until the form
-            // starts closing. Either way RunWorkerCompleted then calls AtualizarRelogio.
+            // starts closing. RunWorkerCompleted then calls AtualizarRelogio unless it is closing.
             while (EnvironmentHelper.VerificarRepEmUsoServico(_rep.RepId) && !_fechandoTela)
             {
                 Thread.Sleep(1);
@@ -789,7 +793,8 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
         private void bckValidarProcesso_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            AtualizarRelogio();
+            if (!_fechandoTela)
+                AtualizarRelogio();
         }
 
         private void AtualizaText(Label lbl, string valor)
