@@ -377,10 +377,9 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin
 
             try
             {
-                ip = FormatarIpAddressSemZero(ip);
+                IPAddress.Parse(FormatarIpAddressSemZero(ip));
 
-                IPAddress.Parse(ip);
-
+                // The parts are counted on the text as typed: the reformatted one keeps only four.
                 string[] split = ip.Split('.');
 
                 if(split.Length != 4)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced;
@@ -52,6 +53,27 @@ namespace GerenciadorRep.Tests.Formularios
             // The REP takes a dotted address; empty when the computer has no IPv4 interface.
             IPAddress endereco;
             Assert.True(ipServidor == "" || (IPAddress.TryParse(ipServidor, out endereco) && endereco.AddressFamily == AddressFamily.InterNetwork), ipServidor);
+        }
+
+        [Fact]
+        public void ModeloCadastroAvancado_EnderecoComCincoPartesRecusado()
+        {
+            var rep = new Ent.RepBase { Porta = 51000, ipServidor = "192.168.0.10", mascaraRede = "255.255.255.0", Gateway = "192.168.0.1" };
+            var textos = Tela.Executar(() =>
+            {
+                var form = new frmModeloCadastroAvancado();
+                form.Shown += (s, e) =>
+                {
+                    Campo<TextBox>(form, "txtIpServidor").Text = "192.168.0.10.5";
+                    Clicar(form, "btnGravar_Click");
+                    form.Close();
+                };
+                // ShowDialog(RepBase) is internal to the program.
+                typeof(frmModeloCadastroAvancado).GetMethod("ShowDialog", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(Ent.RepBase) }, null).Invoke(form, new object[] { rep });
+            });
+
+            Assert.Equal(new[] { "IP do servidor inválido." }, textos);
+            Assert.Equal("192.168.0.10", rep.ipServidor);
         }
 
         [Fact]
