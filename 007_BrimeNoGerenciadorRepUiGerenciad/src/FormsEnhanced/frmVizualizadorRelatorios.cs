@@ -344,9 +344,13 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
                     string mensagemStatus = "Não foi possível se comunicar com a impressora.\nPor favor verifique se a mesma está conectada.";
                     string detalheErro = string.Format(GerenciadorRep.Ui.GerenciadorRepWin.Properties.Resources.errACONTECEU_UM_ERRO_1, ex.Message.ToString());
 
-                    frmMensagem frmMsg = new frmMensagem();
-                    SetarMensagem(this.Text, mensagemStatus, TipoMensagem.Erro, detalheErro);
-                    frmMsg.ShowDialog(_mensagem, this);
+                    // This runs on the printing thread: the message is shown on the window's own thread.
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        frmMensagem frmMsg = new frmMensagem();
+                        SetarMensagem(this.Text, mensagemStatus, TipoMensagem.Erro, detalheErro);
+                        frmMsg.ShowDialog(_mensagem, this);
+                    });
                 }
             }
             finally

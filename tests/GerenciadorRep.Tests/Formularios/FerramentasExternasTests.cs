@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography.Pkcs;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BrimeNo.Framework.Core;
 using BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin;
@@ -53,6 +57,41 @@ namespace GerenciadorRep.Tests.Formularios
             Assert.StartsWith("%PDF", pdf);
             Assert.Contains("Empregado 012345678901", pdf);
             Assert.Contains("Empregado 098765432109", pdf);
+        }
+
+        [Fact]
+        public void RelatorioEmpregados_FalhaDaImpressoraAvisadaNaTelaDoRelatorio()
+        {
+            Exception erro = null;
+            bool checar = Control.CheckForIllegalCrossThreadCalls;
+            var textos = Abrir(new frmVizualizadorRelatorios(), f =>
+            {
+                var doc = new PrintDocument();
+                // As Windows reports a printer it cannot reach.
+                doc.BeginPrint += delegate { throw new Win32Exception(1722); };
+                typeof(frmVizualizadorRelatorios).GetField("printDoc", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, doc);
+                typeof(frmVizualizadorRelatorios).GetField("m_streams", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, new List<Stream>());
+                // The thread Imprima starts, which may reach the window only through Invoke.
+                var impressao = new Thread(() =>
+                {
+                    try { typeof(frmVizualizadorRelatorios).GetMethod("Impressao", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null); }
+                    catch (Exception ex) { erro = ex; }
+                });
+                impressao.SetApartmentState(ApartmentState.STA);
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    impressao.Start();
+                    Esperar(() => !impressao.IsAlive);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = checar;
+                }
+            }, abrir: f => ((frmVizualizadorRelatorios)f).ShowDialog(new List<Ent.Empregado>()));
+
+            Assert.Null(erro);
+            Assert.Equal(new[] { "Não foi possível se comunicar com a impressora.\nPor favor verifique se a mesma está conectada." }, textos);
         }
 
         [Theory]
