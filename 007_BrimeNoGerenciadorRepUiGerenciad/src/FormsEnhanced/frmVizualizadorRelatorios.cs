@@ -292,7 +292,6 @@ namespace BrimeNo.GerenciadorRep.Ui.GerenciadorRepWin.FormsEnhanced
                 {
                     LocalReport report = new LocalReport();
                     report = this.rptVizualizadorRelatorio.LocalReport;
-                    report.ReportPath = "Report.rdlc";
 
                     this.Export(report);
                     m_currentPageIndex = 0;
