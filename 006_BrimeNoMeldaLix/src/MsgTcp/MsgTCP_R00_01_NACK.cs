@@ -63,8 +63,9 @@ namespace BrimeNo.MeldaLix.MsgTcp
             // Header length is 9, big-endian in two bytes: 00 09.
             this._headerLength[1] = 0x09;
 
-            // Replaces the array created above; the declared length is 9.
-            this._msgLength = BitConverter.GetBytes(Convert.ToInt32(0x09));
+            // Replaces the array created above; the declared length is 10, the 9-byte header and
+            // the zero byte after it.
+            this._msgLength = BitConverter.GetBytes(Convert.ToInt32(0x0A));
 
         }
         //=========================================================

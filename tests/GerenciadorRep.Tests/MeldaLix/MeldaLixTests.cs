@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
+using BrimeNo.MeldaLix.MsgTcp;
 using BrimeNo.Rep;
 using BrimeNo.SeniorEntity.Properties;
 using Xunit;
@@ -140,6 +141,18 @@ namespace GerenciadorRep.Tests.MeldaLix
                 Assert.Equal(2, dispositivo.Memoria.LerEmpregados().Count);
                 Assert.Empty(RepBase.PesquisarRepsNaoSincronizados());
             }
+        }
+
+        [Fact]
+        public void MensagensDoCliente_TemOsBytesQueOCabecalhoDeclara()
+        {
+            // NACK: the 9-byte header and one byte after it.
+            Assert.Equal(new byte[] { 0, 0, 0, 10, 7, 0, 1, 0, 9, 0 }, Bytes(new MsgTCP_R00_01_NACK(7)));
+        }
+
+        private static byte[] Bytes(MsgTCPSenior msg)
+        {
+            return new EnvelopeSenior { MsgAplicacao = msg }.GetArrayBytes();
         }
     }
 }
