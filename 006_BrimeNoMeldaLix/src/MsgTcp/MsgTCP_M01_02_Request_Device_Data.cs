@@ -7,7 +7,7 @@ using System.Text;
 namespace BrimeNo.MeldaLix.MsgTcp
 {
     /// <summary>
-    /// Device data request: a header without the header-length field, followed by a 4-byte date.
+    /// Device data request: the 9-byte header, followed by a 4-byte date.
     /// </summary>
     public class MsgTCP_M01_02_Request_Device_Data : MsgTCPSenior
     {
@@ -53,8 +53,7 @@ namespace BrimeNo.MeldaLix.MsgTcp
         }
 
         /// <summary>
-        /// The header-length bytes are not sent here, so only 4+1+1+1+4 = 11 bytes are yielded
-        /// while the length says 13.
+        /// Yields the 9-byte header (4+1+1+1+2) and the date, as many bytes as the length declares.
         /// </summary>
         public override IEnumerator GetEnumerator()
         {
@@ -68,6 +67,9 @@ namespace BrimeNo.MeldaLix.MsgTcp
 
             yield return _msgType;
             yield return _msgID;
+
+            foreach (byte data in _headerLength)
+                yield return data;
             
             // The date is reversed to go out big-endian and restored afterwards.
             System.Array.Reverse(_date);

@@ -148,6 +148,8 @@ namespace GerenciadorRep.Tests.MeldaLix
         {
             // NACK: the 9-byte header and one byte after it.
             Assert.Equal(new byte[] { 0, 0, 0, 10, 7, 0, 1, 0, 9, 0 }, Bytes(new MsgTCP_R00_01_NACK(7)));
+            // Device data request: the header with its length 00 09, then the date.
+            Assert.Equal(new byte[] { 0, 0, 0, 13, 2, 1, 2, 0, 9, 0, 0, 0, 0 }, Bytes(new MsgTCP_M01_02_Request_Device_Data(new byte[4], 2)));
         }
 
         private static byte[] Bytes(MsgTCPSenior msg)
