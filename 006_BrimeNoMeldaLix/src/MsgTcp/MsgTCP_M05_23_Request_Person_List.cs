@@ -173,9 +173,6 @@ namespace BrimeNo.MeldaLix.MsgTcp
             _headerLength = new byte[2];
             _datetime = new byte[4];
             _cardReaderDeviceCount = new byte[2];
-            // One zeroed reader id is added ahead of time, but the reader count stays 0, so
-            // nothing is sent until the count is set.
-            _lstCardReaderDeviceID.Add(new byte[4]);
             _personCount = new byte[4];
             _cardCount = new byte[4];
             _headerLength[1] = (byte)9;

@@ -150,6 +150,11 @@ namespace GerenciadorRep.Tests.MeldaLix
             Assert.Equal(new byte[] { 0, 0, 0, 10, 7, 0, 1, 0, 9, 0 }, Bytes(new MsgTCP_R00_01_NACK(7)));
             // Device data request: the header with its length 00 09, then the date.
             Assert.Equal(new byte[] { 0, 0, 0, 13, 2, 1, 2, 0, 9, 0, 0, 0, 0 }, Bytes(new MsgTCP_M01_02_Request_Device_Data(new byte[4], 2)));
+            // Person list request for one reader: the caller's reader id follows the count.
+            var pessoas = new MsgTCP_M05_23_Request_Person_List(3);
+            pessoas.LstCardReaderDeviceID.Add(new byte[] { 0, 0, 0, 101 });
+            pessoas.CardReaderDeviceCount = new byte[] { 1, 0 };
+            Assert.Equal(new byte[] { 0, 0, 0, 27, 3, 5, 23, 0, 9, 0, 0, 0, 0, 0, 1, 0, 0, 0, 101, 0, 0, 0, 0, 0, 0, 0, 0 }, Bytes(pessoas));
         }
 
         private static byte[] Bytes(MsgTCPSenior msg)
