@@ -11,8 +11,8 @@ namespace BrimeNo.MeldaLix
 {
     /// <summary>
     /// Connects to one terminal over TCP, receives on a single async receive at a time, splits each
-    /// read into an envelope and raises events; keep-alive requests are answered from the receive
-    /// callback.
+    /// read into its envelopes (a message cut across reads is kept until it is whole) and raises
+    /// events; keep-alive requests are answered from the receive callback.
     /// </summary>
     public class ClienteAssincronoSenior
     {
@@ -120,6 +120,8 @@ namespace BrimeNo.MeldaLix
                 // carries number 1.
                 Interlocked.Exchange(ref _msgNumber, 0);
                 Interlocked.Exchange(ref _msgNumberEsperado, -1);//reseta o valor de _msgNumberEsperado
+                // Bytes kept from a message the old connection left unfinished are dropped.
+                _deveTratarBufferIncompleto = false;
 
                 // Starts the receive loop only after the envelope manager and counters are set,
                 // because the callback reads them.
@@ -301,7 +303,8 @@ namespace BrimeNo.MeldaLix
                     #endregion
                     #region [ Mensagem incompleta ]
                     case EnumEstadoEnvelopeSenior.faltamBytes:
-                        // The flag is only set here; the trailing bytes of this read are not kept.
+                        // The bytes of this read were kept in _bufferIncompleto; the next read is
+                        // appended to them.
                         _deveTratarBufferIncompleto = true;
                         break;
                     #endregion
@@ -341,18 +344,39 @@ namespace BrimeNo.MeldaLix
         /// <param name="managerEnvelopeRecebido">Gerenciador que recebe o envelope montado.</param>
         private void VerificarEnvelope(byte[] dadosBuffer, ManagerEnvelopeRecebido managerEnvelopeRecebido)
         {
+            // The bytes kept from a read that ended inside a message go in front of this read.
+            if (_deveTratarBufferIncompleto)
+            {
+                _deveTratarBufferIncompleto = false;
+                byte[] dadosJuntos = new byte[_bufferIncompleto.Length + dadosBuffer.Length];
+                System.Array.Copy(_bufferIncompleto, dadosJuntos, _bufferIncompleto.Length);
+                System.Array.Copy(dadosBuffer, 0, dadosJuntos, _bufferIncompleto.Length, dadosBuffer.Length);
+                dadosBuffer = dadosJuntos;
+            }
 
             EnvelopeSenior envelope = new EnvelopeSenior();
             byte[] msgLength = new byte[4];
             // The first 4 bytes are the big-endian total length, reversed to suit BitConverter on
-            // little-endian machines; bytes 00 00 00 0A give 10.
-            System.Array.Copy(dadosBuffer, msgLength, 4);
+            // little-endian machines; bytes 00 00 00 0A give 10. A shorter read is kept below.
+            System.Array.Copy(dadosBuffer, msgLength, Math.Min(4, dadosBuffer.Length));
             System.Array.Reverse(msgLength);
             int len = BitConverter.ToInt32(msgLength, 0);
 
-            // Compared against length minus one because of the extra byte added on receive; a
-            // 10-byte read holding length 10 counts as complete.
-            if (len == dadosBuffer.Length - 1)
+            // Lengths are compared against the buffer length minus one because of the extra byte
+            // added on receive. A read that ends inside the 9-byte header or inside the message is
+            // kept, without that byte, until the next read completes it.
+            if (dadosBuffer.Length - 1 < 9 || len > dadosBuffer.Length - 1)
+            {
+                _bufferIncompleto = new byte[dadosBuffer.Length - 1];
+                System.Array.Copy(dadosBuffer, _bufferIncompleto, _bufferIncompleto.Length);
+                envelope.ResultadoEstadoEnvelope = EnumEstadoEnvelopeSenior.faltamBytes;
+                managerEnvelopeRecebido.AddEnvelopeRecebido(envelope);
+                return;
+            }
+
+            // The read holds the whole message, and may hold more after it; a 10-byte read
+            // holding length 10 counts as complete.
+            if (len >= 9)
             {
                
                 envelope.MsgAplicacaoEmBytes = new byte[len];
@@ -360,8 +384,7 @@ namespace BrimeNo.MeldaLix
                 envelope.ResultadoEstadoEnvelope = EnumEstadoEnvelopeSenior.envelopeCompleto;
             }
 
-            // The header is read from fixed offsets even when the envelope is not complete, so
-            // reads shorter than 10 bytes throw here and end in the generic error event.
+            // The header is read from fixed offsets; the read holds at least the 9 header bytes.
             System.Array.Copy(dadosBuffer, envelope.msgLength, 4);
             envelope.msgNumber = dadosBuffer[4];
             envelope.msgType = dadosBuffer[5];
@@ -376,7 +399,14 @@ namespace BrimeNo.MeldaLix
             }
 
             managerEnvelopeRecebido.AddEnvelopeRecebido(envelope);
-            
+
+            // Bytes after the message are the next message(s) of the same read.
+            if (len >= 9 && len < dadosBuffer.Length - 1)
+            {
+                byte[] dadosRestantes = new byte[dadosBuffer.Length - len];
+                System.Array.Copy(dadosBuffer, len, dadosRestantes, 0, dadosRestantes.Length);
+                VerificarEnvelope(dadosRestantes, managerEnvelopeRecebido);
+            }
         }
 
         #endregion

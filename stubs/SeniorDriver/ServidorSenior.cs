@@ -88,8 +88,7 @@ namespace SeniorDriver
         /// <summary>
         /// Compara as pessoas do arquivo de dados com as que o cliente já tem e envia uma só
         /// mudança: a primeira pessoa incluída ou alterada (M05_12, quantidade 1 e o registro) ou,
-        /// não havendo, a primeira excluída (M05_14, id e PIS). Uma por keep-alive porque o cliente
-        /// trata cada leitura do socket como uma mensagem só e grava no banco antes de ler outra.
+        /// não havendo, a primeira excluída (M05_14, id e PIS). Uma por keep-alive.
         /// </summary>
         private void EnviarMudancaPessoa(Conexao conexao)
         {
@@ -445,8 +444,7 @@ namespace SeniorDriver
             }
 
             /// <summary>
-            /// Envia uma mensagem e espera um pouco antes da próxima: o cliente trata cada leitura
-            /// do socket como uma mensagem só.
+            /// Envia uma mensagem e espera um pouco antes da próxima.
             /// </summary>
             public void Enviar(byte[] msg)
             {

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
 using BrimeNo.MeldaLix.MsgTcp;
@@ -160,6 +163,30 @@ namespace GerenciadorRep.Tests.MeldaLix
         private static byte[] Bytes(MsgTCPSenior msg)
         {
             return new EnvelopeSenior { MsgAplicacao = msg }.GetArrayBytes();
+        }
+
+        [Fact]
+        public void Cliente_SeparaAsMensagensDeUmaLeitura_EJuntaAsQueChegamPartidas()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var cliente = new ClienteAssincronoSenior(((IPEndPoint)listener.LocalEndpoint).Port, IPAddress.Loopback, 0);
+            var numeros = new List<byte>();
+            cliente.OnChegouEnvelope += (s, e) => { lock (numeros) numeros.Add(e.Envelope.msgNumber); };
+            cliente.Conectar();
+            using (Socket driver = listener.AcceptSocket())
+            {
+                // Two ACKs in one send, then a third in two sends.
+                driver.Send(new byte[] { 0, 0, 0, 9, 1, 0, 0, 0, 9, 0, 0, 0, 9, 2, 0, 0, 0, 9 });
+                Thread.Sleep(200);
+                driver.Send(new byte[] { 0, 0, 0, 9, 3 });
+                Thread.Sleep(200);
+                driver.Send(new byte[] { 0, 0, 0, 9 });
+                DriverSenior.Esperar(() => { lock (numeros) return numeros.Count == 3; });
+                cliente.Desconectar();
+            }
+            listener.Stop();
+            Assert.Equal(new byte[] { 1, 2, 3 }, numeros);
         }
     }
 }
