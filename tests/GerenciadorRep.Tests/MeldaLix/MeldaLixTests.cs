@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using BrimeNo.GerenciadorRep.Bi.Dominio;
 using BrimeNo.MeldaLix;
+using BrimeNo.MeldaLix.MsgTcp;
 using BrimeNo.Rep;
 using BrimeNo.SeniorEntity.Properties;
 using Xunit;
@@ -199,6 +202,49 @@ namespace GerenciadorRep.Tests.MeldaLix
                 Assert.Equal(2, dispositivo.Memoria.LerEmpregados().Count);
                 Assert.Empty(RepBase.PesquisarRepsNaoSincronizados());
             }
+        }
+
+        [Fact]
+        public void MensagensDoCliente_TemOsBytesQueOCabecalhoDeclara()
+        {
+            // NACK: the 9-byte header and one byte after it.
+            Assert.Equal(new byte[] { 0, 0, 0, 10, 7, 0, 1, 0, 9, 0 }, Bytes(new MsgTCP_R00_01_NACK(7)));
+            // Device data request: the header with its length 00 09, then the date.
+            Assert.Equal(new byte[] { 0, 0, 0, 13, 2, 1, 2, 0, 9, 0, 0, 0, 0 }, Bytes(new MsgTCP_M01_02_Request_Device_Data(new byte[4], 2)));
+            // Person list request for one reader: the caller's reader id follows the count.
+            var pessoas = new MsgTCP_M05_23_Request_Person_List(3);
+            pessoas.LstCardReaderDeviceID.Add(new byte[] { 0, 0, 0, 101 });
+            pessoas.CardReaderDeviceCount = new byte[] { 1, 0 };
+            Assert.Equal(new byte[] { 0, 0, 0, 27, 3, 5, 23, 0, 9, 0, 0, 0, 0, 0, 1, 0, 0, 0, 101, 0, 0, 0, 0, 0, 0, 0, 0 }, Bytes(pessoas));
+        }
+
+        private static byte[] Bytes(MsgTCPSenior msg)
+        {
+            return new EnvelopeSenior { MsgAplicacao = msg }.GetArrayBytes();
+        }
+
+        [Fact]
+        public void Cliente_SeparaAsMensagensDeUmaLeitura_EJuntaAsQueChegamPartidas()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var cliente = new ClienteAssincronoSenior(((IPEndPoint)listener.LocalEndpoint).Port, IPAddress.Loopback, 0);
+            var numeros = new List<byte>();
+            cliente.OnChegouEnvelope += (s, e) => { lock (numeros) numeros.Add(e.Envelope.msgNumber); };
+            cliente.Conectar();
+            using (Socket driver = listener.AcceptSocket())
+            {
+                // Two ACKs in one send, then a third in two sends.
+                driver.Send(new byte[] { 0, 0, 0, 9, 1, 0, 0, 0, 9, 0, 0, 0, 9, 2, 0, 0, 0, 9 });
+                Thread.Sleep(200);
+                driver.Send(new byte[] { 0, 0, 0, 9, 3 });
+                Thread.Sleep(200);
+                driver.Send(new byte[] { 0, 0, 0, 9 });
+                DriverSenior.Esperar(() => { lock (numeros) return numeros.Count == 3; });
+                cliente.Desconectar();
+            }
+            listener.Stop();
+            Assert.Equal(new byte[] { 1, 2, 3 }, numeros);
         }
     }
 }
